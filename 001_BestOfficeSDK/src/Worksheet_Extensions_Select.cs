@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+
+using DevExpress.Spreadsheet;
+
+namespace BestOfficeSDK
+{
+    /// <summary>
+    /// 选择EXCEL表单单元格
+    /// </summary>
+    public static class Worksheet_Extensions_Select
+    {
+
+        /// <summary>
+        /// 选择指定的单元格
+        /// </summary>
+        /// <param name="curSheet"></param>
+        /// <param name="nRowIndex">从0开始的自然行号</param>
+        /// <param name="nColumnIndex">从0开始的列序号</param>
+        public static void SelectCell(this Worksheet curSheet, int nRowIndex, int nColumnIndex)
+        {
+            // The row number is put into the reference unchanged, so row 0 yields a reference like
+            // A0 rather than the first row.
+            string strColumnNatureNo = NatureNoHelper.GetColumnNatureNo(nColumnIndex); // 列的自然名称
+            var t1 = curSheet.Range[$"{strColumnNatureNo}{nRowIndex}:{strColumnNatureNo}{nRowIndex}"];
+            List<Range> lst = new List<Range>() { t1 };
+            curSheet.SetSelectedRanges(lst);
+        }
+
+
+    }
+}

@@ -1,0 +1,136 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.Runtime.CompilerServices;
+
+namespace alvonor
+{
+        /// <summary>
+    /// 容纳sql命令
+    /// </summary>
+    public class SQLite_SqlModel
+    {
+        /// <summary>
+        /// Command text. Only Setting and the CommandText setter write it, and Print reads it.
+        /// </summary>
+        string worker;                                    //sql命令
+        CommandType _CommandType;           //sql命令的种类
+        SQLiteParameter[] _ParmArray;   //sql命令参数          
+        internal static SQLite_SqlModel ViewSingleton;
+
+
+        /// <summary>
+        /// Keeps the caller's parameter array itself, so later changes to that array show up here.
+        /// With no parameters passed, params gives an empty array; an explicit null is stored as
+        /// null.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Setting(string key, CommandType selection, params SQLiteParameter[] vParams)
+        {
+            worker = key;
+            _CommandType = selection;
+            _ParmArray = vParams;
+        }
+
+        /// <summary>
+        /// Calls to Print are dropped, arguments included, unless the caller is compiled with DEBUG
+        /// or TRACE. ParameterArray must not be null here, or the foreach throws
+        /// NullReferenceException.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [System.Diagnostics.Conditional("DEBUG")][System.Diagnostics.Conditional("TRACE")]
+        public void Print()
+        {
+            Console.WriteLine("Setting:" + this.worker + "->" + this._CommandType.ToString());
+            Console.WriteLine("Parameter:");
+            foreach (SQLiteParameter item in _ParmArray)
+            {
+                // Value is placeholder 1 and DbType is placeholder 2, so a line reads like
+                // @id[type=Int32]="5".
+                Console.WriteLine("{0}[type={2}]=\"{1}\"", item.ParameterName, item.Value, item.DbType);
+            }
+        }
+
+        public string CommandText
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.worker;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                this.worker = value;
+            }
+        }
+        public CommandType CommandType
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this._CommandType;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                this._CommandType = value;
+            }
+        }
+        /// <summary>
+        /// The getter and setter hand over the same array reference, not a copy.
+        /// </summary>
+        public SQLiteParameter[] ParameterArray
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this._ParmArray;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                this._ParmArray = value;
+            }
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool LogoutSingleton()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static SQLite_SqlModel ListSingleton()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object DisableSingleton(int position_var1)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void RunSingleton()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void RegisterSingleton()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void RevertSingleton()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void LoginSerializer()
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace dalmetia
+{
+    public class DotLine : UserControl
+    {
+        private System.ComponentModel.IContainer components;
+
+        public DotLine()
+        {
+            // Has no custom properties; its setup comes from InitializeComponent.
+            InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+        }
+
+        private void InitializeComponent()
+        {
+        }
+    }
+}

@@ -1,0 +1,473 @@
+using dalmetia.Mappers;
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// Extension methods for forms: Enter and PageUp navigation, callbacks on activation and first
+    /// display, and sizing from the primary screen's working area or from a percentage returned by
+    /// a server call.
+    /// </summary>
+    public static class FormExtensions
+    {
+        /// <summary>
+        /// 支持回车改为Tab的效果
+        /// </summary>
+        /// <param name="key"></param>
+        /// <param name="visitor"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void SettingEnterAction(this Form key, Action visitor)
+        {
+            // Each call builds a new handler, so the -= below matches no earlier subscription.
+            // Calling this twice on one form attaches two handlers, and Enter then runs both
+            // actions and sends two Tabs. Form.KeyDown sees keys pressed in child controls only
+            // when the form's KeyPreview is true.
+            EnterKeyHandler system_RateCustomer = new EnterKeyHandler();
+            system_RateCustomer.m_ManagerRequest = visitor;
+            key.KeyDown -= system_RateCustomer.OrderMethod;
+            key.KeyDown += system_RateCustomer.OrderMethod;
+        }
+
+        /// <summary>
+        /// 当窗口激活的时候
+        /// </summary>
+        /// <param name="item"></param>
+        /// <param name="cust"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void ActivatedAction(this Form item, Action cust)
+        {
+            // Same pattern as above: a fresh handler per call, so repeated calls add more
+            // subscriptions. The action runs on every activation, including each return from
+            // another window or dialog.
+            ActivatedHandler system_VerifyCustomer = new ActivatedHandler();
+            system_VerifyCustomer._PrototypeRequest = cust;
+            item.Activated -= system_VerifyCustomer.ValidateMethod;
+            item.Activated += system_VerifyCustomer.ValidateMethod;
+        }
+
+        /// <summary>
+        /// 窗体第一次显示
+        /// </summary>
+        /// <param name="key"></param>
+        /// <param name="vis"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void FirstShownAction(this Form key, Action vis)
+        {
+            // Shown is raised only the first time a form is displayed, so the action runs once per
+            // form instance. Repeated calls still add one subscription each.
+            ShownHandler system_ResolveCustomer = new ShownHandler();
+            system_ResolveCustomer._WorkerRequest = vis;
+            key.Shown -= system_ResolveCustomer.ViewMethod;
+            key.Shown += system_ResolveCustomer.ViewMethod;
+        }
+
+        /// <summary>
+        /// 设置窗体大小（参考大小）
+        /// </summary>
+        /// <param name="task"></param>
+        /// <param name="start_cust">设置占屏幕百分之多少</param>
+        /// <param name="start_field">缩放时的矫正</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void SetFormSize(this Form task, int start_cust = 50, int start_field = 50)
+        {
+            // start_cust is a percentage of the primary working area, and start_field is a pixel
+            // amount added to both sides after clamping. Example: a 1920×1040 area with the
+            // defaults gives 960×520, then 1010×570.
+            task.StartPosition = FormStartPosition.CenterScreen;
+            int h = Screen.PrimaryScreen.WorkingArea.Height;
+            int w = Screen.PrimaryScreen.WorkingArea.Width;
+            // Multiplying before dividing keeps integer precision: 1040 * 50 / 100 = 520.
+            int hh = h * start_cust / 100;
+            int ww = w * start_cust / 100;
+            // A MaximumSize or MinimumSize dimension of 0 means unlimited, hence the > 0 guards.
+            if (hh > task.MaximumSize.Height && task.MaximumSize.Height > 0)
+                hh = task.MaximumSize.Height;
+            if (ww > task.MaximumSize.Width && task.MaximumSize.Width > 0)
+                ww = task.MaximumSize.Width;
+
+            // The minimum is applied after the maximum, so if the minimum is larger it wins.
+            if (hh < task.MinimumSize.Height && task.MinimumSize.Height > 0)
+                hh = task.MinimumSize.Height;
+            if (ww < task.MinimumSize.Width && task.MinimumSize.Width > 0)
+                ww = task.MinimumSize.Width;
+            // start_field is added after the clamps, so the requested size can exceed MaximumSize
+            // by that amount.
+            task.Size = new System.Drawing.Size(ww + start_field, hh + start_field);
+        }
+
+        /// <summary>
+        /// 设置窗体大小（优先尝试加载上次窗体大小，如果没有数据，则由系统设置大小）
+        /// </summary>
+        /// <param name="config"></param>
+        /// <param name="pred"></param>
+        /// <param name="helper"></param>
+        /// <param name="pol2"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void SetRecommendSize(this Form config, string pred, double helper = 0.8, double pol2 = 0.88)
+        {
+
+            // The default size is helper times the working area, raised to at least pol2 times
+            // MaximumSize and capped at MaximumSize when that is set. Example: width 1920 with
+            // helper 0.8 gives 1536; with MaximumSize.Width 1400 the floor is 1232 and the cap
+            // makes it 1400.
+            config.StartPosition = FormStartPosition.CenterScreen;
+            int action_ = Screen.PrimaryScreen.WorkingArea.Height;
+            int token_ = Screen.PrimaryScreen.WorkingArea.Width;
+            var w = helper * token_;
+            // With MaximumSize 0 the floor is 0, so only the helper fraction applies.
+            if (w < pol2 * config.MaximumSize.Width)
+                w = pol2 * config.MaximumSize.Width;
+            else if (w > config.MaximumSize.Width && config.MaximumSize.Width > 0)
+                w = config.MaximumSize.Width;
+
+            var h = helper * action_;
+            if (h < pol2 * config.MaximumSize.Height)
+                h = pol2 * config.MaximumSize.Height;
+            else if (h > config.MaximumSize.Height && config.MaximumSize.Height > 0)
+                h = config.MaximumSize.Height;
+
+            // Any exception in the lookup or scaling is swallowed, leaving the default size
+            // computed above.
+            try
+            {
+                if (!string.IsNullOrEmpty(pred))
+                {
+                    // An int serializes to its decimal text, so this skips the server lookup only
+                    // when MaximumSize.Width is 0.
+                    string roto = Newtonsoft.Json.JsonConvert.SerializeObject(config.MaximumSize.Width);
+                    if (roto != "0")
+                    {
+                        // Sends the default size as a percentage of the working area, each value
+                        // raised to at least 100. For example, 832 of 1040 is 80 and is sent as
+                        // 100. The call is waited on with .Result on the calling thread, and the
+                        // returned int is used as a percentage for both sides.
+                        int hh = ixnotia.CustomerAgent.Instance.GetWebApi<int>("cust-system-sys-resolution-ratio-conv", new
+                        {
+                            id = pred,
+                            height = new[] {
+                                100,
+                                (int)(h / action_ *100)
+
+                        }.Max(),
+                            width = new[] {
+                                100,
+                                (int)(w / token_*100)
+                        }.Max()
+                        }).Result;
+
+
+                        // Height and width are scaled by the same returned percentage: h of 832
+                        // with a result of 90 becomes 748.8.
+                        h = h * hh / 100.0;
+                        w = w * hh / 100.0;
+
+                        // The minimum check has no > 0 guard, but a MinimumSize of 0 never raises
+                        // a non-negative size.
+                        if (w < config.MinimumSize.Width)
+                            w = config.MinimumSize.Width;
+                        else if (w > config.MaximumSize.Width && config.MaximumSize.Width > 0)
+                            w = config.MaximumSize.Width;
+
+                        if (h < config.MinimumSize.Height)
+                            h = config.MinimumSize.Height;
+                        else if (h > config.MaximumSize.Height && config.MaximumSize.Height > 0)
+                            h = config.MaximumSize.Height;
+                    }
+
+                }
+            }
+            catch { }
+
+            // The cast truncates: 748.8 becomes 748.
+            config.Size = new System.Drawing.Size((int)w, (int)h);
+
+
+        }
+
+        /// <summary>
+        /// 保存记录窗体大小
+        /// </summary>
+        /// <param name="info"></param>
+        /// <param name="map"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void SaveRecommendSize(this Form info, string map)
+        {
+
+            // Each dimension is the largest of the current, maximum and minimum size, so a set
+            // MaximumSize is sent in place of a smaller current size. Example: Size.Width 1200
+            // with MaximumSize.Width 1400 on a 1920-wide area sends width 72 (1400 * 100 / 1920 =
+            // 72.9, truncated).
+            int height_ = Screen.PrimaryScreen.WorkingArea.Height;
+            int width_ = Screen.PrimaryScreen.WorkingArea.Width;
+            var w = new[]{
+                    info.Size.Width,
+                    info.MaximumSize.Width,
+                    info.MinimumSize.Width
+                }.Max();
+
+            var h = new[]{
+                    info.Size.Height,
+                    info.MaximumSize.Height,
+                    info.MinimumSize.Height
+                }.Max();
+
+            if (w < info.MaximumSize.Width && info.MaximumSize.Width > 0)
+                w = info.MaximumSize.Width;
+            if (h < info.MinimumSize.Height && info.MinimumSize.Height > 0)
+                h = info.MinimumSize.Height;
+
+            // Unlike SetRecommendSize, these percentages are not raised to at least 100. The call
+            // blocks on .Result, and the returned value is only written to the console.
+            int hh = ixnotia.CustomerAgent.Instance.GetWebApi<int>("cust-system-sys-resolution-ratio-conv", new
+            {
+                id = map,
+                height = (int)(h * 100.0 / height_),
+                width = (int)(w * 100.0 / width_)
+
+            }).Result;
+
+            Console.WriteLine(hh);
+            Console.WriteLine(h * 100.0 / height_);
+            Console.WriteLine(w * 100.0 / width_);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool FindSystem()
+            => true;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object InsertSystem(int info_ID)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InterruptSystem()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ComputeSystem()
+        {
+        }
+
+        /// <summary>
+        /// 	支持回车改为Tab的效果
+        /// </summary>
+        private sealed class EnterKeyHandler
+        {
+            /// <summary>
+            /// Runs on each Enter before the Tab is sent, so focus is still on the field where
+            /// Enter was pressed.
+            /// </summary>
+            public Action m_ManagerRequest;
+            internal static EnterKeyHandler RateCustomer;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public EnterKeyHandler()
+            {
+
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            static EnterKeyHandler()
+            {
+                RecordRequestMapper.RestartConfiguration();
+                RecordRequestMapper.CompareConfiguration();
+                ListCustomer();
+                MoveCustomer();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void OrderMethod(object sender, KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Enter)
+                {
+                    if (e.KeyCode == Keys.Enter)
+                        e.Handled = false;
+                    m_ManagerRequest?.Invoke();
+                    e.Handled = true;
+                    // SendWait sends a Tab keystroke and waits for it to be processed, moving
+                    // focus to the next control in tab order.
+                    SendKeys.SendWait("{TAB}");
+                }
+                else
+                {
+                    // PageUp sends Shift+Tab, moving focus to the previous control.
+                    if (e.KeyCode == Keys.PageUp)
+                    {
+                        e.Handled = true;
+                        SendKeys.SendWait("+{TAB}");
+                    }
+                }
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void ListCustomer()
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void IncludeCustomer()
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool InvokeCustomer()
+            {
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static EnterKeyHandler StartCustomer()
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void GetCustomer(object value)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void MoveCustomer()
+            {
+            }
+        }
+
+        /// <summary>
+        /// 激活窗体时，强制触发指定内容
+        /// </summary>
+        private sealed class ActivatedHandler
+        {
+            /// <summary>
+            /// Called on every activation of the form; when null, nothing runs.
+            /// </summary>
+            public Action _PrototypeRequest;
+            private static ActivatedHandler VerifyCustomer;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public ActivatedHandler()
+            {
+
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            static ActivatedHandler()
+            {
+                RecordRequestMapper.RestartConfiguration();
+                RecordRequestMapper.CompareConfiguration();
+                CalculateCustomer();
+                ComputeCustomer();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void ValidateMethod(object sender, EventArgs e)
+            {
+                _PrototypeRequest?.Invoke();
+
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void CalculateCustomer()
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void InsertCustomer()
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool DefineCustomer()
+            {
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static ActivatedHandler FindCustomer()
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void InterruptCustomer(object value)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void ComputeCustomer()
+            {
+            }
+        }
+
+        /// <summary>
+        /// 窗体第一次显示，强制触发指定内容
+        /// </summary>
+        private sealed class ShownHandler
+        {
+            /// <summary>
+            /// Called from the form's Shown event; when null, nothing runs.
+            /// </summary>
+            public Action _WorkerRequest;
+            internal static ShownHandler ResolveCustomer;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public ShownHandler()
+            {
+
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            static ShownHandler()
+            {
+                RecordRequestMapper.RestartConfiguration();
+                TestCustomer();
+                PopCustomer();
+                dalmetia.Expressions.StubRequestExpression.CallOrder();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void ViewMethod(object sender, EventArgs e)
+            {
+                _WorkerRequest?.Invoke();
+
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void CountCustomer()
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool SetCustomer()
+            {
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static ShownHandler NewCustomer()
+            {
+                return null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void ChangeCustomer(object value)
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void TestCustomer()
+            {
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void PopCustomer()
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using System;
+using System.Runtime.CompilerServices;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// Status-label helpers: set the text and colour, and show a rounded hint with a title beside
+    /// the label.
+    /// </summary>
+    public static class LabelControlExtensions
+    {
+        /// <summary>
+        /// 显示成功的内容
+        /// </summary>
+        /// <param name="item"></param>
+        /// <param name="cont"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteSuccInfo(this LabelControl item, string cont)
+        {
+            // Text and colour are set before the hint, so the label updates even if showing the
+            // hint throws; such exceptions are swallowed.
+            item.Text = cont;
+            item.ForeColor = System.Drawing.Color.DarkGreen;
+            try
+            {
+                ToolTipController controller_ = new ToolTipController();
+
+                ToolTipControllerShowEventArgs args = new ToolTipControllerShowEventArgs();
+                args.ToolTipType = ToolTipType.Default;
+                args.Title = "成功";
+                args.ToolTip = cont;
+                args.Rounded = true;
+                args.RoundRadius = 6;
+                controller_.ShowHint(args, item);
+            }
+            catch { }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object AwakeSystem(int info_ID)
+            => null;
+
+
+        /// <summary>
+        /// 显示失败的内容
+        /// </summary>
+        /// <param name="v"></param>
+        /// <param name="map"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteFailedInfo(this LabelControl v, string map)
+        {
+            // Same as WriteSuccInfo, with dark red text and the failure title.
+            v.Text = map;
+            v.ForeColor = System.Drawing.Color.DarkRed;
+            try
+            {
+                ToolTipController controller_ = new ToolTipController();
+
+                ToolTipControllerShowEventArgs args = new ToolTipControllerShowEventArgs();
+                args.ToolTipType = ToolTipType.Default;
+                args.Title = "失败";
+                args.ToolTip = map;
+                args.Rounded = true;
+                args.RoundRadius = 6;
+
+                controller_.ShowHint(args, v);
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// 显示提示信息
+        /// </summary>
+        /// <param name="first"></param>
+        /// <param name="cont"></param>
+        /// <param name="util"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void WriteTipInfo(this LabelControl first, string cont, string util)
+        {
+            // The label shows cont while the hint shows util, so the two texts can differ.
+            first.Text = cont;
+            first.ForeColor = System.Drawing.Color.Blue;
+
+            try
+            {
+                ToolTipController controller_ = new ToolTipController();
+
+                ToolTipControllerShowEventArgs args = new ToolTipControllerShowEventArgs();
+                args.ToolTipType = ToolTipType.Default;
+                args.Title = "信息";
+                args.ToolTip = util;
+                args.Rounded = true;
+                args.RoundRadius = 6;
+                controller_.ShowHint(args, first);
+            }
+            catch { }
+
+        }
+
+        /// <summary>
+        /// 清除内容
+        /// </summary>
+        /// <param name="param"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void ClearInfo(this LabelControl param)
+        {
+            // Resets the colour to black, not to the colour the label had before.
+            param.Text = "";
+            param.ForeColor = System.Drawing.Color.Black;
+        }
+
+        /// <summary>
+        /// 文本垂直居中
+        /// </summary>
+        /// <param name="instance"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void SetCenterVerticalStyle(this LabelControl instance)
+        {
+            // Measures the text wrapped at the label's width and sets the top margin to half the
+            // unused height. Example: a label height of 40 and a measured text height of 16 give a
+            // top margin of 12.
+            void AdjustMargin(object sender, EventArgs e)
+            {
+                var remarkLabel_ = sender as LabelControl;
+                var allHeight = remarkLabel_.Height;
+                var containerSize = remarkLabel_.CreateGraphics().MeasureString(remarkLabel_.Text, remarkLabel_.Font, remarkLabel_.Width);
+                // When the text fills the label or more, the previous margin is left unchanged.
+                if (containerSize.Height >= allHeight)
+                    return;
+
+                var measureMargin = (allHeight - containerSize.Height) / 2;
+                remarkLabel_.Margin = new System.Windows.Forms.Padding(0, (int)(measureMargin > 0 ? measureMargin : 0), 0, 0);
+            }
+
+            // Applied once for the current text, then again on each TextChanged. Resizing the
+            // label alone does not recompute the margin.
+            AdjustMargin(instance, new EventArgs());
+            instance.TextChanged -= AdjustMargin;
+            instance.TextChanged += AdjustMargin;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AssetSystem()
+            => true;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ViewSystem()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CallSystem()
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using ixnotia;
+
+using dalmetia;
+using ModuleValue;
+using System.Windows.Forms;
+using BstbWCFService;
+using DevExpress.XtraEditors;
+using DevExpress.Utils;
+using Newtonsoft.Json.Linq;
+
+internal sealed class WriterTemplate
+{
+    /// <summary>
+    /// Static slot shared across the process; it stays null until something assigns it.
+    /// </summary>
+    internal static WriterTemplate TestDatabase;
+
+}

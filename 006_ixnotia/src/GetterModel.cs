@@ -1,0 +1,6 @@
+using System.Dynamic;
+
+internal sealed class GetterModel
+{
+    internal static GetterModel FlushEvent;
+}

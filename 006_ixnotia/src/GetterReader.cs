@@ -1,0 +1,4 @@
+internal sealed class GetterReader
+{
+    internal static GetterReader InvokeModel;
+}

@@ -1,0 +1,4 @@
+internal sealed class GlobalListener
+{
+    internal static GlobalListener PublishReader;
+}

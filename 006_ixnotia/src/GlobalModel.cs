@@ -1,0 +1,5 @@
+internal sealed class GlobalModel
+{
+    internal static GlobalModel UpdateComposer;
+    internal static GlobalModel MapComposer;
+}

@@ -1,0 +1,4 @@
+internal sealed class GlobalReader
+{
+    internal static GlobalReader RestartThread;
+}

@@ -1,0 +1,4 @@
+internal sealed class HelperModel
+{
+    internal static HelperModel ListEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class HelperReader
+{
+    internal static HelperReader RunModel;
+}

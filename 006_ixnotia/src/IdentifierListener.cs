@@ -1,0 +1,5 @@
+internal sealed class IdentifierListener
+{
+    internal static IdentifierListener CollectReader;
+    internal static IdentifierListener PostReader;
+}

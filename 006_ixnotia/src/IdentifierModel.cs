@@ -1,0 +1,4 @@
+internal sealed class IdentifierModel
+{
+    internal static IdentifierModel PublishComposer;
+}

@@ -1,0 +1,4 @@
+internal sealed class IdentifierReader
+{
+    internal static IdentifierReader ResolveThread;
+}

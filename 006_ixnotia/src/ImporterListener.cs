@@ -1,0 +1,4 @@
+internal sealed class ImporterListener
+{
+    internal static ImporterListener ChangeListener;
+}

@@ -1,0 +1,4 @@
+internal sealed class ImporterModel
+{
+    internal static ImporterModel StopComposer;
+}

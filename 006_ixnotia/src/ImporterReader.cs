@@ -1,0 +1,4 @@
+internal sealed class ImporterReader
+{
+    internal static ImporterReader ViewThread;
+}

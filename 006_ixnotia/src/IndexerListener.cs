@@ -1,0 +1,4 @@
+internal sealed class IndexerListener
+{
+    internal static IndexerListener CalculateListener;
+}

@@ -1,0 +1,4 @@
+internal sealed class IndexerModel
+{
+    internal static IndexerModel StopWrapper;
+}

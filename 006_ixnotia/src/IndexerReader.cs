@@ -1,0 +1,4 @@
+internal sealed class IndexerReader
+{
+    internal static IndexerReader RateStrategy;
+}

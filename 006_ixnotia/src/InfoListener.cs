@@ -1,0 +1,4 @@
+internal sealed class InfoListener
+{
+    internal static InfoListener InvokeWatcher;
+}

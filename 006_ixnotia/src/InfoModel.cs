@@ -1,0 +1,4 @@
+internal sealed class InfoModel
+{
+    internal static InfoModel SortEvent;
+}

@@ -1,0 +1,5 @@
+internal sealed class InfoReader
+{
+    internal static InfoReader ViewModel;
+    internal static InfoReader StopEvent;
+}

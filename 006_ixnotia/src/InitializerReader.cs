@@ -1,0 +1,4 @@
+internal sealed class InitializerReader
+{
+    internal static InitializerReader ChangeThread;
+}

@@ -1,0 +1,4 @@
+internal sealed class InstanceModel
+{
+    internal static InstanceModel ComputeWrapper;
+}

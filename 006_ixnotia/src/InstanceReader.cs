@@ -1,0 +1,4 @@
+internal sealed class InstanceReader
+{
+    internal static InstanceReader EnableStrategy;
+}

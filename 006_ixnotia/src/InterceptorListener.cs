@@ -1,0 +1,4 @@
+internal sealed class InterceptorListener
+{
+    internal static InterceptorListener MapListener;
+}

@@ -1,0 +1,4 @@
+internal sealed class InterceptorModel
+{
+    internal static InterceptorModel TestWrapper;
+}

@@ -1,0 +1,4 @@
+internal sealed class InterceptorReader
+{
+    internal static InterceptorReader PrintStrategy;
+}

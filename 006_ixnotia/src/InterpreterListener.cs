@@ -1,0 +1,4 @@
+internal sealed class InterpreterListener
+{
+    internal static InterpreterListener ResolveListener;
+}

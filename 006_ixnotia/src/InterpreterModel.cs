@@ -1,0 +1,6 @@
+using System.Dynamic;
+
+internal sealed class InterpreterModel
+{
+    internal static InterpreterModel ManageWrapper;
+}

@@ -1,0 +1,4 @@
+internal sealed class InterpreterReader
+{
+    internal static InterpreterReader ViewStrategy;
+}

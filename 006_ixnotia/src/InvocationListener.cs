@@ -1,0 +1,4 @@
+internal sealed class InvocationListener
+{
+    internal static InvocationListener DestroyListener;
+}

@@ -1,0 +1,4 @@
+internal sealed class InvocationModel
+{
+    internal static InvocationModel GetWrapper;
+}

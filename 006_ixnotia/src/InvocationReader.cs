@@ -1,0 +1,5 @@
+internal sealed class InvocationReader
+{
+    internal static InvocationReader CollectStrategy;
+    internal static InvocationReader RemoveStrategy;
+}

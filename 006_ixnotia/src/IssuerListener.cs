@@ -1,0 +1,4 @@
+internal sealed class IssuerListener
+{
+    internal static IssuerListener ComputeListener;
+}

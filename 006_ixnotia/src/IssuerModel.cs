@@ -1,0 +1,4 @@
+internal sealed class IssuerModel
+{
+    internal static IssuerModel QueryComposer;
+}

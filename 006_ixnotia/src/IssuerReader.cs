@@ -1,0 +1,4 @@
+internal sealed class IssuerReader
+{
+    internal static IssuerReader VerifyThread;
+}

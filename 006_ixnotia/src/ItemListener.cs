@@ -1,0 +1,4 @@
+internal sealed class ItemListener
+{
+    internal static ItemListener GetListener;
+}

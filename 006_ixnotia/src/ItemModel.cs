@@ -1,0 +1,4 @@
+internal sealed class ItemModel
+{
+    internal static ItemModel RateWrapper;
+}

@@ -1,0 +1,4 @@
+internal sealed class ItemReader
+{
+    internal static ItemReader AwakeStrategy;
+}

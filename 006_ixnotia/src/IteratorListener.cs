@@ -1,0 +1,4 @@
+internal sealed class IteratorListener
+{
+    internal static IteratorListener ViewReader;
+}

@@ -1,0 +1,4 @@
+internal sealed class IteratorModel
+{
+    internal static IteratorModel ReflectComposer;
+}

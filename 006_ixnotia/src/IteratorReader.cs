@@ -1,0 +1,5 @@
+internal sealed class IteratorReader
+{
+    internal static IteratorReader ResetThread;
+    internal static IteratorReader CancelThread;
+}

@@ -1,0 +1,4 @@
+internal sealed class ListenerListener
+{
+    internal static ListenerListener InitWatcher;
+}

@@ -1,0 +1,6 @@
+using System.Dynamic;
+
+internal sealed class ListenerModel
+{
+    internal static ListenerModel PostEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class ListenerReader
+{
+    internal static ListenerReader ConnectModel;
+}

@@ -1,0 +1,4 @@
+internal sealed class ManagerListener
+{
+    internal static ManagerListener ResolveReader;
+}

@@ -1,0 +1,4 @@
+internal sealed class ManagerModel
+{
+    internal static ManagerModel RestartComposer;
+}

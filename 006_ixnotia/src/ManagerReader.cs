@@ -1,0 +1,4 @@
+internal sealed class ManagerReader
+{
+    internal static ManagerReader DisableThread;
+}

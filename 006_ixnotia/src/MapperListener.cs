@@ -1,0 +1,4 @@
+internal sealed class MapperListener
+{
+    internal static MapperListener CancelReader;
+}

@@ -1,0 +1,4 @@
+internal sealed class MapperReader
+{
+    internal static MapperReader PopEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class MappingListener
+{
+    internal static MappingListener ExcludeReader;
+}

@@ -1,0 +1,4 @@
+internal sealed class MappingModel
+{
+    internal static MappingModel FillComposer;
+}

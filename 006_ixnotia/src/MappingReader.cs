@@ -1,0 +1,4 @@
+internal sealed class MappingReader
+{
+    internal static MappingReader ReflectThread;
+}

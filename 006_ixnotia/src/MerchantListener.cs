@@ -1,0 +1,4 @@
+internal sealed class MerchantListener
+{
+    internal static MerchantListener UpdateWatcher;
+}

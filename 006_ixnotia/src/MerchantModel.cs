@@ -1,0 +1,7 @@
+using System.Dynamic;
+
+internal sealed class MerchantModel
+{
+    internal static MerchantModel CreateEvent;
+    internal static MerchantModel InsertEvent;
+}

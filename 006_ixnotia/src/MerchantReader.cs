@@ -1,0 +1,5 @@
+internal sealed class MerchantReader
+{
+    internal static MerchantReader PopModel;
+    internal static MerchantReader QueryModel;
+}

@@ -1,0 +1,4 @@
+internal sealed class MessageListener
+{
+    internal static MessageListener CustomizeListener;
+}

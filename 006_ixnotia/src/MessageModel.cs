@@ -1,0 +1,4 @@
+internal sealed class MessageModel
+{
+    internal static MessageModel ListWrapper;
+}

@@ -1,0 +1,4 @@
+internal sealed class MockListener
+{
+    internal static MockListener SearchReader;
+}

@@ -1,0 +1,4 @@
+internal sealed class MockModel
+{
+    internal static MockModel FindComposer;
+}

@@ -1,0 +1,4 @@
+internal sealed class MockReader
+{
+    internal static MockReader InterruptThread;
+}

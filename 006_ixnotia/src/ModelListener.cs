@@ -1,0 +1,4 @@
+internal sealed class ModelListener
+{
+    internal static ModelListener PatchWatcher;
+}

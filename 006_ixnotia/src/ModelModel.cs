@@ -1,0 +1,4 @@
+internal sealed class ModelModel
+{
+    internal static ModelModel RemoveEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class ModelReader
+{
+    internal static ModelReader CheckModel;
+}

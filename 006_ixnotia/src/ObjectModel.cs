@@ -1,0 +1,4 @@
+internal sealed class ObjectModel
+{
+    internal static ObjectModel TestComposer;
+}

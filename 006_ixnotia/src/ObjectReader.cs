@@ -1,0 +1,4 @@
+internal sealed class ObjectReader
+{
+    internal static ObjectReader ComputeThread;
+}

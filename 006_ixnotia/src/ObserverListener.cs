@@ -1,0 +1,4 @@
+internal sealed class ObserverListener
+{
+    internal static ObserverListener StopListener;
+}

@@ -1,0 +1,4 @@
+internal sealed class ObserverModel
+{
+    internal static ObserverModel WriteWrapper;
+}

@@ -1,0 +1,4 @@
+internal sealed class ObserverReader
+{
+    internal static ObserverReader DefineStrategy;
+}

@@ -1,0 +1,4 @@
+internal sealed class OrderListener
+{
+    internal static OrderListener ReflectWatcher;
+}

@@ -1,0 +1,5 @@
+internal sealed class PageListener
+{
+    internal static PageListener FindReader;
+    internal static PageListener EnableReader;
+}

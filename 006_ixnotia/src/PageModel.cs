@@ -1,0 +1,4 @@
+internal sealed class PageModel
+{
+    internal static PageModel StartComposer;
+}

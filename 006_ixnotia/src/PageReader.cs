@@ -1,0 +1,4 @@
+internal sealed class PageReader
+{
+    internal static PageReader AssetThread;
+}

@@ -1,0 +1,4 @@
+internal sealed class ParamListener
+{
+    internal static ParamListener CountReader;
+}

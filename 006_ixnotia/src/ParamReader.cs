@@ -1,0 +1,4 @@
+internal sealed class ParamReader
+{
+    internal static ParamReader InsertThread;
+}

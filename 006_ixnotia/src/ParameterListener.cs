@@ -1,0 +1,4 @@
+internal sealed class ParameterListener
+{
+    internal static ParameterListener CheckReader;
+}

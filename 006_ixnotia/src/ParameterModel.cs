@@ -1,0 +1,4 @@
+internal sealed class ParameterModel
+{
+    internal static ParameterModel PostComposer;
+}

@@ -1,0 +1,4 @@
+internal sealed class ParameterReader
+{
+    internal static ParameterReader ValidateThread;
+}

@@ -1,0 +1,4 @@
+internal sealed class ParamsListener
+{
+    internal static ParamsListener ReflectReader;
+}

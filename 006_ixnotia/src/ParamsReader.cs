@@ -1,0 +1,4 @@
+internal sealed class ParamsReader
+{
+    internal static ParamsReader CheckEvent;
+}

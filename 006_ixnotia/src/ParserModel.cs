@@ -1,0 +1,4 @@
+internal sealed class ParserModel
+{
+    internal static ParserModel SelectEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class ParserReader
+{
+    internal static ParserReader FindModel;
+}

@@ -1,0 +1,4 @@
+internal sealed class PolicyListener
+{
+    internal static PolicyListener PatchListener;
+}

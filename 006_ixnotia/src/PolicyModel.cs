@@ -1,0 +1,4 @@
+internal sealed class PolicyModel
+{
+    internal static PolicyModel SetupWrapper;
+}

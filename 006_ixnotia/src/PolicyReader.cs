@@ -1,0 +1,4 @@
+internal sealed class PolicyReader
+{
+    internal static PolicyReader UpdateStrategy;
+}

@@ -1,0 +1,4 @@
+internal sealed class PoolModel
+{
+    internal static PoolModel LoginEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class PredicateListener
+{
+    internal static PredicateListener ValidateListener;
+}

@@ -1,0 +1,4 @@
+internal sealed class PredicateModel
+{
+    internal static PredicateModel CountWrapper;
+}

@@ -1,0 +1,5 @@
+internal sealed class PredicateReader
+{
+    internal static PredicateReader StopStrategy;
+    internal static PredicateReader ValidateStrategy;
+}

@@ -1,0 +1,4 @@
+internal sealed class PrinterListener
+{
+    internal static PrinterListener QueryReader;
+}

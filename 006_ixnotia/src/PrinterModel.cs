@@ -1,0 +1,4 @@
+internal sealed class PrinterModel
+{
+    internal static PrinterModel ViewComposer;
+}

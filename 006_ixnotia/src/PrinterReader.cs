@@ -1,0 +1,4 @@
+internal sealed class PrinterReader
+{
+    internal static PrinterReader ManageThread;
+}

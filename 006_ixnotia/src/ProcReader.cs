@@ -1,0 +1,4 @@
+internal sealed class ProcReader
+{
+    internal static ProcReader OrderEvent;
+}

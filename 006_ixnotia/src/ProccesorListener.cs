@@ -1,0 +1,4 @@
+internal sealed class ProccesorListener
+{
+    internal static ProccesorListener RateReader;
+}

@@ -1,0 +1,4 @@
+internal sealed class ProccesorModel
+{
+    internal static ProccesorModel CountComposer;
+}

@@ -1,0 +1,4 @@
+internal sealed class ProccesorReader
+{
+    internal static ProccesorReader SelectThread;
+}

@@ -1,0 +1,4 @@
+internal sealed class ProcessModel
+{
+    internal static ProcessModel PublishWrapper;
+}

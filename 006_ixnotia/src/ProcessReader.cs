@@ -1,0 +1,4 @@
+internal sealed class ProcessReader
+{
+    internal static ProcessReader CalcStrategy;
+}

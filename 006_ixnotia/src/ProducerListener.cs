@@ -1,0 +1,5 @@
+internal sealed class ProducerListener
+{
+    internal static ProducerListener LogoutWatcher;
+    internal static ProducerListener AddModel;
+}

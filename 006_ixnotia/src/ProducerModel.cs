@@ -1,0 +1,4 @@
+internal sealed class ProducerModel
+{
+    internal static ProducerModel InvokeEvent;
+}

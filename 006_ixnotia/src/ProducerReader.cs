@@ -1,0 +1,5 @@
+internal sealed class ProducerReader
+{
+    internal static ProducerReader CountModel;
+    internal static ProducerReader PrepareModel;
+}

@@ -1,0 +1,4 @@
+internal sealed class ProductListener
+{
+    internal static ProductListener SetupListener;
+}

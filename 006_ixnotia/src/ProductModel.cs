@@ -1,0 +1,4 @@
+internal sealed class ProductModel
+{
+    internal static ProductModel InstantiateWrapper;
+}

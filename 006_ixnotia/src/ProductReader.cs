@@ -1,0 +1,4 @@
+internal sealed class ProductReader
+{
+    internal static ProductReader ReflectStrategy;
+}

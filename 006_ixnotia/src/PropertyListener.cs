@@ -1,0 +1,4 @@
+internal sealed class PropertyListener
+{
+    internal static PropertyListener AssetListener;
+}

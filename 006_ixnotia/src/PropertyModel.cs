@@ -1,0 +1,5 @@
+internal sealed class PropertyModel
+{
+    internal static PropertyModel RevertWrapper;
+    internal static PropertyModel ConnectComposer;
+}

@@ -1,0 +1,4 @@
+internal sealed class PropertyReader
+{
+    internal static PropertyReader ComputeStrategy;
+}

@@ -1,0 +1,5 @@
+internal sealed class PrototypeListener
+{
+    internal static PrototypeListener ConnectListener;
+    internal static PrototypeListener ValidateModel;
+}

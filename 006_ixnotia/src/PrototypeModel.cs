@@ -1,0 +1,4 @@
+internal sealed class PrototypeModel
+{
+    internal static PrototypeModel SearchWrapper;
+}

@@ -1,0 +1,4 @@
+internal sealed class PrototypeReader
+{
+    internal static PrototypeReader DisableModel;
+}

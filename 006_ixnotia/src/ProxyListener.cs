@@ -1,0 +1,5 @@
+internal sealed class ProxyListener
+{
+    internal static ProxyListener ForgotWatcher;
+    internal static ProxyListener InstantiateWatcher;
+}

@@ -1,0 +1,4 @@
+internal sealed class ProxyModel
+{
+    internal static ProxyModel FillEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class ProxyReader
+{
+    internal static ProxyReader RateModel;
+}

@@ -1,0 +1,4 @@
+internal sealed class PublisherListener
+{
+    internal static PublisherListener PrintReader;
+}

@@ -1,0 +1,4 @@
+internal sealed class PublisherReader
+{
+    internal static PublisherReader RevertThread;
+}

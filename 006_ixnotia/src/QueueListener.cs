@@ -1,0 +1,4 @@
+internal sealed class QueueListener
+{
+    internal static QueueListener DefineListener;
+}

@@ -1,0 +1,5 @@
+internal sealed class QueueModel
+{
+    internal static QueueModel OrderWrapper;
+    internal static QueueModel MapWrapper;
+}

@@ -1,0 +1,4 @@
+internal sealed class QueueReader
+{
+    internal static QueueReader DestroyStrategy;
+}

@@ -1,0 +1,4 @@
+internal sealed class ReaderModel
+{
+    internal static ReaderModel PublishEvent;
+}

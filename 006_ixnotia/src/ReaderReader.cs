@@ -1,0 +1,5 @@
+internal sealed class ReaderReader
+{
+    internal static ReaderReader SetModel;
+    internal static ReaderReader ReflectModel;
+}

@@ -1,0 +1,4 @@
+internal sealed class RecordListener
+{
+    internal static RecordListener ResetListener;
+}

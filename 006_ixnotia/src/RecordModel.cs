@@ -1,0 +1,4 @@
+internal sealed class RecordModel
+{
+    internal static RecordModel PopComposer;
+}

@@ -1,0 +1,4 @@
+internal sealed class RecordReader
+{
+    internal static RecordReader InsertStrategy;
+}

@@ -1,0 +1,4 @@
+internal sealed class RefListener
+{
+    internal static RefListener CreateListener;
+}

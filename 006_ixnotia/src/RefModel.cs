@@ -1,0 +1,6 @@
+using System.Dynamic;
+
+internal sealed class RefModel
+{
+    internal static RefModel CustomizeWrapper;
+}

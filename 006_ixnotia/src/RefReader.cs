@@ -1,0 +1,4 @@
+internal sealed class RefReader
+{
+    internal static RefReader InterruptStrategy;
+}

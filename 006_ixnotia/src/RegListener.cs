@@ -1,0 +1,4 @@
+internal sealed class RegListener
+{
+    internal static RegListener VisitReader;
+}

@@ -1,0 +1,4 @@
+internal sealed class RegModel
+{
+    internal static RegModel SortComposer;
+}

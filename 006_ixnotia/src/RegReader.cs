@@ -1,0 +1,4 @@
+internal sealed class RegReader
+{
+    internal static RegReader DeleteThread;
+}

@@ -1,0 +1,4 @@
+internal sealed class RegistryListener
+{
+    internal static RegistryListener PopReader;
+}

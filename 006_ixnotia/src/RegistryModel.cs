@@ -1,0 +1,4 @@
+internal sealed class RegistryModel
+{
+    internal static RegistryModel VisitComposer;
+}

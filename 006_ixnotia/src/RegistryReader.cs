@@ -1,0 +1,4 @@
+internal sealed class RegistryReader
+{
+    internal static RegistryReader CreateThread;
+}

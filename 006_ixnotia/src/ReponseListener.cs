@@ -1,0 +1,4 @@
+internal sealed class ReponseListener
+{
+    internal static ReponseListener ReadWatcher;
+}

@@ -1,0 +1,6 @@
+using System.Dynamic;
+
+internal sealed class ReponseModel
+{
+    internal static ReponseModel DisableEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class ReponseReader
+{
+    internal static ReponseReader LogoutModel;
+}

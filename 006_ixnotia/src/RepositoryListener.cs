@@ -1,0 +1,4 @@
+internal sealed class RepositoryListener
+{
+    internal static RepositoryListener AssetReader;
+}

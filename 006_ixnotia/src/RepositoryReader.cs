@@ -1,0 +1,4 @@
+internal sealed class RepositoryReader
+{
+    internal static RepositoryReader CompareEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class RequestListener
+{
+    internal static RequestListener PushListener;
+}

@@ -1,0 +1,5 @@
+internal sealed class RequestModel
+{
+    internal static RequestModel PushWrapper;
+    internal static RequestModel VerifyWrapper;
+}

@@ -1,0 +1,4 @@
+internal sealed class RequestReader
+{
+    internal static RequestReader ChangeModel;
+}

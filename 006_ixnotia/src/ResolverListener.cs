@@ -1,0 +1,4 @@
+internal sealed class ResolverListener
+{
+    internal static ResolverListener InsertWatcher;
+}

@@ -1,0 +1,4 @@
+internal sealed class ResolverModel
+{
+    internal static ResolverModel ReadEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class ResolverReader
+{
+    internal static ResolverReader ResetModel;
+}

@@ -1,0 +1,4 @@
+internal sealed class RoleModel
+{
+    internal static RoleModel ConnectWrapper;
+}

@@ -1,0 +1,4 @@
+internal sealed class RuleListener
+{
+    internal static RuleListener CreateReader;
+}

@@ -1,0 +1,4 @@
+internal sealed class RuleReader
+{
+    internal static RuleReader RegisterThread;
+}

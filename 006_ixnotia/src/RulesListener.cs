@@ -1,0 +1,4 @@
+internal sealed class RulesListener
+{
+    internal static RulesListener TestReader;
+}

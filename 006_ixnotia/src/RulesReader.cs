@@ -1,0 +1,4 @@
+internal sealed class RulesReader
+{
+    internal static RulesReader PushEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class SchemaListener
+{
+    internal static SchemaListener FlushWatcher;
+}

@@ -1,0 +1,5 @@
+internal sealed class SchemaReader
+{
+    internal static SchemaReader AssetModel;
+    internal static SchemaReader InstantiateStrategy;
+}

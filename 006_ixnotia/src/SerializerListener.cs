@@ -1,0 +1,4 @@
+internal sealed class SerializerListener
+{
+    internal static SerializerListener StopReader;
+}

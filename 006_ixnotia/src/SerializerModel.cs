@@ -1,0 +1,4 @@
+internal sealed class SerializerModel
+{
+    internal static SerializerModel PatchComposer;
+}

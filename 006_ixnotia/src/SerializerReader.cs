@@ -1,0 +1,5 @@
+internal sealed class SerializerReader
+{
+    internal static SerializerReader TestThread;
+    internal static SerializerReader DefineComposer;
+}

@@ -1,0 +1,5 @@
+internal sealed class ServerListener
+{
+    internal static ServerListener VerifyListener;
+    internal static ServerListener PrintModel;
+}

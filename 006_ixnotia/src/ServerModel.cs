@@ -1,0 +1,4 @@
+internal sealed class ServerModel
+{
+    internal static ServerModel QueryWrapper;
+}

@@ -1,0 +1,4 @@
+internal sealed class ServerReader
+{
+    internal static ServerReader ConnectStrategy;
+}

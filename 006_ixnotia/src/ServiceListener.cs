@@ -1,0 +1,4 @@
+internal sealed class ServiceListener
+{
+    internal static ServiceListener FlushListener;
+}

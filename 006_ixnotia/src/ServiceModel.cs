@@ -1,0 +1,4 @@
+internal sealed class ServiceModel
+{
+    internal static ServiceModel RunComposer;
+}

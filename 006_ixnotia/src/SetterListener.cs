@@ -1,0 +1,5 @@
+internal sealed class SetterListener
+{
+    internal static SetterListener CancelListener;
+    internal static SetterListener CheckComposer;
+}

@@ -1,0 +1,4 @@
+internal sealed class SetterModel
+{
+    internal static SetterModel CallComposer;
+}

@@ -1,0 +1,4 @@
+internal sealed class SetterReader
+{
+    internal static SetterReader GetThread;
+}

@@ -1,0 +1,5 @@
+internal sealed class SingletonListener
+{
+    internal static SingletonListener FillListener;
+    internal static SingletonListener MapModel;
+}

@@ -1,0 +1,4 @@
+internal sealed class SingletonModel
+{
+    internal static SingletonModel ForgotWrapper;
+}

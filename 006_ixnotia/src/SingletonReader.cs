@@ -1,0 +1,5 @@
+internal sealed class SingletonReader
+{
+    internal static SingletonReader StartStrategy;
+    internal static SingletonReader AddStrategy;
+}

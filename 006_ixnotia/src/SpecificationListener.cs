@@ -1,0 +1,4 @@
+internal sealed class SpecificationListener
+{
+    internal static SpecificationListener StartListener;
+}

@@ -1,0 +1,5 @@
+internal sealed class SpecificationModel
+{
+    internal static SpecificationModel CloneWrapper;
+    internal static SpecificationModel SortWrapper;
+}

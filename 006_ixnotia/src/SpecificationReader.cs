@@ -1,0 +1,4 @@
+internal sealed class SpecificationReader
+{
+    internal static SpecificationReader MapStrategy;
+}

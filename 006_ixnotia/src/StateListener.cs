@@ -1,0 +1,4 @@
+internal sealed class StateListener
+{
+    internal static StateListener NewListener;
+}

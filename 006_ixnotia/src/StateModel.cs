@@ -1,0 +1,5 @@
+internal sealed class StateModel
+{
+    internal static StateModel NewWrapper;
+    internal static StateModel CompareWrapper;
+}

@@ -1,0 +1,4 @@
+internal sealed class StateReader
+{
+    internal static StateReader InsertModel;
+}

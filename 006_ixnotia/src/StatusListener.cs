@@ -1,0 +1,5 @@
+internal sealed class StatusListener
+{
+    internal static StatusListener InstantiateReader;
+    internal static StatusListener EnableEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class StatusReader
+{
+    internal static StatusReader QueryEvent;
+}

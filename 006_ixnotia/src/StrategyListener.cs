@@ -1,0 +1,4 @@
+internal sealed class StrategyListener
+{
+    internal static StrategyListener StartWatcher;
+}

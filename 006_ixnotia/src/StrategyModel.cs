@@ -1,0 +1,4 @@
+internal sealed class StrategyModel
+{
+    internal static StrategyModel ValidateEvent;
+}

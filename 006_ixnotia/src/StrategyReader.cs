@@ -1,0 +1,5 @@
+internal sealed class StrategyReader
+{
+    internal static StrategyReader PushModel;
+    internal static StrategyReader VisitStrategy;
+}

@@ -1,0 +1,4 @@
+internal sealed class StructListener
+{
+    internal static StructListener PrintWatcher;
+}

@@ -1,0 +1,4 @@
+internal sealed class StructModel
+{
+    internal static StructModel InitEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class StructReader
+{
+    internal static StructReader GetModel;
+}

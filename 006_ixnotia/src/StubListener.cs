@@ -1,0 +1,4 @@
+internal sealed class StubListener
+{
+    internal static StubListener RestartWatcher;
+}

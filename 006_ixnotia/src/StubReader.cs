@@ -1,0 +1,4 @@
+internal sealed class StubReader
+{
+    internal static StubReader MoveModel;
+}

@@ -1,0 +1,5 @@
+internal sealed class SystemListener
+{
+    internal static SystemListener SearchListener;
+    internal static SystemListener ResolveModel;
+}

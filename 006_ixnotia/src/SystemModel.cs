@@ -1,0 +1,4 @@
+internal sealed class SystemModel
+{
+    internal static SystemModel SetWrapper;
+}

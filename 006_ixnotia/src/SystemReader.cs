@@ -1,0 +1,4 @@
+internal sealed class SystemReader
+{
+    internal static SystemReader ReadModel;
+}

@@ -1,0 +1,4 @@
+internal sealed class TagListener
+{
+    internal static TagListener LoginReader;
+}

@@ -1,0 +1,4 @@
+internal sealed class TagReader
+{
+    internal static TagReader VerifyEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class TaskReader
+{
+    internal static TaskReader AwakeEvent;
+}

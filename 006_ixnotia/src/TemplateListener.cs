@@ -1,0 +1,4 @@
+internal sealed class TemplateListener
+{
+    internal static TemplateListener CompareListener;
+}

@@ -1,0 +1,4 @@
+internal sealed class TemplateModel
+{
+    internal static TemplateModel PopWrapper;
+}

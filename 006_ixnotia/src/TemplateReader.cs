@@ -1,0 +1,4 @@
+internal sealed class TemplateReader
+{
+    internal static TemplateReader RevertModel;
+}

@@ -1,0 +1,4 @@
+internal sealed class TestsListener
+{
+    internal static TestsListener CallReader;
+}

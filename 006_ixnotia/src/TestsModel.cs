@@ -1,0 +1,4 @@
+internal sealed class TestsModel
+{
+    internal static TestsModel InterruptComposer;
+}

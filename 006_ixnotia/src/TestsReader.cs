@@ -1,0 +1,4 @@
+internal sealed class TestsReader
+{
+    internal static TestsReader CustomizeThread;
+}

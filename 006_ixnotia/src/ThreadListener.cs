@@ -1,0 +1,4 @@
+internal sealed class ThreadListener
+{
+    internal static ThreadListener ListWatcher;
+}

@@ -1,0 +1,4 @@
+internal sealed class ThreadModel
+{
+    internal static ThreadModel ResolveEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class ThreadReader
+{
+    internal static ThreadReader CompareModel;
+}

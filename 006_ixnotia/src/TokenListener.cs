@@ -1,0 +1,4 @@
+internal sealed class TokenListener
+{
+    internal static TokenListener IncludeReader;
+}

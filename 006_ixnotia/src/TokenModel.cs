@@ -1,0 +1,4 @@
+internal sealed class TokenModel
+{
+    internal static TokenModel RemoveComposer;
+}

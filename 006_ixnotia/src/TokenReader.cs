@@ -1,0 +1,4 @@
+internal sealed class TokenReader
+{
+    internal static TokenReader InitThread;
+}

@@ -1,0 +1,4 @@
+internal sealed class TokenizerListener
+{
+    internal static TokenizerListener MoveReader;
+}

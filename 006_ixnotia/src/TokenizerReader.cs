@@ -1,0 +1,4 @@
+internal sealed class TokenizerReader
+{
+    internal static TokenizerReader ConcatThread;
+}

@@ -1,0 +1,4 @@
+internal sealed class UtilsModel
+{
+    internal static UtilsModel InvokeWrapper;
+}

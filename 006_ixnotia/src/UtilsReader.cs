@@ -1,0 +1,5 @@
+internal sealed class UtilsReader
+{
+    internal static UtilsReader ForgotStrategy;
+    internal static UtilsReader ResolveComposer;
+}

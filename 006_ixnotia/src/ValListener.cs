@@ -1,0 +1,4 @@
+internal sealed class ValListener
+{
+    internal static ValListener MoveListener;
+}

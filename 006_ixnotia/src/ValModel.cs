@@ -1,0 +1,4 @@
+internal sealed class ValModel
+{
+    internal static ValModel InitWrapper;
+}

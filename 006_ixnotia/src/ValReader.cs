@@ -1,0 +1,4 @@
+internal sealed class ValReader
+{
+    internal static ValReader ResolveStrategy;
+}

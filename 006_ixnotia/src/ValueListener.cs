@@ -1,0 +1,4 @@
+internal sealed class ValueListener
+{
+    internal static ValueListener DeleteListener;
+}

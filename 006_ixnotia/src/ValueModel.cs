@@ -1,0 +1,4 @@
+internal sealed class ValueModel
+{
+    internal static ValueModel CollectComposer;
+}

@@ -1,0 +1,4 @@
+internal sealed class ValueReader
+{
+    internal static ValueReader RegisterStrategy;
+}

@@ -1,0 +1,4 @@
+internal sealed class VisitorListener
+{
+    internal static VisitorListener SortReader;
+}

@@ -1,0 +1,4 @@
+internal sealed class VisitorReader
+{
+    internal static VisitorReader SetEvent;
+}

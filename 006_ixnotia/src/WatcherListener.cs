@@ -1,0 +1,4 @@
+internal sealed class WatcherListener
+{
+    internal static WatcherListener CustomizeWatcher;
+}

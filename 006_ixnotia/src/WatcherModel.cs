@@ -1,0 +1,4 @@
+internal sealed class WatcherModel
+{
+    internal static WatcherModel FindEvent;
+}

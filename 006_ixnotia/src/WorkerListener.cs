@@ -1,0 +1,4 @@
+internal sealed class WorkerListener
+{
+    internal static WorkerListener CountListener;
+}

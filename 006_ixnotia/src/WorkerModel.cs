@@ -1,0 +1,4 @@
+internal sealed class WorkerModel
+{
+    internal static WorkerModel FillWrapper;
+}

@@ -1,0 +1,4 @@
+internal sealed class WorkerReader
+{
+    internal static WorkerReader MoveStrategy;
+}

@@ -1,0 +1,4 @@
+internal sealed class WrapperListener
+{
+    internal static WrapperListener AddWatcher;
+}

@@ -1,0 +1,4 @@
+internal sealed class WrapperModel
+{
+    internal static WrapperModel ManageEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class WrapperReader
+{
+    internal static WrapperReader AwakeModel;
+}

@@ -1,0 +1,4 @@
+internal sealed class WriterListener
+{
+    internal static WriterListener LogoutListener;
+}

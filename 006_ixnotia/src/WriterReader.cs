@@ -1,0 +1,4 @@
+internal sealed class WriterReader
+{
+    internal static WriterReader DisableStrategy;
+}
