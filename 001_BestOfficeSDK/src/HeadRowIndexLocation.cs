@@ -69,9 +69,7 @@ namespace BestOfficeSDK
             // Step 1. 根据 总分 排序后，找出第一个非顶栏，且满足条件 [行内必须都有文本] 的行。
             if (nTabHeadRowIndex == -1)
             {
-                // The second OrderBy replaces the score ordering, so this picks the lowest-index
-                // non-top row, not the highest scorer.
-                var o2 = lstFeature.Where(o => o.bIsTopLine.IsFalse()).OrderByDescending(o => o.nScore).OrderBy(o => o.nRowIndex).First();
+                var o2 = lstFeature.Where(o => o.bIsTopLine.IsFalse()).OrderByDescending(o => o.nScore).ThenBy(o => o.nRowIndex).First();
                 if (o2.nNoContentCellCount == 0 && o2.nNotTextCellTypeCount == 0)
                 {
                     nTabHeadRowIndex = o2.nRowIndex;

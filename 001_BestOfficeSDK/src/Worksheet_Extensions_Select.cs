@@ -18,10 +18,8 @@ namespace BestOfficeSDK
         /// <param name="nColumnIndex">从0开始的列序号</param>
         public static void SelectCell(this Worksheet curSheet, int nRowIndex, int nColumnIndex)
         {
-            // The row number is put into the reference unchanged, so row 0 yields a reference like
-            // A0 rather than the first row.
             string strColumnNatureNo = NatureNoHelper.GetColumnNatureNo(nColumnIndex); // 列的自然名称
-            var t1 = curSheet.Range[$"{strColumnNatureNo}{nRowIndex}:{strColumnNatureNo}{nRowIndex}"];
+            var t1 = curSheet.Range[$"{strColumnNatureNo}{nRowIndex + 1}:{strColumnNatureNo}{nRowIndex + 1}"];
             List<Range> lst = new List<Range>() { t1 };
             curSheet.SetSelectedRanges(lst);
         }

@@ -76,6 +76,7 @@ internal sealed class CallbackCreator
 internal sealed class CandidateCreator
 {
     internal static CandidateCreator DisableGetter;
+    internal static object OrderAlgo(object value, CandidateCreator _) => value;
 }
 
 internal sealed class ClassCreator
@@ -169,6 +170,7 @@ internal sealed class DescriptorCreator
 internal sealed class DicCreator
 {
     internal static DicCreator RemoveAlgo;
+    internal static object OrderAlgo(System.RuntimeTypeHandle handle, DicCreator _) => System.Type.GetTypeFromHandle(handle);
 }
 
 internal sealed class DispatcherCreator
@@ -193,6 +195,7 @@ internal sealed class ExceptionCreator
 internal sealed class ExporterCreator
 {
     internal static ExporterCreator ConcatGetter;
+    internal static object OrderAlgo(object value, ExporterCreator _) => value;
 }
 
 internal sealed class FacadeCreator

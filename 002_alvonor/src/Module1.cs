@@ -1,4 +1,4 @@
-internal class Module1
+internal partial class Module1
 {
     /// <summary>
     /// Runs PrepareRepository alone, without the ReflectRepository step the static constructors

@@ -29,7 +29,7 @@ LIMIT {nLastDays}
             for (int i = 0 - nLastDays + 1; i <= 0; i++)
             {
                 DateTime curDate = DateTime.Now.AddDays(i);
-                string strCurDate = curDate.GetDateStringEx();
+                string strCurDate = curDate.ToString("yyyy-MM-dd");
                 if (addMonthData.Where(o => o.GetStringValue("sDate", "") == strCurDate).Count() == 0)
                 {
                     JObject emptyObj = new JObject();
@@ -65,7 +65,7 @@ LIMIT {nLastDays}
             for (int i = 0 - nLastDays + 1; i <= 0; i++)
             {
                 DateTime curDate = DateTime.Now.AddDays(i);
-                string strCurDate = curDate.GetDateStringEx();
+                string strCurDate = curDate.ToString("yyyy-MM-dd");
                 if (addMonthData.Where(o => o.GetStringValue("sDate", "") == strCurDate).Count() == 0)
                 {
                     JObject emptyObj = new JObject();

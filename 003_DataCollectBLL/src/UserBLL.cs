@@ -250,7 +250,7 @@ namespace DataCollect.BLL
                         {
                             //添加一台
                             BindModel bindModel = new BindModel();
-                            ModelHelper.ConvertModel<LicenseModel, BindModel>(model, bindModel);
+                            ModelHelper.ConvertModel<LicenseModel, BindModel>(licenseClientModel, bindModel);
                             bindModel.sRemark = "可能是多网卡, 加1台";
                             strSql = ColListHelper.GetInsertCols<BindModel>();
                             _bindDAL.Add(bindModel, strSql, ERetunType.Obj);

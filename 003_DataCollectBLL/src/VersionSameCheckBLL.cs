@@ -122,7 +122,7 @@ namespace DataCollect.BLL
             }
 
             // The page is fetched through a local service that returns rendered HTML as JSON.
-            string getHtmlUrl = "http://localhost:88/ServerRoot/DynamicHtmlBLL_Service/GetHtml";
+            string getHtmlUrl = System.Environment.GetEnvironmentVariable("HTMLGETTER_URL") ?? "http://localhost:88/ServerRoot/DynamicHtmlBLL_Service/GetHtml";
             var reqArgObj = new
             {
                 sReqUrl = strReqUrl,

@@ -5,6 +5,7 @@ using System.Linq;
 using MySql.Data.MySqlClient;
 
 using DataCollect.Helper;
+using ixnotia.Util;
 using DataCollect.DAL;
 using DataCollect.Models;
 

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 
 using DataCollect.Helper;
+using ixnotia.Util;
 using DataCollect.DAL;
 using DataCollect.Models;
 

@@ -14,7 +14,7 @@ namespace dalmetia
     /// 消息公告看板
     /// </summary>
     [System.ComponentModel.DefaultEvent("BtnClick")]
-    public class BoardNews : DevExpress.XtraEditors.XtraUserControl
+    public partial class BoardNews : DevExpress.XtraEditors.XtraUserControl
     {
         int _SwitchInterval;
         int _Reserved;
@@ -89,8 +89,14 @@ namespace dalmetia
             this.ExpenseExpression();
         }
 
+        private void ExpenseExpression()
+        {
+            BtnClick?.Invoke(this, EventArgs.Empty);
+        }
+
         public BoardNews()
         {
+            InitializeComponent();
             InvokeTest();
             VerifyTest();
         }

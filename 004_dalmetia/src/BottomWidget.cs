@@ -10,7 +10,7 @@ namespace dalmetia
     /// <summary>
     /// 最底下的信息工具栏，主要用于显示软件的启停时间
     /// </summary>
-    public class BottomWidget : UserControl
+    public partial class BottomWidget : UserControl
     {
         string _Status;
         System.ComponentModel.IContainer components;
@@ -36,6 +36,7 @@ namespace dalmetia
 
         public BottomWidget()
         {
+            InitializeComponent();
         }
 
         /// <summary>

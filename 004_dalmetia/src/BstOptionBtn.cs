@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraEditors.Repository;
+using BstBtnStyleEnum = dalmetia.BrivonorBtnStyleEnum;
 
 namespace dalmetia
 {

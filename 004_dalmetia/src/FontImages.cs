@@ -132,7 +132,7 @@ namespace dalmetia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object AddError(int info_ID)
 		{
-			return null;
+			return info_ID.ToString();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -4,26 +4,18 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using milenia;
 using DevExpress.XtraEditors.Container;
-using zaltario;
-using garnoDor;
 using ixnotia;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
-using beldario;
 using dalmetia.Base;
 using dalmetia.Common;
 using dalmetia.GridBill;
 using dalmetia.Others;
 using dalmetia.CommForms;
 using Newtonsoft.Json;
-using milenia_jx.Entities;
-using milenia.Js.Base;
 using DevExpress.Data;
-using tellelin.Common;
-using fenrivik;
 
 namespace dalmetia
 {

@@ -1,4 +1,3 @@
-using fenrivik;
 using dalmetia.Others;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;

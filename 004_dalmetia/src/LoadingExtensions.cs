@@ -22,7 +22,7 @@ namespace dalmetia
         {
             // Each call makes a new manager. The caller must keep the returned one and pass it to
             // CloseWaitForm. The form is shown before its caption and description are set.
-            SplashScreenManager manager = new SplashScreenManager(ident, typeof(dalmetia.FrmWaiting), true, true);
+            SplashScreenManager manager = new SplashScreenManager(ident, typeof(dalmetia.WaitForm1), true, true);
             manager.ShowWaitForm();
             manager.SetWaitFormDescription(c);
             manager.SetWaitFormCaption(pred);

@@ -35,7 +35,7 @@ namespace dalmetia
         private DevExpress.XtraEditors.SimpleButton btnExportAll;
         private DevExpress.XtraEditors.ComboBoxEdit cboPages;
         private DevExpress.XtraEditors.LabelControl lblPage;
-        private PagerInfo _pagerInfo;
+        private PagerInfo _pagerInfo = new PagerInfo(0, 0, 50);
         private System.ComponentModel.Container components;
         private static Pager InterruptParam;
 
@@ -99,6 +99,7 @@ namespace dalmetia
         /// </summary>
         private void ApplyPagerInfo(PagerInfo value)
         {
+            this._pagerInfo = value;
             this.RecordCount = value.RecordCount;
             this.PageSize = value.PageSize;
             if (value.CurrentPageIndex > this.PageCount - 1)

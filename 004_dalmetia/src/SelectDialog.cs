@@ -361,6 +361,9 @@ namespace dalmetia
 			// CancelSelectButton
 			// 
 			this.CancelSelectButton.Text = "取消";
+			this.CancelSelectButton.DialogResult = DialogResult.Cancel;
+			this.m_DeleteButton.Text = "删除";
+			this.m_DeleteButton.Click += (sender, e) => SetupRecord(null);
 			// 
 			// SelectDialog
 			// 

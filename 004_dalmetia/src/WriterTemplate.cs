@@ -1,9 +1,7 @@
 using ixnotia;
 
 using dalmetia;
-using ModuleValue;
 using System.Windows.Forms;
-using BstbWCFService;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using Newtonsoft.Json.Linq;

@@ -126,7 +126,7 @@ namespace dalmetia
         /// </summary>
         internal static object GetSkinText(int info_ID)
         {
-            return null;
+            return info_ID.ToString();
         }
 
         /// <summary>

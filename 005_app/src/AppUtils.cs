@@ -13,6 +13,7 @@ namespace app
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Run()
         {
+            new FrmMain();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ using ExcelCmpApp.UCModel;
 
 namespace app
 {
-	public class BetweenColumnControl : DevExpress.XtraEditors.XtraUserControl
+	public class BetweenColumnControl : DevExpress.XtraEditors.XtraUserControl, ISupportInitialize
 	{
 		/// <summary>
 		/// The FromText and ToText properties are write-only; they have no getter to read back.
@@ -108,7 +108,17 @@ namespace app
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void AssetReg()
 		{
+			invocation = new DevExpress.XtraEditors.ComboBoxEdit { Dock = DockStyle.Fill };
+			Controls.Add(invocation);
+			Height = 24;
 		}
+
+		public BetweenNumControl BetweenInt32 { get; } = new BetweenNumControl();
+		public bool IsRepaired { get; set; }
+		public event EventHandler Configure;
+		public DevExpress.XtraEditors.ComboBoxEdit CustomEdit => invocation;
+		public void BeginInit() { }
+		public void EndInit() { }
 
 		/// <summary>
 		/// The static constructor calls PublishProperty before ExcludeOrder, the same order the

@@ -110,6 +110,35 @@ namespace app
 
 		private void EnableReg()
 		{
+			foreach (var c in new[] { LowColumn, UpColumn, DemandLow, DemandUp }) Controls.Add(c);
+			ShowBetween = false;
+			Height = 24;
+		}
+
+		public BetweenColumn LowColumn { get; } = new BetweenColumn();
+		public BetweenColumn UpColumn { get; } = new BetweenColumn();
+		public BetweenColumn DemandLow { get; } = new BetweenColumn();
+		public BetweenColumn DemandUp { get; } = new BetweenColumn();
+		public DevExpress.XtraEditors.TextEdit TextBox1 => LowColumn.CustomEdit;
+		public DevExpress.XtraEditors.TextEdit TextBox2 => UpColumn.CustomEdit;
+		public string box1Hint { set => LowColumn.WarnLabel.Text = value; }
+		public string box2Hint { set => UpColumn.WarnLabel.Text = value; }
+		public int Number { get; set; }
+		public int Number2 { get; set; }
+		private bool m_ShowBetween;
+		/// <summary>Shows the name-range boxes (DemandLow/DemandUp) beside the row-range boxes.</summary>
+		public bool ShowBetween
+		{
+			get => m_ShowBetween;
+			set { m_ShowBetween = DemandLow.Visible = DemandUp.Visible = value; PerformLayout(); }
+		}
+		public bool ClearBetweenValue => !ShowBetween;
+
+		protected override void OnLayout(LayoutEventArgs e)
+		{
+			base.OnLayout(e);
+			var cols = ShowBetween ? new[] { LowColumn, UpColumn, DemandLow, DemandUp } : new[] { LowColumn, UpColumn };
+			for (int i = 0; i < cols.Length; i++) cols[i].SetBounds(i * Width / cols.Length, 0, Width / cols.Length - 2, Height);
 		}
 
 		/// <summary>

@@ -27,6 +27,8 @@ namespace app
     {
         e_ExcelUnionModel_Direct = 1,
         e_ExcelUnionModel_High = 2,
+        共通表 = e_ExcelUnionModel_Direct,
+        分组交叉表 = e_ExcelUnionModel_High,
     }
     //定标对比的主要依据
     public enum EOperator
@@ -37,7 +39,8 @@ namespace app
         e_Operator_4_大于等于 = 4,
         e_Operator_5_小于 = 5,
         e_Operator_6_小于等于 = 6,
-        e_Operator_7_包含字符 = 7
+        e_Operator_7_包含字符 = 7,
+        返回 = 8
     }
     //计算类型
     public enum EOperType
@@ -58,6 +61,8 @@ namespace app
        e_DeliverTitleColumnType_1_WeightNum = 1,
        e_DeliverTitleColumnType_2_续重每公斤 = 2,
        e_DeliverTitleColumnType_3_附加费按单 = 3,
+       /// <summary>首重价格: the price column paired with each weight tier</summary>
+       EKDTitleColumnTypeWeight = 4,
        /// <summary>
        /// 153 sits far from the real kinds so an unrecognised column can never collide with a new
        /// kind added at 4 or above.
@@ -99,7 +104,7 @@ namespace app
     //强制父 子表ETableWho
     public enum ETableWho
     {
-        e_LeftTable = 1,
-        e_RightTable = 2
+        IsTableA = 1,
+        IsTableB = 2
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Specialized;
 
 namespace app
 {
-    public class ExcelBigData
+    public partial class ExcelBigData
     {
         private static ExcelBigData creatorTask;
         private static object m_AccountTask;

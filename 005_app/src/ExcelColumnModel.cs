@@ -12,7 +12,7 @@ namespace app
     /// data-contract serialization.
     /// </summary>
     [DataContract, Serializable, Table("ExcelColumn"), PrimaryKey("")]
-    public class ExcelColumnModel
+    public partial class ExcelColumnModel
     {
         // Fields
         private static ExcelColumnModel s_current;

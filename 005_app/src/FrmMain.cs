@@ -32,7 +32,7 @@ using ExcelCmpApp.Resources.Properties;
 
 namespace app
 {
-    public class FrmMain : DevExpress.XtraEditors.XtraForm
+    public partial class FrmMain : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
         /// This is process-wide static state, shared by every FrmMain instance.
@@ -175,6 +175,8 @@ namespace app
         public FrmMain()
         {
             m_this = this;
+            InitializeComponent();
+            _InitPage();
         }
 
         /// <summary>
@@ -378,42 +380,41 @@ namespace app
 
 
         /// <summary>
-        /// The ribbon buttons only record which tab index is current. Both indices start at -1, so
-        /// a click before they are assigned stores -1.
+        /// Each ribbon page button shows its page and records its tab index.
         /// </summary>
         private void m_bbtnOneExcel_ItemClick(object res, ItemClickEventArgs counter)
         {
-            this.m_currentTabIndex = this.m_subTabPageIndex;
+            this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 0;
         }
 
         private void m_bbtnTwoExcel_ItemClick(object instance, ItemClickEventArgs b)
         {
-            this.m_currentTabIndex = this.m_okTabPageIndex;
+            this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 1;
         }
 
         private void m_bbtnMoreExcel_ItemClick(object param, ItemClickEventArgs caller)
         {
-            this.m_currentTabIndex = this.m_subTabPageIndex;
+            this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 2;
         }
 
         private void m_bbtnOneCol_ItemClick(object setup, ItemClickEventArgs token)
         {
-            this.m_currentTabIndex = this.m_okTabPageIndex;
+            this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 3;
         }
 
         private void m_bbtnTwoCols_ItemClick(object init, ItemClickEventArgs token)
         {
-            this.m_currentTabIndex = this.m_subTabPageIndex;
+            this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 4;
         }
 
         private void m_bbtnExcelTXT_ItemClick(object key, EventArgs ivk)
         {
-            this.m_currentTabIndex = this.m_subTabPageIndex;
+            this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 5;
         }
 
         private void m_bbtnExcelTXTEx_ItemClick(object v, EventArgs caller)
         {
-            this.m_currentTabIndex = this.m_okTabPageIndex;
+            this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 6;
         }
 
         private void CountConfiguration(BarCheckItem param)
@@ -441,12 +442,12 @@ namespace app
 
         private void m_bbtnRunLog_ItemClick(object res, ItemClickEventArgs visitor)
         {
-            this.m_currentTabIndex = this.m_okTabPageIndex;
+            this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 7;
         }
 
         private void m_bbtnReg_ItemClick(object res, ItemClickEventArgs token)
         {
-            this.m_currentTabIndex = this.m_okTabPageIndex;
+            this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 8;
         }
 
         /// <summary>

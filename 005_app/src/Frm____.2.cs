@@ -266,6 +266,7 @@ namespace app
 
         private void CloneModel(object key, EventArgs pred)
         {
+            new Frm合并模式 { CrossPageData = new Frm合并模式.SCrossPageData { actLog = PostModel, RefreshPageAction = ExcludeModel } }.ShowDialog(this);
         }
 
         private void AddModel()
@@ -632,8 +633,60 @@ namespace app
             InvokeModel();
         }
 
+        /// <summary>
+        /// 合并: rows control.nInt1..nInt2 (1-based; open when -1/int.MaxValue) of every sheet whose name lies in the
+        /// name range; with a header the rows above them are written once. 共通表 stacks all files on one sheet,
+        /// 分组交叉表 gives each file its own sheet. The result is saved beside the first file.
+        /// </summary>
         private async void ExcludeModel(EExcelUnionMode i, bool containscaller, TBetweenInt32 control, TBetweenString token2)
         {
+            if (fileList == null || fileList.Count == 0)
+            {
+                PostModel("未选择文件，没有可合并的数据");
+                return;
+            }
+            try
+            {
+                var result = new Workbook();
+                Worksheet target = result.Worksheets[0];
+                int row = 0;
+                int first = control.nInt1 > 0 ? control.nInt1 - 1 : (containscaller ? 1 : 0);
+                foreach (var file in fileList)
+                {
+                    var book = new Workbook();
+                    book.LoadDocument(file);
+                    if (i == EExcelUnionMode.分组交叉表)
+                    {
+                        target = row == 0 && target.Name == "Sheet1" ? target : result.Worksheets.Add(Path.GetFileNameWithoutExtension(file));
+                        target.Name = Path.GetFileNameWithoutExtension(file);
+                        row = 0;
+                    }
+                    foreach (var sheet in book.Worksheets.Where(s => (string.IsNullOrEmpty(token2.sString1) || string.Compare(s.Name, token2.sString1, StringComparison.OrdinalIgnoreCase) >= 0)
+                                                                   && (string.IsNullOrEmpty(token2.sString2) || string.Compare(s.Name, token2.sString2, StringComparison.OrdinalIgnoreCase) <= 0)).ToList())
+                    {
+                        var range = sheet.GetDataRange();
+                        int last = Math.Min(range.BottomRowIndex, control.nInt2 - 1);
+                        for (int r = containscaller && row == 0 ? 0 : first; r <= last; r++)
+                        {
+                            for (int c = 0; c <= range.RightColumnIndex; c++)
+                            {
+                                target[row, c].Value = sheet[r, c].Value;
+                            }
+                            row++;
+                        }
+                    }
+                }
+                var outFile = Path.Combine(Path.GetDirectoryName(fileList[0]), $"合并结果_{DateTime.Now:yyyyMMddHHmmss}.xlsx");
+                result.SaveDocument(outFile, DocumentFormat.Xlsx);
+                m_SystemModel.LoadDocument(outFile);
+                PostModel($"合并完成：{outFile}");
+                FrmMain.GetRef()?.AddStatusLog($"合并完成：{outFile}", Color.Green);
+            }
+            catch (Exception e)
+            {
+                PostModel(e.Message);
+                MonitorFileHelper.WriteErrorLog(e);
+            }
         }
         #endregion
 

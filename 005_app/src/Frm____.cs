@@ -336,16 +336,20 @@ namespace app
         /// </summary>
         private void RateExpression(object asset, EventArgs col)
         {
+            _ComposerModel.CustomEdit.Focus();
         }
 
         private void ForgotExpression()
         {
+            propertyModel.Properties.Items.AddRange(new[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(EExcelUnionMode.共通表, "共通表"), new DevExpress.XtraEditors.Controls.RadioGroupItem(EExcelUnionMode.分组交叉表, "分组交叉表") });
+            propertyModel.SelectedIndex = 0;
         }
         #endregion
 
         #region 拷贝的方法
         private void VerifyExpression(object last, EventArgs ivk)
         {
+            PatchExpression(last, ivk);
         }
 
         /// <summary>

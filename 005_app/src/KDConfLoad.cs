@@ -27,7 +27,7 @@ namespace app
 		{
 			// Returns the shared instance; the constructor is protected so callers go through
 			// here.
-			return _ObjectSingleton;
+			return _ObjectSingleton ?? (_ObjectSingleton = new KDConfLoad());
 		}
 		#endregion
 
@@ -47,7 +47,7 @@ namespace app
 		public List<KDRowModel> kdRowModeList
 		{
 			get;set;
-		}
+		} = new List<KDRowModel>();
 		#endregion
 
 
@@ -58,7 +58,7 @@ namespace app
 		public Dictionary<string, KDRowModel> mapIndex
 		{
 			get;set;
-		}
+		} = new Dictionary<string, KDRowModel>();
 		#endregion
 
 

@@ -68,7 +68,7 @@ namespace app
 		/// <summary>
 		/// 重量、金额元素
 		/// </summary>
-		public List<SWeightPrice> WeightPriceList { get; set; }
+		public List<SWeightPrice> WeightPriceList { get; set; } = new List<SWeightPrice>();
 		#endregion
 
 

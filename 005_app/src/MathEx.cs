@@ -1,3 +1,4 @@
+using System;
 using DataCollect.CCL;
 using DataCollect.Helper;
 using ExcelCmpApp.Strategies;
@@ -9,20 +10,14 @@ namespace app
     /// </summary>
     public class MathEx
     {
-    /// <summary>
-    /// Ignores its argument and always returns 0.
-    /// </summary>
     public static double Get05_5(double spec)
         {
-            return 0;
+            return Math.Ceiling(spec * 2) / 2;
         }
 
-    /// <summary>
-    /// Same as Get05_5: always 0 regardless of input.
-    /// </summary>
     public static double Get1_1(double instance)
         {
-            return 0;
+            return Math.Ceiling(instance);
         }
 
     static MathEx() {

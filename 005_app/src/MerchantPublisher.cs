@@ -166,7 +166,7 @@ internal sealed class ObserverMap
 {
     internal static ObserverMap CollectMessage = null;
 }
-internal sealed class ObserverMessage
+internal sealed partial class ObserverMessage
 {
     internal static ObserverMessage ListComposer = null;
 }
@@ -250,7 +250,7 @@ internal sealed class ParamsPublisher
 {
     internal static ParamsPublisher CheckStub = null;
 }
-internal sealed class ParserConnection
+internal sealed partial class ParserConnection
 {
     internal static ParserConnection NewPublisher = null;
 }
@@ -266,7 +266,7 @@ internal sealed class ParserPublisher
 {
     internal static ParserPublisher InsertIssuer = null;
 }
-internal sealed class PolicyConnection
+internal sealed partial class PolicyConnection
 {
     internal static PolicyConnection ConcatConnection = null;
 }
@@ -286,7 +286,7 @@ internal sealed class PoolConnection
 {
     internal static PoolConnection InvokePublisher = null;
 }
-internal sealed class PoolMap
+internal sealed partial class PoolMap
 {
     internal static PoolMap AddSerializer = null;
 }
@@ -380,7 +380,7 @@ internal sealed class ProcessMap
 {
     internal static ProcessMap VisitMessage = null;
 }
-internal sealed class ProcessMessage
+internal sealed partial class ProcessMessage
 {
     internal static ProcessMessage AwakeComposer = null;
 }
@@ -401,7 +401,7 @@ internal sealed class ProducerMap
 {
     internal static ProducerMap SelectMessage = null;
 }
-internal sealed class ProducerMessage
+internal sealed partial class ProducerMessage
 {
     internal static ProducerMessage CountComposer = null;
     internal static ProducerMessage RateContainer = null;
@@ -513,7 +513,7 @@ internal sealed class ProxyPublisher
 {
     internal static ProxyPublisher ComputeIssuer = null;
 }
-internal sealed class PublisherConnection
+internal sealed partial class PublisherConnection
 {
     internal static PublisherConnection DeleteDefinition = null;
     internal static PublisherConnection CompareConnection = null;
@@ -544,7 +544,7 @@ internal sealed class QueueMessage
 {
     internal static QueueMessage InsertContainer = null;
 }
-internal sealed class QueuePublisher
+internal sealed partial class QueuePublisher
 {
     internal static QueuePublisher LoginIssuer = null;
 }
@@ -1032,7 +1032,7 @@ internal sealed class StubMessage
 /// This class holds twenty null-initialised slots. Like the rest of this file, it has no instance
 /// fields, so an instance stored here carries no state of its own.
 /// </summary>
-internal sealed class StubPublisher
+internal sealed partial class StubPublisher
 {
     internal static StubPublisher IncludeCandidate = null;
     internal static StubPublisher CalcStub = null;

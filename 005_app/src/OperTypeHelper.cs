@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using dalmetia;
 using DataCollect.CCL;
@@ -10,29 +11,22 @@ namespace app
 {
 	public class OperTypeHelper
 	{
-		/// <summary>
-		/// GetComboItemList returns null, not an empty list; callers must check for null before
-		/// using it.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static List<MyComboColorItem> GetComboItemList()
 		{
-			return null;
+			return new[] { EOperType.e_OperType_GetCha, EOperType.e_OperType_GetMax, EOperType.e_OperType_GetMin }.Select(o => new MyComboColorItem(GetOperTypeText(o), o)).ToList();
 		}
 
-		/// <summary>
-		/// GetOperTypeText and GetOperTitle both return null for every EOperType value.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetOperTypeText(EOperType asset)
 		{
-			return null;
+			return asset == EOperType.e_OperType_GetCha ? "求差" : asset == EOperType.e_OperType_GetMax ? "求最大" : asset == EOperType.e_OperType_GetMin ? "求最小" : "不计算";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetOperTitle(EOperType ident)
 		{
-			return null;
+			return ident == EOperType.e_OperType_GetCha ? "差" : ident == EOperType.e_OperType_GetMax ? "最大值" : ident == EOperType.e_OperType_GetMin ? "最小值" : "";
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using dalmetia;
 using DataCollect.CCL;
@@ -10,23 +11,16 @@ namespace app
 {
 	public class OperatorHelper
 	{
-		/// <summary>
-		/// GetList always returns null, not an empty list; callers must check for null before using
-		/// it.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static List<MyComboItem> GetList()
 		{
-			return null;
+			return System.Enum.GetValues(typeof(EOperator)).Cast<EOperator>().Select(o => new MyComboItem(GetOperTypeText(o), o)).ToList();
 		}
 
-		/// <summary>
-		/// GetOperTypeText returns null for every EOperator value.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetOperTypeText(EOperator oper)
 		{
-			return null;
+			return oper.ToString().Split('_').Last();
 		}
 
 		static OperatorHelper()

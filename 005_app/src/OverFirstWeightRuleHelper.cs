@@ -10,14 +10,10 @@ namespace app
 {
 	public class OverFirstWeightRuleHelper
 	{
-		/// <summary>
-		/// GetComboItemList returns null, not an empty list; callers must check for null before
-		/// using it.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static List<MyComboItem> GetComboItemList()
 		{
-			return null;
+			return new List<MyComboItem> { new MyComboItem("先算首重余下算续重", EOverFirstWeightRule.e_OverWeight_1_先算首重余下算续重), new MyComboItem("跳过首重直接算续重", EOverFirstWeightRule.e_OverWeight_2_跳过首重直接算续重) };
 		}
 
 		/// <summary>

@@ -10,14 +10,10 @@ namespace app
 {
 	public class SameDefineHelper
 	{
-		/// <summary>
-		/// GetItemList returns null, not an empty list, so callers must check for null before
-		/// binding it.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static List<MyComboItem> GetItemList()
 		{
-			return null;
+			return new List<MyComboItem> { new MyComboItem("字面值相同", ESameDefine.e_DiffDefine_1_字面值相同), new MyComboItem("字段值相同且数据类型相同", ESameDefine.e_DiffDefine_2_字段值相同且数据类型相同) };
 		}
 
 		/// <summary>

@@ -2,6 +2,7 @@ using app.Config;
 using app.Const;
 using ixnotia;
 using alvonor;
+using bstwcf;
 using dalmetia;
 using DataCollect.CCL;
 using DataCollect.Models;
@@ -15,7 +16,7 @@ using System.Windows.Forms;
 
 namespace app {
     public partial class SubFormLicense : XtraForm {
-        private UserCCL _UserCcl = null;
+        private UserCCL _UserCcl = new UserCCL();
         private System.ComponentModel.IContainer components;
         private GroupControl groupLogin;
         private LabelControl lblError;
@@ -65,6 +66,15 @@ namespace app {
             log_pwd.Text = "";
             log_pwd.ResetText();
             lblError.Visible = false;
+        }
+
+        private async void btnLogin_Click(Object sender, EventArgs e) {
+            lblError.Visible = false;
+            if (await LoginAuthReqAsync()) {
+                FrmMain.GetRef()?.SetLoginedStatus(true);
+            } else {
+                lblError.Visible = true;
+            }
         }
 
         private void CompareReg() {
@@ -218,6 +228,15 @@ namespace app {
         }
 
         public void AddLog(string value, Color color = default) {
+            this.richEditLog.Text += value + Environment.NewLine;
+        }
+
+        public void InvokeAddLog(string value) {
+            if (this.InvokeRequired) {
+                this.Invoke(new Action<string, Color>(AddLog), value, default(Color));
+            } else {
+                AddLog(value);
+            }
         }
 
         private void NewReg(Object sender, ItemClickEventArgs e) {
@@ -277,6 +296,8 @@ namespace app {
         /// 列表
         /// </summary>
         public List<string> ItemList { get { return _itemList; } set { _itemList = value; } }
+        public string ver_label => sVersion;
+        public string logs => string.Join(Environment.NewLine, ItemList);
         #endregion
         public SVerLog(string version, string publishDate, List<string> items) {
             this.sVersion = version;

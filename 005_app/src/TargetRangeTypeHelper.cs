@@ -16,9 +16,7 @@ namespace app
         public static List<MyComboItem> GetRangeTypeList()
         {
 
-            // This always returns null, not an empty list. Callers that bind the result to a combo
-            // box must check for null first.
-            return (null);
+            return new List<MyComboItem> { new MyComboItem("整个表", ETargetRangeType.e_AllRange), new MyComboItem("选中区域", ETargetRangeType.e_SpecifyRange) };
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]

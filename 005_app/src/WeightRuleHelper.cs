@@ -10,23 +10,16 @@ namespace app
 {
 	public class WeightRuleHelper
 	{
-		/// <summary>
-		/// GetComboItemList returns null, not an empty list; callers must check for null before
-		/// using it.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static List<MyComboItem> GetComboItemList()
 		{
-			return null;
+			return new List<MyComboItem> { new MyComboItem(GetWeightRuleName(EWeightRule.e_Weight_ByReal), EWeightRule.e_Weight_ByReal), new MyComboItem(GetWeightRuleName(EWeightRule.e_Weight_By1_1), EWeightRule.e_Weight_By1_1), new MyComboItem(GetWeightRuleName(EWeightRule.e_Weight_By05_05), EWeightRule.e_Weight_By05_05) };
 		}
 
-		/// <summary>
-		/// GetWeightRuleName returns null for every EWeightRule value.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetWeightRuleName(EWeightRule first)
 		{
-			return null;
+			return first == EWeightRule.e_Weight_By1_1 ? "按1公斤进位" : first == EWeightRule.e_Weight_By05_05 ? "按0.5公斤进位" : "实重计费";
 		}
 
 		static WeightRuleHelper()

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using LiteDB;
 using alvonor.Workers;
 using System.Runtime.CompilerServices;
@@ -33,7 +34,17 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static CSLiteTool GetRef(string value = "default.ldb")
         {
-            return null;
+            lock (_Mapper)
+            {
+                if (configuration == null) configuration = new CSLiteTool { m_Iterator = new LiteDatabase(value) };
+            }
+            return configuration;
+        }
+
+        /// <summary>集合名为空时取类型名</summary>
+        private ILiteCollection<T> Collection<T>(string name)
+        {
+            return m_Iterator.GetCollection<T>(string.IsNullOrEmpty(name) ? typeof(T).Name : name);
         }
 
 
@@ -46,6 +57,7 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void InsertRecord<T>(T key, string result = "")
         {
+            Collection<T>(result).Insert(key);
         }
 
         /// <summary>
@@ -57,7 +69,7 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<T> GetAllRecordList<T>(string v = "")
         {
-            return null;
+            return Collection<T>(v).FindAll().ToList();
         }
 
         /// <summary>
@@ -69,7 +81,7 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetRecordCount<T>(string setup = "")
         {
-            return 0;
+            return Collection<T>(setup).Count();
         }
 
         /// <summary>
@@ -81,16 +93,17 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int RemoveAll<T>(string info = "")
         {
-            return 0;
+            return Collection<T>(info).DeleteAll();
         }
 
         /// <summary>
         /// 一次查询
+        /// 取出集合中全部记录的 item 字段值。
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public HashSet<string> GetAllIdSet<T>(string item, string col = "")
         {
-            return null;
+            return new HashSet<string>(Collection<T>(col).FindAll().Select(o => System.Convert.ToString(typeof(T).GetProperty(item).GetValue(o))));
         }
 
         /// <summary>

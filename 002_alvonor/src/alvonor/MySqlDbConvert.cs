@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using MySql.Data.MySqlClient;
-using System.Spider;
-using alvonor._App;
 using alvonor.Workers;
 using System.Runtime.CompilerServices;
 

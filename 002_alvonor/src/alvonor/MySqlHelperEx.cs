@@ -180,6 +180,16 @@ namespace alvonor
             }
         }
 
+        /// <summary>
+        /// 按查询类型取连接字符串：Cross/CoinPortal 读环境变量 BACKEND_MYSQL_CROSS/BACKEND_MYSQL_COINPORTAL，未设置时用 ConnectStr
+        /// </summary>
+        public static string GetConnectStr(EDataQueryType eQueryType)
+        {
+            string name = eQueryType == EDataQueryType.Cross || eQueryType == EDataQueryType.CoinPortal
+                ? Environment.GetEnvironmentVariable("BACKEND_MYSQL_" + eQueryType.ToString().ToUpperInvariant()) : null;
+            return string.IsNullOrEmpty(name) ? ConnectStr : name;
+        }
+
         public static bool TryConnect(string connStr, ref string message)
         {
             using (MySqlConnection conn = new MySqlConnection(connStr))
@@ -216,7 +226,15 @@ namespace alvonor
         /// </summary>
         public static int ExecuteNonQuery(string sql, CommandType cmdType, params MySqlParameter[] vparams)
         {
-            using (MySqlConnection conn = new MySqlConnection(MySqlHelperEx.ConnectStr))
+            return ExecuteNonQuery(MySqlHelperEx.ConnectStr, sql, cmdType, vparams);
+        }
+
+        /// <summary>
+        /// 同上，使用指定的连接字符串
+        /// </summary>
+        public static int ExecuteNonQuery(string connStr, string sql, CommandType cmdType, params MySqlParameter[] vparams)
+        {
+            using (MySqlConnection conn = new MySqlConnection(connStr))
             {
                 MySqlCommand cmd = SortCustomer(conn, null, cmdType, sql, vparams);
 
@@ -232,7 +250,15 @@ namespace alvonor
         /// </summary>
         public static object ExecuteScalar(string sql, CommandType cmdType, params MySqlParameter[] vparams)
         {
-            using (MySqlConnection conn = new MySqlConnection(MySqlHelperEx.ConnectStr))
+            return ExecuteScalar(MySqlHelperEx.ConnectStr, sql, cmdType, vparams);
+        }
+
+        /// <summary>
+        /// 同上，使用指定的连接字符串
+        /// </summary>
+        public static object ExecuteScalar(string connStr, string sql, CommandType cmdType, params MySqlParameter[] vparams)
+        {
+            using (MySqlConnection conn = new MySqlConnection(connStr))
             {
                 MySqlCommand cmd = SortCustomer(conn, null, cmdType, sql, vparams);
 
@@ -248,7 +274,15 @@ namespace alvonor
         /// </summary>
         public static MySqlDataReader ExecuteReader(string sql, CommandType cmdType, params MySqlParameter[] vparams)
         {
-            MySqlConnection conn = new MySqlConnection(MySqlHelperEx.ConnectStr);
+            return ExecuteReader(MySqlHelperEx.ConnectStr, sql, cmdType, vparams);
+        }
+
+        /// <summary>
+        /// 同上，使用指定的连接字符串
+        /// </summary>
+        public static MySqlDataReader ExecuteReader(string connStr, string sql, CommandType cmdType, params MySqlParameter[] vparams)
+        {
+            MySqlConnection conn = new MySqlConnection(connStr);
 
             try
             {
@@ -271,7 +305,15 @@ namespace alvonor
         /// </summary>
         public static DataTable GetDataTable(string sql, CommandType cmdType, params MySqlParameter[] vparams)
         {
-            using (MySqlConnection conn = new MySqlConnection(MySqlHelperEx.ConnectStr))
+            return GetDataTable(MySqlHelperEx.ConnectStr, sql, cmdType, vparams);
+        }
+
+        /// <summary>
+        /// 同上，使用指定的连接字符串
+        /// </summary>
+        public static DataTable GetDataTable(string connStr, string sql, CommandType cmdType, params MySqlParameter[] vparams)
+        {
+            using (MySqlConnection conn = new MySqlConnection(connStr))
             {
                 MySqlCommand cmd = SortCustomer(conn, null, cmdType, sql, vparams);
 
@@ -284,6 +326,14 @@ namespace alvonor
 
                 return ds.Tables.Count > 0 ? ds.Tables[0] : null;
             }
+        }
+
+        /// <summary>
+        /// 查询重载：文本SQL，返回第一个表
+        /// </summary>
+        public static DataTable GetDataTable(string sql)
+        {
+            return GetDataTable(sql, CommandType.Text);
         }
 
         /// <summary>
@@ -344,7 +394,9 @@ namespace alvonor
 
         #region 静态字段
 
-        private static string connectStr;
+        // 默认连接：环境变量 BACKEND_MYSQL，未设置时连本机库
+        private static string connectStr = Environment.GetEnvironmentVariable("BACKEND_MYSQL")
+            ?? "Server=127.0.0.1;Port=3306;Database=backend;Uid=backend;Pwd=backend;SslMode=None;CharSet=utf8mb4";
 
         #endregion
 

@@ -11,51 +11,51 @@ namespace alvonor
 	{
 		#region 增
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool Add(T i, string caller)
+		public bool Add(T model, string strCols)
 		{
-			return true;
+			return _Merchant.Add(model, strCols) > 0;
 		}
 
 		/// <summary>
-		/// ERetunType defaults to ReturnNormal. The shown body yields 0 whichever value is passed.
+		/// ERetunType defaults to ReturnNormal.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public int Add<M>(M info, string connection, ERetunType c = ERetunType.ReturnNormal)
+		public int Add<M>(M model, string strCols, ERetunType eRetunType = ERetunType.ReturnNormal)
 		{
-			return 0;
+			return _Merchant.Add(model, strCols, eRetunType);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public int AddReturnId(T res, string counter)
+		public int AddReturnId(T model, string strCols)
 		{
-			return 0;
+			return _Merchant.Add(model, strCols, ERetunType.ReturnLastId);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool AddList(List<T> res, string token)
+		public bool AddList(List<T> list, string strCols)
 		{
-			return true;
+			return _Merchant.AddList(list, strCols);
 		}
 		#endregion
 
 		#region 改
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool Update(T instance, string ivk)
+		public bool Update(T model, string strCols)
 		{
-			return true;
+			return _Merchant.Update(model, strCols);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool Update<M>(M v, string reg)
+		public bool Update<M>(M model, string strCols)
 		{
-			return true;
+			return _Merchant.Update(model, strCols);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool UpdateList(List<T> reference, string selection)
+		public bool UpdateList(List<T> list, string strCols)
 		{
-			return true;
+			return _Merchant.UpdateList(list, strCols);
 		}
 
 		#endregion
@@ -67,9 +67,9 @@ namespace alvonor
 		/// cannot be chosen here.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool Delete(int previous_key)
+		public bool Delete(int nId)
 		{
-			return true;
+			return _Merchant.Delete(nId);
 		}
 
 		#endregion
@@ -88,7 +88,7 @@ namespace alvonor
 		/// Static, so each closed type holds its own value.
 		/// </summary>
 		private static object CountSingleton;
-		private MySql_BaseDAL<T> _Merchant;
+		private MySql_BaseDAL<T> _Merchant = new MySql_BaseDAL<T>();
 		#endregion
 	}
 }

@@ -1,70 +1,86 @@
 namespace alvonor
 {
+	using System;
 	using System.Collections.Generic;
-
+	using System.Data;
+	using System.Linq;
+	using System.Reflection;
+	using ixnotia.Util;
 	using MySql.Data.MySqlClient;
 
 
+	/// <summary>
+	/// strCols：要写入的列（逗号分隔的列名）；为空时取模型全部列（更新时不含主键）。
+	/// </summary>
 	/// <typeparam name="T"></typeparam>
 	public class MySql_BaseDAL<T> : MySql_BQuery<T> where T : class
 	{
 		#region 数据_增
 		/// <summary>
-		/// The rule defaults to ReturnNormal. The shown body yields 0 for any entity, including
-		/// null.
+		/// ReturnLastId 返回新行的自增编号，ReturnReplace 以 REPLACE 写入，其余返回受影响的行数。
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public int Add(T spec, string result, ERetunType rule = ERetunType.ReturnNormal)
+		public int Add(T model, string strCols, ERetunType eRetunType = ERetunType.ReturnNormal)
 		{
-			return 0;
+			return Add<T>(model, strCols, eRetunType);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public int Add<M>(M setup, string b, ERetunType filter = ERetunType.ReturnNormal)
+		public int Add<M>(M model, string strCols, ERetunType eRetunType = ERetunType.ReturnNormal)
 		{
-			return 0;
+			MySql_CommandInfo cmd = InsertCmd(model, strCols, eRetunType);
+			if (eRetunType == ERetunType.ReturnLastId)
+			{
+				return Convert.ToInt32(MySqlHelperEx.ExecuteScalar(cmd.CommandText + "; SELECT LAST_INSERT_ID()", CommandType.Text, cmd.Paras));
+			}
+			return MySqlHelperEx.ExecuteNonQuery(cmd.CommandText, CommandType.Text, cmd.Paras);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool AddList(List<T> instance, string ord)
+		public bool AddList(List<T> list, string strCols)
 		{
-			return true;
+			return MySqlHelperEx.ExecuteTrans(list.Select(m => InsertCmd(m, strCols, ERetunType.ReturnNormal)).ToList());
 		}
 
 		#endregion
 
 		#region 数据_改
+		/// <summary>
+		/// 只更新 strCols 所列的列，按主键定位。
+		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool Update(T spec, string second)
+		public bool Update(T model, string strCols)
 		{
-			return true;
+			return Update<T>(model, strCols);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool Update<M>(M def, string result)
+		public bool Update<M>(M model, string strCols)
 		{
-			return true;
+			MySql_CommandInfo cmd = UpdateByKeyCmd(model, strCols);
+			return MySqlHelperEx.ExecuteNonQuery(cmd.CommandText, CommandType.Text, cmd.Paras) > 0;
 		}
 
 		/// <summary>
-		/// paras is a params array and may be empty.
+		/// 按 strWhere 条件更新 strCols 所列的列；paras 为条件中的参数。
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool Update(T spec, string ord, string field, params MySqlParameter[] paras)
+		public bool Update(T model, string strCols, string strWhere, params MySqlParameter[] paras)
 		{
-			return true;
+			return Update<T>(model, strCols, strWhere, paras);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool Update<M>(M key, string reg, string comp, params MySqlParameter[] paras)
+		public bool Update<M>(M model, string strCols, string strWhere, params MySqlParameter[] paras)
 		{
-			return true;
+			MySql_CommandInfo cmd = UpdateCmd(model, strCols, strWhere, paras);
+			return MySqlHelperEx.ExecuteNonQuery(cmd.CommandText, CommandType.Text, cmd.Paras) > 0;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool UpdateList(List<T> last, string ivk)
+		public bool UpdateList(List<T> list, string strCols)
 		{
-			return true;
+			return MySqlHelperEx.ExecuteTrans(list.Select(m => UpdateByKeyCmd(m, strCols)).ToList());
 		}
 
 		#endregion
@@ -72,38 +88,78 @@ namespace alvonor
 		#region 删
 		/// <summary>
 		/// Defaults to LogicalDelete. Any other kind of delete has to be passed explicitly.
+		/// 逻辑删除置 IsDeleted=1；表无 IsDeleted 列时只能真实删除。
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool Delete(int min_last, EDeleteType counter = EDeleteType.LogicalDelete)
+		public bool Delete(int nId, EDeleteType eDeleteType = EDeleteType.LogicalDelete)
 		{
-			return true;
+			return Delete(KeyColumn(typeof(T)) + "=@_key", new[] { new MySqlParameter("@_key", nId) }, eDeleteType);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool Delete(string v, MySqlParameter[] col, EDeleteType pool = EDeleteType.LogicalDelete)
+		public bool Delete(string strWhere, MySqlParameter[] paras, EDeleteType eDeleteType = EDeleteType.LogicalDelete)
 		{
-			return true;
+			string sql = eDeleteType == EDeleteType.LogicalDelete && ExistIsDeletedColumn()
+				? "UPDATE `" + GetTableName() + "` SET IsDeleted=1 WHERE " + strWhere
+				: "DELETE FROM `" + GetTableName() + "` WHERE " + strWhere;
+			return MySqlHelperEx.ExecuteNonQuery(sql, CommandType.Text, paras) > 0;
 		}
 
 		/// <summary>
 		/// col has no default, so every call must state the delete type.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool DeleteList(List<int> setup, EDeleteType col)
+		public bool DeleteList(List<int> lstId, EDeleteType eDeleteType)
 		{
-			return true;
+			var paras = lstId.Select((id, i) => new MySqlParameter("@_key" + i, id)).ToArray();
+			return Delete(KeyColumn(typeof(T)) + " IN (" + string.Join(",", paras.Select(p => p.ParameterName)) + ")", paras, eDeleteType);
 		}
 		#endregion
 
 		#region 恢复删除标识~
 		/// <summary>
-		/// Takes both the entity and an id. The shown body reports true for any pair, null entity
-		/// included.
+		/// 把编号为 nId 的记录恢复为有效（IsDeleted=0）。
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public bool SetRecordActive(T ident, int result_ID)
+		public bool SetRecordActive(T model, int nId)
 		{
-			return true;
+			return MySqlHelperEx.ExecuteNonQuery("UPDATE `" + GetTableName() + "` SET IsDeleted=0 WHERE " + KeyColumn(typeof(T)) + "=@_key", CommandType.Text, new MySqlParameter("@_key", nId)) > 0;
+		}
+		#endregion
+
+		#region SQL 组装
+		private static List<PropertyInfo> ColProps(Type type, string strCols, bool withKey)
+		{
+			var props = type.GetProperties().ToList();
+			if (!string.IsNullOrWhiteSpace(strCols))
+				props = strCols.Split(',').Select(c => c.Trim(' ', '`')).Where(c => c.Length > 0)
+					.Select(c => props.First(p => string.Equals(p.GetColName(), c, StringComparison.OrdinalIgnoreCase))).ToList();
+			return withKey ? props : props.Where(p => p.Name != KeyProperty(type).Name).ToList();
+		}
+
+		private static MySqlParameter Para(string name, object value)
+		{
+			return new MySqlParameter("@" + name, value ?? DBNull.Value);
+		}
+
+		private static MySql_CommandInfo InsertCmd<M>(M model, string strCols, ERetunType eRetunType)
+		{
+			var props = ColProps(typeof(M), strCols, true);
+			string sql = (eRetunType == ERetunType.ReturnReplace ? "REPLACE" : "INSERT") + " INTO `" + typeof(M).GetTableName() + "` ("
+				+ string.Join(",", props.Select(p => "`" + p.GetColName() + "`")) + ") VALUES (" + string.Join(",", props.Select(p => "@" + p.Name)) + ")";
+			return new MySql_CommandInfo(sql, false, props.Select(p => Para(p.Name, p.GetValue(model))).ToArray());
+		}
+
+		private static MySql_CommandInfo UpdateCmd<M>(M model, string strCols, string strWhere, MySqlParameter[] paras)
+		{
+			var props = ColProps(typeof(M), strCols, false);
+			string sql = "UPDATE `" + typeof(M).GetTableName() + "` SET " + string.Join(",", props.Select(p => "`" + p.GetColName() + "`=@" + p.Name)) + " WHERE " + strWhere;
+			return new MySql_CommandInfo(sql, false, props.Select(p => Para(p.Name, p.GetValue(model))).Concat(paras ?? new MySqlParameter[0]).ToArray());
+		}
+
+		private static MySql_CommandInfo UpdateByKeyCmd<M>(M model, string strCols)
+		{
+			return UpdateCmd(model, strCols, KeyColumn(typeof(M)) + "=@_key", new[] { Para("_key", KeyProperty(typeof(M)).GetValue(model)) });
 		}
 		#endregion
 

@@ -25,13 +25,13 @@ namespace alvonor
         /// 总记录数
         /// </summary>
         [DataMemberAttribute]
-        public int TotalCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get => 0; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+        public int TotalCount { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get => m_Server; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => m_Server = value; }
 
         /// <summary>
         /// 获取列表输出值[RecordList表示记录集,用于网页循环迭代绑定]
         /// </summary>
         [DataMemberAttribute]
-        public List<T> RecordList { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get => null; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+        public List<T> RecordList { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get => callback; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => callback = value; }
 
         /// <summary>
         /// 获取泛型实体集合[以集合元素方式输出]
@@ -45,6 +45,7 @@ namespace alvonor
         [Conditional("TRACE")]
         public void Print()
         {
+            Debug.WriteLine("TotalCount=" + TotalCount + ", RecordList.Count=" + (RecordList?.Count ?? 0));
         }
 
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Data;
-using System.Spider;
 using alvonor.Workers;
 using System.Runtime.CompilerServices;
 

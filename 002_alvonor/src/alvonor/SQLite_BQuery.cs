@@ -1,10 +1,12 @@
 using alvonor.Attributes;
 using alvonor.Helpers;
-using alvonor.Model;
 using alvonor.Roles;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Linq;
+using alvonor.Listeners;
+using ixnotia.Util;
 
 namespace alvonor
 {
@@ -13,11 +15,8 @@ namespace alvonor
 
     #pragma warning disable 1591
 
-    public class SQLite_BQuery<T>
+    public partial class SQLite_BQuery<T>
     {
-        /// <summary>
-        /// Backing field not used by the property below, which ignores assignments.
-        /// </summary>
         private SHeaderCookies _Singleton;
 
         internal static object PushMock;
@@ -27,19 +26,19 @@ namespace alvonor
         {
             get
             {
-                // Always null, even right after a value is assigned through the setter.
-                return null;
+                return _Singleton;
             }
             set
             {
+                _Singleton = value;
             }
         }
 
 
         /// <summary>设置 Ado.net 请求首部</summary>
-        public virtual bool SetHeadCookies(SHeaderCookies ident)
+        public virtual bool SetHeadCookies(SHeaderCookies headerCookies)
         {
-            // Does not store the header, so a later read of the property still gives null.
+            HeaderCookies = headerCookies;
             return true;
         }
 
@@ -49,6 +48,7 @@ namespace alvonor
         /// <summary>清空 Ado.net 请求首部</summary>
         public void ClearHeaderCookies()
         {
+            HeaderCookies?.ClearCookies();
         }
 
 
@@ -58,11 +58,13 @@ namespace alvonor
         /// <param name="CommandType">命令类型(SQL语句，存储过程)</param>
         /// <param name="cmdParms">Ado.Net 参数</param>
         /// <returns>System.Data.DataTable</returns>
-        public DataTable GetList(string init, CommandType pred, string c, params SQLiteParameter[] paras)
+        public DataTable GetList(string strSql, CommandType cmdType, string strTop, params SQLiteParameter[] paras)
         {
-            // Returns null rather than an empty table, so callers must check for null before
-            // reading rows.
-            return null;
+            var dt = new DataTable();
+            using (var reader = SQLiteTool.GetRef().ExecuteReader(Command(strSql, paras))) dt.Load(reader);
+            int nTop = string.IsNullOrEmpty(strTop) ? int.MaxValue : int.Parse(strTop);
+            while (dt.Rows.Count > nTop) dt.Rows.RemoveAt(dt.Rows.Count - 1);
+            return dt;
         }
 
 
@@ -72,10 +74,9 @@ namespace alvonor
         /// <param name="cmdParms">过滤条件参数</param>
         /// <param name="EDataQueryType">数据过滤类型(有效的，逻辑删除的，全部数据)</param>
         /// <returns>指定条件的记录是否存在</returns>
-        public int GetCount(string ident, SQLiteParameter[] selection, EDataQueryType filter = EDataQueryType.ValidData)
+        public int GetCount(string strWhere, SQLiteParameter[] paras, EDataQueryType eQueryType = EDataQueryType.ValidData)
         {
-            // Always 0, which disagrees with Exist below returning true for the same filter.
-            return 0;
+            return System.Convert.ToInt32(SQLiteTool.GetRef().ExecuteScalar(Command(SelectSql("COUNT(*)", strWhere, "", eQueryType), paras)));
         }
 
 
@@ -86,11 +87,9 @@ namespace alvonor
         /// <param name="cmdParms">过滤条件参数</param>
         /// <param name="EDataQueryType">数过滤据类型(有效的，逻辑删除的，全部数据可选)</param>
         /// <returns>指定条件的记录是否存在</returns>
-        public bool Exist(string info, SQLiteParameter[] col, EDataQueryType res = EDataQueryType.ValidData)
+        public bool Exist(string strWhere, SQLiteParameter[] paras, EDataQueryType eQueryType = EDataQueryType.ValidData)
         {
-            // True for every filter and query type, so a check-before-insert never allows the
-            // insert.
-            return true;
+            return GetCount(strWhere, paras, eQueryType) > 0;
         }
 
 
@@ -101,10 +100,9 @@ namespace alvonor
         /// <param name="fName">字段名称</param>
         /// <param name="EDataQueryType">数据过滤类型(有效的，逻辑删除的，全部数据可选)</param>
         /// <returns>指定条件的记录是否存在</returns>
-        public bool ExistByName(string value, string ord, EDataQueryType role = EDataQueryType.ValidData)
+        public bool ExistByName(string strColName, string strValue, EDataQueryType eQueryType = EDataQueryType.ValidData)
         {
-            // Always reports a duplicate, whatever the value or field name.
-            return true;
+            return Exist(strColName + "=@_name", new[] { new SQLiteParameter("@_name", strValue) }, eQueryType);
         }
 
 
@@ -112,11 +110,9 @@ namespace alvonor
         /// <summary>判断记录值是否被逻辑删除，该方法只能在本方法被调用返回假的情况下调用</summary>
         /// <param name="value">字段值</param>
         /// <param name="fName">字段名称</param>
-        public bool ExistButIsDeleted(string res, string ord)
+        public bool ExistButIsDeleted(string strColName, string strValue)
         {
-            // Returns true regardless of whether the calling order rule in the summary is
-            // followed.
-            return true;
+            return ExistByName(strColName, strValue, EDataQueryType.LogicDeletedData);
         }
 
 
@@ -126,11 +122,10 @@ namespace alvonor
         /// <summary>判断记录存在性</summary>
         /// <param name="value">检查项</param>
         /// <param name="fName">检查项名</param>
-        public EDataExistType GetExistType(string init, string pred)
+        public EDataExistType GetExistType(string strColName, string strValue)
         {
-            // Gives the enum's default member for every input, never a value derived from the
-            // data.
-            return default(EDataExistType);
+            if (ExistByName(strColName, strValue)) return EDataExistType.ExistAndEffective;
+            return ExistButIsDeleted(strColName, strValue) ? EDataExistType.ExistButLogicDeleted : EDataExistType.NotExist;
         }
 
 
@@ -141,10 +136,9 @@ namespace alvonor
         /// <param name="param">传入参数</param>
         /// <param name="caller2">来电信息</param>
         /// <returns>数据模型列表</returns>
-        public System.Collections.Generic.List<T> GetModelListByProc(string spec, CommandType col, SQLiteParameter[] c, string caller2)
+        public System.Collections.Generic.List<T> GetModelListByProc(string strSql, CommandType cmdType, SQLiteParameter[] paras, string strCols)
         {
-            // Null rather than an empty list; iterating the result without a null check throws.
-            return null;
+            return GetModelListByReader(SQLiteTool.GetRef().ExecuteReader(Command(strSql, paras)), strCols);
         }
 
 
@@ -157,10 +151,9 @@ namespace alvonor
         /// <param name="cmdParms">附加条件参数</param>
         /// <param name="EDataQueryType">数据查询类型(有效的，逻辑删除的，全部数据可选)</param>
         /// <returns>数据模型列表</returns>
-        public System.Collections.Generic.List<T> GetModelList(string asset, string caller, string tag, SQLiteParameter[] param2, EDataQueryType counter3 = EDataQueryType.ValidData)
+        public System.Collections.Generic.List<T> GetModelList(string strCols, string strWhere, string strOrder, SQLiteParameter[] paras = null, EDataQueryType eQueryType = EDataQueryType.ValidData)
         {
-            // Null for every top, filter and ordering combination.
-            return null;
+            return GetModelListByDirectSql(SelectSql(strCols, strWhere, strOrder, eQueryType), strCols, paras);
         }
 
 
@@ -171,10 +164,9 @@ namespace alvonor
         /// <param name="cmdParms">过滤条件参数</param>
         /// <param name="EDataQueryType">数据过滤类型(有效的，逻辑删除过滤)</param>
         /// <returns>数据模型列表</returns>
-        public System.Collections.Generic.List<T> GetModelList(string item, EDataQueryType visitor = EDataQueryType.ValidData)
+        public System.Collections.Generic.List<T> GetModelList(string strCols, EDataQueryType eQueryType = EDataQueryType.ValidData)
         {
-            // Same null result regardless of the query type filter.
-            return null;
+            return GetModelList(strCols, "", "", null, eQueryType);
         }
 
 
@@ -186,10 +178,9 @@ namespace alvonor
         /// <param name="where">添加附加条件</param>
         /// <param name="cmdParms">sql命令参数</param>
         /// <returns>数据模型列表</returns>
-        public System.Collections.Generic.List<T> GetModelListByDirectSql(string top, string cont, SQLiteParameter[] rule)
+        public System.Collections.Generic.List<T> GetModelListByDirectSql(string strSql, string strCols, SQLiteParameter[] paras)
         {
-            // The parameter array is not read, so no SQL is executed and null comes back.
-            return null;
+            return GetModelListByReader(SQLiteTool.GetRef().ExecuteReader(Command(strSql, paras)), strCols);
         }
 
 
@@ -199,11 +190,9 @@ namespace alvonor
         /// <param name="Sql">直接Sql语句</param>
         /// <param name="filter">添加附加条件</param>
         /// <returns>数据模型列表</returns>
-        public System.Collections.Generic.List<T> GetModelListByReader(SQLiteDataReader key, string pol)
+        public System.Collections.Generic.List<T> GetModelListByReader(SQLiteDataReader reader, string strCols)
         {
-            // The reader passed in is neither read nor closed here; its owner stays responsible
-            // for disposing it.
-            return null;
+            return DbModelReader.ReadList<T>(reader, strCols);
         }
 
 
@@ -212,10 +201,9 @@ namespace alvonor
         /// <summary>通过存储过程获取模型列表 </summary>
         /// <param name="AddWhere">添加附加条件</param>
         /// <returns>已被逻辑删除的数据模型列表</returns>
-        public System.Collections.Generic.List<T> GetDeletedModelList(string spec)
+        public System.Collections.Generic.List<T> GetDeletedModelList(string strCols)
         {
-            // Null, not an empty list, even when no record is logically deleted.
-            return null;
+            return GetModelList(strCols, EDataQueryType.LogicDeletedData);
         }
 
 
@@ -228,10 +216,11 @@ namespace alvonor
         /// <param name="cmdParms">附加条件参数</param>
         /// <param name="EDataQueryType">数据查询类型(有效的，全部数据可选)</param>
         /// <returns>数据模型列表</returns>
-        public System.Collections.Generic.List<T> GetRowsModelList(string init, string col, SQLiteParameter[] @field, EDataQueryType second2 = EDataQueryType.ValidData)
+        public System.Collections.Generic.List<T> GetRowsModelList(string strRows, string strWhere, SQLiteParameter[] paras, EDataQueryType eQueryType = EDataQueryType.ValidData)
         {
-            // Null for any row count or field list.
-            return null;
+            int[] rows = strRows.Split(',').Select(o => int.Parse(o.Trim())).ToArray();
+            var all = new List<SQLiteParameter>(paras ?? new SQLiteParameter[0]) { new SQLiteParameter("@_start", rows.Length > 1 ? rows[0] : 0), new SQLiteParameter("@_rows", rows[rows.Length - 1]) };
+            return GetModelListByDirectSql(SelectSql("", strWhere, KeyName(), eQueryType) + " LIMIT @_rows OFFSET @_start", "", all.ToArray());
         }
 
 
@@ -243,11 +232,9 @@ namespace alvonor
         /// <param name="param">传入参数</param>
         /// <param name="result2">返回信息</param>
         /// <returns>数据模型</returns>
-        public T GetModelByProc(string last, CommandType result, SQLiteParameter[] control, string result2)
+        public T GetModelByProc(string strSql, CommandType cmdType, SQLiteParameter[] paras, string strCols)
         {
-            // Default of T, which is null because the derived layer classes constrain T to
-            // reference types.
-            return default(T);
+            return GetModelListByProc(strSql, cmdType, paras, strCols).FirstOrDefault();
         }
 
 
@@ -258,10 +245,9 @@ namespace alvonor
         /// <param name="cmdParms">过滤条件参数</param>
         /// <param name="EDataQueryType">数据过滤类型(有效的，全部数据可选)</param>
         /// <returns>数据模型</returns>
-        public T GetModel(string info, string vis, SQLiteParameter[] control, EDataQueryType col2 = EDataQueryType.ValidData)
+        public T GetModel(string strCols, string strWhere, SQLiteParameter[] paras = null, EDataQueryType eQueryType = EDataQueryType.ValidData)
         {
-            // A missing match and every other call look the same: default of T.
-            return default(T);
+            return GetModelList(strCols, strWhere, "", paras, eQueryType).FirstOrDefault();
         }
 
 
@@ -273,11 +259,9 @@ namespace alvonor
         /// <param name="cmdParms">参数集合</param>
         /// <param name="EDataQueryType">数据查询类型(有效的，全部数据可选)</param>
         /// <returns>数据模型</returns>
-        public M GetModel<M>(string instance, string pol, SQLiteParameter[] helper, EDataQueryType instance2 = EDataQueryType.ValidData)
+        public M GetModel<M>(string strCols, string strWhere, SQLiteParameter[] paras = null, EDataQueryType eQueryType = EDataQueryType.ValidData)
         {
-            // For a value-type M this yields zero-filled values rather than null, so a null check
-            // alone cannot detect "not found".
-            return default(M);
+            return DbModelReader.ReadList<M>(SQLiteTool.GetRef().ExecuteReader(Command(SelectSql(strCols, strWhere, "", eQueryType), paras)), strCols).FirstOrDefault();
         }
 
 
@@ -288,11 +272,9 @@ namespace alvonor
         /// <param name="id">主键值</param>
         /// <param name="EDataQueryType">数据查询类型(有效的，逻辑删除的，全部数据可选)</param>
         /// <returns>数据模型</returns>
-        public T GetModelById(int vstart, string ivk)
+        public T GetModelById(int nId, string strCols)
         {
-            // Default of T for every id; the query type named in the summary is not a parameter
-            // here.
-            return default(T);
+            return GetModel(strCols, KeyName() + "=@_key", new[] { new SQLiteParameter("@_key", nId) });
         }
 
 
@@ -302,10 +284,9 @@ namespace alvonor
         /// <summary>根据ID获取已经被逻辑删除的模型对象</summary>
         /// <param name="id">主键值</param>
         /// <returns>数据模型</returns>
-        public T GetLogicDeletedModel(string key, string ivk, SQLiteParameter[] @field)
+        public T GetLogicDeletedModel(string strCols, string strWhere, SQLiteParameter[] paras)
         {
-            // Same default result as the lookup of active records.
-            return default(T);
+            return GetModel(strCols, strWhere, paras, EDataQueryType.LogicDeletedData);
         }
 
 
@@ -313,8 +294,7 @@ namespace alvonor
         /// <summary>通过反射获取表的名称</summary>
         public string GetTableName()
         {
-            // Null, so any SQL built from this name would be invalid.
-            return null;
+            return typeof(T).Name;
         }
 
 
@@ -322,9 +302,7 @@ namespace alvonor
         /// <summary>是否存在数据库对象IsDelete列</summary>
         public bool ExistIsDeletedColumn()
         {
-            // Always claims the deleted-flag column exists, so callers choose logical deletion
-            // paths even for tables without it.
-            return true;
+            return typeof(T).ExistIsDeletedColumn();
         }
 
 
@@ -332,13 +310,31 @@ namespace alvonor
         /// <summary>通过反射获取主键值</summary>
         /// <param name="t"></param>
         /// <returns></returns>
-        public object GetPrimaryKeyValue(T last)
+        public object GetPrimaryKeyValue(T t)
         {
-            // Null for every model, including one with a key set.
-            return null;
+            return StubRefListener.AwaitCS_PrimaryProperty(typeof(T)).GetValue(t);
         }
 
 
+
+        /// <summary>WHERE 子句：条件 + 按查询类型的 IsDeleted 过滤（表有 IsDeleted 列时）。</summary>
+        private string SelectSql(string strCols, string strWhere, string strOrder, EDataQueryType eQueryType)
+        {
+            var conds = new List<string>();
+            if (!string.IsNullOrWhiteSpace(strWhere)) conds.Add("(" + strWhere + ")");
+            if (eQueryType == EDataQueryType.LogicDeletedData) conds.Add(ExistIsDeletedColumn() ? "IsDeleted=1" : "1=0");
+            else if (eQueryType != EDataQueryType.AllData && ExistIsDeletedColumn()) conds.Add("IsDeleted=0");
+            return SQLite_CreateSql.GetSelectSql<T>(string.Join(" AND ", conds), strCols) + (string.IsNullOrWhiteSpace(strOrder) ? "" : " ORDER BY " + strOrder);
+        }
+
+        private static string KeyName() => StubRefListener.AwaitCS_PrimaryProperty(typeof(T)).Name;
+
+        private static SQLiteCommand Command(string sql, SQLiteParameter[] paras)
+        {
+            var cmd = new SQLiteCommand(sql);
+            if (paras != null) cmd.Parameters.AddRange(paras);
+            return cmd;
+        }
 
         /// <summary>通用dao层接口类</summary>
         public SQLite_BQuery()

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Runtime.CompilerServices;
-using alvonor.Io;
 using alvonor.Workers;
 using static alvonor.Helpers.AttrHelper;
 

@@ -5,12 +5,9 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Transactions;
 using alvonor.Pools;
-using alvonor.Io;
 using alvonor.Workers;
-using alvonor.Create;
 using alvonor.Adapter;
 using static alvonor.Helpers.AttrHelper;
-using alvonor.OrderedResource;
 
 namespace alvonor
 {

@@ -1,4 +1,5 @@
 using alvonor.Attributes;
+using alvonor.Common.Model;
 using alvonor.Listeners;
 using alvonor.Roles;
 using System;
@@ -78,10 +79,10 @@ namespace alvonor
                 default:
                     // Insert and replace share the same parameter array and differ only in the
                     // statement text.
-                    csSqlModel.Setting(StubRefListener.AwaitCS_InsertSQL(type), CommandType.Text, SelectCustomer(result, setup));
+                    csSqlModel.Setting(StubRefListener.AwaitCS_InsertSQL(type), CommandType.Text, SelectCustomer(setup, setup));
                     break;
                 case ERetunType.ReturnReplace:
-                    csSqlModel.Setting(StubRefListener.AwaitCS_ReplaceSQL(type), CommandType.Text, SelectCustomer(result, setup));
+                    csSqlModel.Setting(StubRefListener.AwaitCS_ReplaceSQL(type), CommandType.Text, SelectCustomer(setup, setup));
                     break;
             }
             return csSqlModel;
@@ -95,13 +96,23 @@ namespace alvonor
             SQLite_SqlModel csSqlModel = new SQLite_SqlModel();
             Type type = typeof(T);
             PropertyInfo priName = StubRefListener.AwaitCS_PrimaryProperty(type);
-            // Only non-key, non-ignored properties become parameters, each named "@" plus the
-            // property name. The key column goes into the update text through priName instead.
+            // Non-key, non-ignored properties become parameters, each named "@" plus the
+            // property name; the key value goes last, for the WHERE on priName.
             SQLiteParameter[] paras = new List<PropertyInfo>(type.GetProperties())
                 .FindAll(prop => (StubRefListener.AwaitCS_IsNotPrimaryProperty(prop) && StubRefListener.AwaitCS_IsNotIgnoreDatabaseProperty(prop)))
-                .ConvertAll(p => new SQLiteParameter("@" + p.Name, p.GetValue(key))).ToArray();
+                .ConvertAll(p => new SQLiteParameter("@" + p.Name, p.GetValue(key)))
+                .Concat(new[] { new SQLiteParameter("@" + priName.Name, priName.GetValue(key)) }).ToArray();
             csSqlModel.Setting(StubRefListener.AwaitCS_UpdateSql<T>(priName, ivk, control), CommandType.Text, paras);
 
+            return csSqlModel;
+        }
+
+        /// <summary>
+        /// 获取更新版本（附加条件参数）
+        /// </summary>
+        public static SQLite_SqlModel GetUpdateSqlModel<T>(T key, string ivk, string control, params SQLiteParameter[] paras) {
+            SQLite_SqlModel csSqlModel = GetUpdateSqlModel(key, ivk, control);
+            csSqlModel.ParameterArray = csSqlModel.ParameterArray.Concat(paras ?? new SQLiteParameter[0]).ToArray();
             return csSqlModel;
         }
 
@@ -420,6 +431,7 @@ namespace alvonor
         }
     }
 
+#if SQLITE_CREATESQL_COPIES // repeats of SQLite_SqlModel.cs and CSLiteTool.cs, kept out of the build
     public class SQLite_SqlModel
     {
         private string m_Proxy;
@@ -612,4 +624,5 @@ namespace alvonor
             expression = new object();
         }
     }
+#endif
 }

@@ -95,6 +95,16 @@ namespace alvonor
         }
 
 
+        /// <summary>
+        /// 转为可执行的命令
+        /// </summary>
+        public SQLiteCommand ToMethod()
+        {
+            var cmd = new SQLiteCommand(this.worker) { CommandType = this._CommandType };
+            if (this._ParmArray != null) cmd.Parameters.AddRange(this._ParmArray);
+            return cmd;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool LogoutSingleton()
         {

@@ -4,7 +4,7 @@ using alvonor.Roles;
 
 namespace alvonor.Listeners
 {
-    internal class StubRefListener
+    internal partial class StubRefListener
     {
         /// <summary>
         /// Never read or written by the code shown here.

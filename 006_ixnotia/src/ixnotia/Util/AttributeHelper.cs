@@ -27,7 +27,7 @@ namespace ixnotia.Util
             var propertyInfo = typeof(T).GetProperty(propertyName);
             // Only the first RemarkAttribute is read; without one the property name itself is
             // shown.
-            return propertyInfo.GetCustomAttributes().FirstOrDefault(o => o is RemarkAttribute) is RemarkAttribute att ? att.info : propertyInfo.Name;
+            return propertyInfo.GetCustomAttributes().FirstOrDefault(o => o is RemarkAttribute) is RemarkAttribute att ? att.Remark : propertyInfo.Name;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Diagnostics;
-using SixLabors.ImageSharp;
-using SixLabors.ImageSharp.PixelFormats;
-using SixLabors.ImageSharp.Processing;
-using SixLabors.ImageSharp.Formats;
 using ixnotia.Mappers;
-using ImageSharpColor = SixLabors.ImageSharp.Color;
 
 namespace ixnotia.Util
 {

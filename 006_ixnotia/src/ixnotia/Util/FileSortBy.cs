@@ -5,6 +5,7 @@ namespace ixnotia.Util
     /// </summary>
     public enum FileSortBy
     {
-        SortByName, SortByCreateTimeAsc, SortByCreateTimeDesc, SortByLastWriteTimeAsc, SortByLastWriteTimeDesc, SortByFileSize
+        SortByName, SortByCreateTimeAsc, SortByCreateTimeDesc, SortByLastWriteTimeAsc, SortByLastWriteTimeDesc, SortByFileSize,
+        SortByTime, SortByCreateTime, SortByModifyTime, SortByAccessTime, SortBySize
     }
 }

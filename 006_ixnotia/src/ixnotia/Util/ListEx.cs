@@ -19,7 +19,7 @@ namespace ixnotia.Util
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static List<T> GetList<T>(params T[] values)
 		{
-			return null;
+			return new List<T>(values);
 		}
 
 		/// <summary>

@@ -42,6 +42,9 @@ namespace ixnotia.Util
 				_writer.Close();
 		}
 		
+		/// <summary>Reports an exception that was caught.</summary>
+		public static void Handle(Exception ex) => ReleaseInfo.TracePrint(ex);
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Logger get_logger(string v)
 		{

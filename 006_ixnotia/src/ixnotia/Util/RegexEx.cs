@@ -18,7 +18,7 @@ namespace ixnotia.Util {
         /// <returns>未取到则返回"",一般作预览使用</returns>
         public static string Group(string input, string pattern, string curVal = "", string strReg = "") {
 
-            return null;
+            return Regex.Match(input, ConvertPattern(pattern), ReFlag).Groups[curVal].Value;
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace ixnotia.Util {
         }
         public static string ConvertPattern(string input) {
 
-            return null;
+            return input.Replace("(?P<", "(?<");
         }
 
         /// <summary>

@@ -1,0 +1,7 @@
+namespace dalmetia
+{
+    /// <summary>Icon codes of the icon font loaded by FontImages.</summary>
+    public enum FontIcons
+    {
+    }
+}

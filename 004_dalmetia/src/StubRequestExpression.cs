@@ -1,0 +1,7 @@
+namespace dalmetia.Expressions
+{
+    internal static class StubRequestExpression
+    {
+        internal static void CallOrder() { }
+    }
+}

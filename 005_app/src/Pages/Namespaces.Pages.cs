@@ -1,0 +1,3 @@
+// Namespaces the page files import that hold no type of their own.
+namespace ExcelCmpApp.Main界面 { }
+namespace DataCollect.Common { }
