@@ -254,7 +254,7 @@ namespace DevExpress.XtraTreeList
 namespace DevExpress.XtraTreeList.Data { public class TreeListData { } }
 namespace DevExpress.XtraTreeList.Localization { public class TreeListLocalizer { } }
 
-namespace DevExpress.XtraNavBar { public class NavBarControl : Panel { } }
+namespace DevExpress.XtraNavBar { public class NavBarControl : Panel, ISupportInitialize { public void BeginInit() { } public void EndInit() { } } }
 
 namespace DevExpress.XtraRichEdit
 {

@@ -28,7 +28,7 @@ namespace DevExpress.Utils
     /// <summary>Colours and font of a painted element; Changed lets the owning control apply them.</summary>
     public class AppearanceObject
     {
-        Color back, back2, fore, border; Font font;
+        Color back, back2, fore; Font font;
         public event EventHandler Changed;
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
@@ -52,7 +52,6 @@ namespace DevExpress.Utils
 
     public class ToolTipControlInfo
     {
-        public ToolTipControlInfo() { }
         public ToolTipControlInfo(object obj, string text, bool immediateToolTip) { Object = obj; Text = text; ImmediateToolTip = immediateToolTip; }
         public object Object { get; set; }
         public string Text { get; set; }
@@ -85,14 +84,11 @@ namespace DevExpress.Utils
         public ToolTipController() { }
         public ToolTipController(IContainer c) { c?.Add(this); }
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
-        public ToolTipType ToolTipType { get; set; }
         public void ShowHint(ToolTipControllerShowEventArgs e, Control c)
         {
             tip.ToolTipTitle = e.Title ?? "";
             tip.Show(e.ToolTip ?? "", c, 0, c.Height, 3000);
         }
-        public void ShowHint(string text, Control c) { tip.ToolTipTitle = ""; tip.Show(text ?? "", c, 0, c.Height, 3000); }
-        public void ShowHint(string text, string title) { tip.ToolTipTitle = title ?? ""; var f = Form.ActiveForm; if (f != null) tip.Show(text ?? "", f, f.PointToClient(Control.MousePosition), 3000); }
         /// <summary>While the mouse moves over source, GetActiveObjectInfo (asked for owner) decides the tool tip shown.</summary>
         internal void Attach(Control owner, Control c)
         {
