@@ -29,6 +29,8 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using BestOfficeSDK;
+using ixnotia.Util;
 
 namespace app
 {
@@ -1632,7 +1634,7 @@ namespace app
                         m_HelperStrategy.Text = $"全部     [{EnvModelX.t1.Count} / {EnvModelX.t2.Count}]";
                         listenerStrategy.Text = $"一致     [{Result.A} / {Result.B}]";
                         _AlgoStrategy.Text = $"成本表独有 [{EnvModelX.t1.Count - Result.A} / {EnvModelX.t2.Count - Result.B}]";
-                        getterStrategy.Text = $"电子表独有 [{(Result.StrA == "--" ? 0 : EnvModelX.t1.Count - Result.A - EnvModelX.t1.Count)} / {(Result.StrB == "--" ? 0 : EnvModelX.t2.Count - Result.B - EnvModelX.t2.Count)}]";
+                        getterStrategy.Text = $"电子表独有 [{(Result.StrA == "--" ? 0 : EnvModelX.t2.Count - Result.B)} / {(Result.StrB == "--" ? 0 : EnvModelX.t1.Count - Result.A)}]";
                         resolverStrategy.Text = $"{Result.DifRate}";
                     }
                 }

@@ -11,6 +11,11 @@ using Xunit;
 
 namespace Backend.Tests
 {
+    /// <summary>AlvonorTests change process-wide settings (env, SQLite file), so they run alone.</summary>
+    [CollectionDefinition("alvonor-settings", DisableParallelization = true)]
+    public class AlvonorSettingsCollection { }
+
+    [Collection("alvonor-settings")]
     public class AlvonorTests
     {
         [Table("alv_item"), PrimaryKey("nId")]
@@ -32,6 +37,9 @@ namespace Backend.Tests
 
         static AlvonorTests()
         {
+            // The test runner shadow-copies assemblies; the SQLite provider looks for its native part beside its own copy.
+            string dir = Path.GetDirectoryName(typeof(SQLiteConnection).Assembly.Location), native = Path.Combine(dir, "SQLite.Interop.dll");
+            if (!File.Exists(native)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SQLite.Interop.dll"), native);
             SQLiteTool.ConnectStr = "Data Source=" + Path.Combine(Path.GetTempPath(), "alvonor_tests_" + Guid.NewGuid().ToString("N") + ".db");
         }
 

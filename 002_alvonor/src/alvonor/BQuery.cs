@@ -2,7 +2,9 @@ using alvonor.Adapter;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
+using ixnotia.Util;
 
 namespace alvonor
 {
@@ -28,9 +30,16 @@ namespace alvonor
         /// <param name="column_res2">每页大小</param>
         /// <returns>分页Model</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public PageModel<M> GetPagingListBySql<M>(string value, string pol, int procend, int column_res2)
+        public PageModel<M> GetPagingListBySql<M>(string strModel, string strSql, int nPageIndex, int nPageSize)
         {
-            return null;
+            int nOrder = strSql.LastIndexOf(" order by ", System.StringComparison.OrdinalIgnoreCase);
+            string sqlCount = "SELECT COUNT(*) FROM (" + (nOrder < 0 ? strSql : strSql.Substring(0, nOrder)) + ") t";
+            var paras = new[] { new SqlParameter("@_skip", (nPageIndex - 1) * nPageSize), new SqlParameter("@_take", nPageSize) };
+            return new PageModel<M>
+            {
+                TotalCount = SqlToolHelper.GetInt32Value(sqlCount, ConnectStr, CommandType.Text, null),
+                RecordList = SqlToolHelper.GetModelListBySql<M>(strSql + " OFFSET @_skip ROWS FETCH NEXT @_take ROWS ONLY", ConnectStr, CommandType.Text, paras, typeof(M).FullName)
+            };
         }
 
         /// <summary>
@@ -42,10 +51,11 @@ namespace alvonor
         /// <param name="var12">mapping</param>
         /// <returns>已经打包好的分页Model</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public PageModel<M> GetPagingListByProc<M>(string value, SqlParameter[] connection, string field, out List<string> var12)
+        public PageModel<M> GetPagingListByProc<M>(string strProcName, SqlParameter[] paras, string strField, out List<string> lstOutput)
         {
-            var12 = null;
-            return null;
+            DataSet ds = SqlServerHelper.GetDataSet(ConnectStr, strProcName, CommandType.StoredProcedure, paras);
+            lstOutput = (paras ?? new SqlParameter[0]).Where(p => p.Direction != ParameterDirection.Input).Select(p => System.Convert.ToString(p.Value)).ToList();
+            return DsToPageModel<M>(ds, strField);
         }
 
 
@@ -56,9 +66,15 @@ namespace alvonor
         /// <param name="caller">页面索引的字段名</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public PageModel<S> DsToPageModel<S>(DataSet res, string caller)
+        public PageModel<S> DsToPageModel<S>(DataSet ds, string strPageField)
         {
-            return null;
+            // 最后一个表为记录；多于一个表时，第一个表首行的 strPageField 为总记录数。
+            DataTable records = ds.Tables[ds.Tables.Count - 1];
+            return new PageModel<S>
+            {
+                TotalCount = ds.Tables.Count > 1 && ds.Tables[0].Rows.Count > 0 ? System.Convert.ToInt32(ds.Tables[0].Rows[0][strPageField]) : records.Rows.Count,
+                RecordList = records.CreateDataReader() is DataTableReader reader ? DbModelReader.ReadList<S>(reader, "") : null
+            };
         }
         #endregion
 
@@ -66,20 +82,27 @@ namespace alvonor
         /// <summary>
         /// 用于将BLL的header cookies设置传递给DAL
         /// </summary>
-        public SHeaderCookies HeaderCookies { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get => null; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+        public SHeaderCookies HeaderCookies { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get => _Repository; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => _Repository = value; }
         /// <summary>
         /// 将HTTP的header cookies等信息写入数据库执行日志
         /// </summary>
         /// <param name="key">HTTP头+cookies信息，可是是HttpContext.Current.Request.Headers.ToString()</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public virtual bool SetHeadCookies(SHeaderCookies key) => true;
+        public virtual bool SetHeadCookies(SHeaderCookies headerCookies)
+        {
+            HeaderCookies = headerCookies;
+            return true;
+        }
 
         /// <summary>
         /// 清空HeaderCookies，BLL管理单元可以调用此方法清除HeaderCookies信息
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void ClearHeaderCookies() { }
+        public void ClearHeaderCookies()
+        {
+            HeaderCookies?.ClearCookies();
+        }
         #endregion
 
         #region 查询相关
@@ -92,7 +115,8 @@ namespace alvonor
         /// <param name="paras">输入参数，如果第二个参数是StoredProcedure类型，而且无参，则可以设置为null。</param>
         /// <returns>数据集</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public DataTable GetList(string param, CommandType vis, string util, params SqlParameter[] paras) => null;
+        public DataTable GetList(string strSql, CommandType cmdType, string strProcName, params SqlParameter[] paras)
+            => SqlServerHelper.GetDataSet(ConnectStr, cmdType == CommandType.StoredProcedure && !string.IsNullOrEmpty(strProcName) ? strProcName : strSql, cmdType, paras).Tables[0];
 
         /// <summary>
         /// 获取记录数
@@ -102,7 +126,8 @@ namespace alvonor
         /// <param name="state">条件所指定的查询类型枚举</param>
         /// <returns>总记录数</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public int GetCount(string value, SqlParameter[] result, EDataQueryType state = EDataQueryType.ValidData) => 0;
+        public int GetCount(string strWhere, SqlParameter[] paras, EDataQueryType eQueryType = EDataQueryType.ValidData)
+            => SqlToolHelper.GetInt32Value(SelectSql("COUNT(*)", strWhere, eQueryType), ConnectStr, CommandType.Text, paras);
 
         /// <summary>
         /// 判断数据是否存在
@@ -112,7 +137,8 @@ namespace alvonor
         /// <param name="tag">判断类型：BaseBLL.EDataQueryType中的枚举</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool Exist(string asset, SqlParameter[] pol, EDataQueryType tag = EDataQueryType.ValidData) => true;
+        public bool Exist(string strWhere, SqlParameter[] paras, EDataQueryType eQueryType = EDataQueryType.ValidData)
+            => GetCount(strWhere, paras, eQueryType) > 0;
         #endregion
 
         #region 验证是否存在同名---父类子类共存
@@ -124,7 +150,8 @@ namespace alvonor
         /// <param name="pool">同名数据状态：“None”任意状态，“Normal”正常状态，“LogicDeleted”逻辑删除状态、“PhysicsDeleted”是被真正删除了，已经从表中删除了 </param>
         /// <returns>true存在，false不存在</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool ExistByName(string item, string reg, EDataQueryType pool = EDataQueryType.ValidData) => true;
+        public bool ExistByName(string strValue, string strColName, EDataQueryType eQueryType = EDataQueryType.ValidData)
+            => Exist("[" + strColName + "]=@_name", new[] { new SqlParameter("@_name", strValue) }, eQueryType);
 
         /// <summary>
         /// 判断是否存在逻辑删除的数据
@@ -133,7 +160,8 @@ namespace alvonor
         /// <param name="cfg"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool ExistButIsDeleted(string value, string cfg) => true;
+        public bool ExistButIsDeleted(string strValue, string strColName)
+            => ExistByName(strValue, strColName, EDataQueryType.LogicDeletedData);
         #endregion
         #region 判断数据是否存在
         /// <summary>
@@ -143,8 +171,8 @@ namespace alvonor
         /// <param name="visitor">主键值</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public EDataExistType GetExistType(string spec, string visitor)
-            => default(EDataExistType);
+        public EDataExistType GetExistType(string strKeyName, string strKeyValue)
+            => ExistByName(strKeyValue, strKeyName) ? EDataExistType.ExistAndEffective : ExistButIsDeleted(strKeyValue, strKeyName) ? EDataExistType.ExistButLogicDeleted : EDataExistType.NotExist;
         #endregion
         #region 根据条件获取泛型列表--有缓存
         /// <summary>
@@ -157,8 +185,8 @@ namespace alvonor
         /// <param name="res2">主键名</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public List<T> GetModelListByProc(string i, CommandType ivk, SqlParameter[] field, string res2)
-            => null;
+        public List<T> GetModelListByProc(string strSql, CommandType cmdType, SqlParameter[] paras, string strKeyName)
+            => SqlToolHelper.GetModelListByProc<T>(strSql, ConnectStr, cmdType, paras, typeof(T).FullName);
 
         /// <summary>
         /// 根据SQL语句获取一批数据，返回一个实体【该方法会尝试将DataTable转换成实体List，如果成功则返回，否则会在出错的时候返回null。】
@@ -171,10 +199,9 @@ namespace alvonor
         /// <param name="item3">存储过程返回的字段列表</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public List<T> GetModelListByProc(string v, CommandType visitor, SqlParameter[] template, string reg2, out List<string> item3)
+        public List<T> GetModelListByProc(string strSql, CommandType cmdType, SqlParameter[] paras, string strKeyName, out List<string> lstColumns)
         {
-            item3 = null;
-            return null;
+            return SqlToolHelper.GetModelListByProc<T>(strSql, ConnectStr, cmdType, paras, typeof(T).FullName, out lstColumns);
         }
 
         /// <summary>
@@ -187,8 +214,8 @@ namespace alvonor
         /// <param name="cont3"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public List<T> GetModelList(string spec, string ivk, string rule, SqlParameter[] result2, EDataQueryType cont3 = EDataQueryType.ValidData)
-            => null;
+        public List<T> GetModelList(string strCols, string strWhere, string strOrder, SqlParameter[] paras, EDataQueryType eQueryType = EDataQueryType.ValidData)
+            => SqlToolHelper.GetModelListBySql<T>(SelectSql(strCols, strWhere, eQueryType) + (string.IsNullOrWhiteSpace(strOrder) ? "" : " ORDER BY " + strOrder), ConnectStr, CommandType.Text, paras, typeof(T).FullName);
 
         /// <summary>
         /// 根据条件选择要复合的数据
@@ -197,8 +224,8 @@ namespace alvonor
         /// <param name="selection"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public List<T> GetModelList(string v, EDataQueryType selection = EDataQueryType.ValidData)
-            => null;
+        public List<T> GetModelList(string strCols, EDataQueryType eQueryType = EDataQueryType.ValidData)
+            => GetModelList(strCols, "", "", null, eQueryType);
         #endregion
 
         #region 根据动态Sql以及参数获取泛型集合
@@ -211,7 +238,8 @@ namespace alvonor
         /// <param name="template">Sql语句</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public List<T> GetModelListByDirectSql(string spec, string visitor, SqlParameter[] template) => null;
+        public List<T> GetModelListByDirectSql(string strSql, string strKeyName, SqlParameter[] paras)
+            => SqlToolHelper.GetModelListBySql<T>(strSql, ConnectStr, CommandType.Text, paras, typeof(T).FullName);
 
         /// <summary>
         /// 根据SqlDataReader加载实体
@@ -220,14 +248,16 @@ namespace alvonor
         /// <param name="counter">the name of the primary key in the entity</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public List<T> GetModelListByReader(SqlDataReader setup, string counter) => null;
+        public List<T> GetModelListByReader(SqlDataReader reader, string strKeyName)
+            => DbModelReader.ReadList<T>(reader, "");
         /// <summary>
         /// 返回已经被逻辑删除的记录，以及kv保存所有已经被逻辑删除的记录的主键，子类可能会用到？但很少人用
         /// </summary>
         /// <param name="task"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public List<T> GetDeletedModelList(string task) => null;
+        public List<T> GetDeletedModelList(string strCols)
+            => GetModelList(strCols, EDataQueryType.LogicDeletedData);
 
         /// <summary>
         /// 获取指定记录集
@@ -238,7 +268,8 @@ namespace alvonor
         /// <param name="cont2">查询类型枚举</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public List<T> GetRowsModelList(string def, string cfg, SqlParameter[] state, EDataQueryType cont2 = EDataQueryType.ValidData) => null;
+        public List<T> GetRowsModelList(string strSql, string strRange, SqlParameter[] paras, EDataQueryType eQueryType = EDataQueryType.ValidData)
+            => SqlToolHelper.GetModelListBySql<T>(strSql, ConnectStr, CommandType.Text, paras, typeof(T).FullName);
         #endregion
 
         #region 根据主键返回实体的方法(很少用)
@@ -253,7 +284,8 @@ namespace alvonor
         /// <param name="value2">主键值</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public T GetModelByProc(string ident, CommandType col, SqlParameter[] util, string value2) => null;
+        public T GetModelByProc(string strSql, CommandType cmdType, SqlParameter[] paras, string strKeyValue)
+            => GetModelListByProc(strSql, cmdType, paras, strKeyValue).FirstOrDefault();
 
         /// <summary>
         /// 根据SQL语句获取一个指定的M【该方法会尝试将DataTable转换成id=id，如果成功则返回，否则会在出错的时候返回null。】
@@ -264,8 +296,8 @@ namespace alvonor
         /// <param name="cust2">条件枚举</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public T GetModel(string asset, string col, SqlParameter[] comp, EDataQueryType cust2 = EDataQueryType.ValidData)
-            => null;
+        public T GetModel(string strSql, string strKeyName, SqlParameter[] paras, EDataQueryType eQueryType = EDataQueryType.ValidData)
+            => GetModel<T>(strSql, strKeyName, paras, eQueryType);
 
         /// <summary>
         /// 根据SQL语句获取一个指定的M【该方法会尝试将DataTable转换成M，如果成功则返回，否则会在出错的时候返回null。】
@@ -276,7 +308,8 @@ namespace alvonor
         /// <param name="connection2">条件枚举</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public M GetModel<M>(string config, string token, SqlParameter[] dic, EDataQueryType connection2 = EDataQueryType.ValidData) => default(M);
+        public M GetModel<M>(string strSql, string strKeyName, SqlParameter[] paras, EDataQueryType eQueryType = EDataQueryType.ValidData)
+            => SqlToolHelper.GetModelBySql<M>(strSql, ConnectStr, CommandType.Text, paras, typeof(M).FullName);
 
         /// <summary>
         /// 根据主键获取实体信息
@@ -285,7 +318,8 @@ namespace alvonor
         /// <param name="pred">主键名</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public T GetModelById(int indexOfvar1, string pred) => null;
+        public T GetModelById(int nId, string strKeyName)
+            => GetModelList("", "[" + (string.IsNullOrEmpty(strKeyName) ? KeyProperty().GetColName() : strKeyName) + "]=@_key", "", new[] { new SqlParameter("@_key", nId) }).FirstOrDefault();
 
         /// <summary>
         /// 返回已经被逻辑删除的数据
@@ -295,21 +329,41 @@ namespace alvonor
         /// <param name="consumer">必须包含主键值。eg:id=@id</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public T GetLogicDeletedModel(string param, string visitor, SqlParameter[] consumer) => null;
+        public T GetLogicDeletedModel(string strWhere, string strCols, SqlParameter[] paras)
+            => GetModelList(strCols, strWhere, "", paras, EDataQueryType.LogicDeletedData).FirstOrDefault();
 
         #endregion
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public string GetTableName() => null;
+        public string GetTableName()
+            => typeof(T).GetTableName();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool ExistIsDeletedColumn() => true;
+        public bool ExistIsDeletedColumn()
+            => typeof(T).ExistIsDeletedColumn();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public object GetPrimaryKeyValue(T key) => null;
+        public object GetPrimaryKeyValue(T t)
+            => KeyProperty().GetValue(t);
         /// <summary>
         /// BaseBLL&lt;T&gt;() chains to this public parameterless constructor, and creating either
         /// type first triggers this type's static constructor for that T.
         /// </summary>
+        /// <summary>连接：HeaderCookies.ConnectStr，未设时为 SqlServerHelper.ConnectStr。</summary>
+        protected string ConnectStr => string.IsNullOrEmpty(HeaderCookies?.ConnectStr) ? SqlServerHelper.ConnectStr : HeaderCookies.ConnectStr;
+
+        /// <summary>主键属性：[PrimaryKey] 所指，未标注时取 Id。</summary>
+        protected static PropertyInfo KeyProperty() => typeof(T).GetProperty(typeof(T).GetPrimary() ?? "Id");
+
+        /// <summary>SELECT：条件 + 按查询类型的 IsDeleted 过滤（表有 IsDeleted 列时）。</summary>
+        protected string SelectSql(string strCols, string strWhere, EDataQueryType eQueryType)
+        {
+            var conds = new List<string>();
+            if (!string.IsNullOrWhiteSpace(strWhere)) conds.Add("(" + strWhere + ")");
+            if (eQueryType == EDataQueryType.LogicDeletedData) conds.Add(ExistIsDeletedColumn() ? "IsDeleted=1" : "1=0");
+            else if (eQueryType != EDataQueryType.AllData && ExistIsDeletedColumn()) conds.Add("IsDeleted=0");
+            return "SELECT " + (string.IsNullOrWhiteSpace(strCols) ? "*" : strCols) + " FROM [" + GetTableName() + "]" + (conds.Count == 0 ? "" : " WHERE " + string.Join(" AND ", conds));
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public BQuery()
         {

@@ -1,5 +1,7 @@
 using alvonor.Adapter;
 using System.Collections.Generic;
+using System.Linq;
+using ixnotia.Util;
 using System.Data.SqlClient;
 
 namespace alvonor
@@ -10,7 +12,7 @@ namespace alvonor
     /// <typeparam name="T">BLL中对应处理的实体</typeparam>
     public class BaseBLL<T> : BQuery<T> where T : class
     {
-        private BaseDAL<T> utils;
+        private BaseDAL<T> utils = new BaseDAL<T>();
 
         /// <summary>
         /// This runs once for each closed type, for example once for BaseBLL&lt;A&gt; and again for
@@ -37,7 +39,7 @@ namespace alvonor
         /// <param name="cfg">可选字段名</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool Add(T var1, string cfg) => true;
+        public bool Add(T model, string strCols) => utils.Execute(CreateSql.GetInsertSqlModel(model, strCols)) > 0;
 
         /// <summary>
         /// 增加一条记录，同时返回主键值，利用的ReturnValue方式返回
@@ -47,7 +49,8 @@ namespace alvonor
         /// <param name="temp">返回方式</param>
         /// <returns>返回主键值</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public int Add<M>(M task, string col, ERetunType temp = ERetunType.ReturnNormal) => 0;
+        public int Add<M>(M model, string strCols, ERetunType eRetunType = ERetunType.ReturnNormal)
+            => eRetunType == ERetunType.ReturnLastId ? utils.InsertReturnId(CreateSql.GetInsertSqlModel(model, strCols)) : utils.Execute(CreateSql.GetInsertSqlModel(model, strCols));
 
         /// <summary>
         /// 增加一条记录，同时返回主键值--利用的Output方式返回
@@ -56,7 +59,7 @@ namespace alvonor
         /// <param name="attr">可选择字段名</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public int AddReturnId(T reference, string attr) => 0;
+        public int AddReturnId(T model, string strCols) => Add<T>(model, strCols, ERetunType.ReturnLastId);
 
         /// <summary>
         /// 一次增加一批数据--实体必须是同一个表的映射
@@ -65,7 +68,7 @@ namespace alvonor
         /// <param name="counter">字段列表</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool AddList(List<T> instance, string counter) => true;
+        public bool AddList(List<T> list, string strCols) => utils.Execute(list.Select(m => CreateSql.GetInsertSqlModel(m, strCols)).ToArray()) == list.Count;
 
 
         #endregion
@@ -78,7 +81,7 @@ namespace alvonor
         /// <param name="vis">可选择字段名</param>
         /// <returns>是否成功</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool Update(T value, string vis) => true;
+        public bool Update(T model, string strCols) => Update<T>(model, strCols);
 
         /// <summary>
         /// 修改一条记录
@@ -87,7 +90,7 @@ namespace alvonor
         /// <param name="second">可选择修改的字段列表</param>
         /// <returns>是否成功</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool Update<M>(M instance, string second) => true;
+        public bool Update<M>(M model, string strCols) => utils.Execute(CreateSql.GetUpdateSqlModel(model, strCols, "")) > 0;
 
         /// <summary>
         /// 直接通过sql参数化的方式修改数据
@@ -98,7 +101,8 @@ namespace alvonor
         /// <param name="paras">参数化sql参数集合</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool Update(T config, string token, string pool, params SqlParameter[] paras) => true;
+        public bool Update(T model, string strSet, string strWhere, params SqlParameter[] paras)
+            => utils.Execute(new SqlModel { SqlStr = "UPDATE [" + GetTableName() + "] " + strSet + " " + strWhere, Parameters = paras }) > 0;
 
         /// <summary>
         /// 修改一条记录
@@ -109,7 +113,12 @@ namespace alvonor
         /// <param name="paras">过滤参数值</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool Update<M>(M key, string pred, string filter, params SqlParameter[] paras) => true;
+        public bool Update<M>(M model, string strCols, string strWhere, params SqlParameter[] paras)
+            => utils.Execute(new SqlModel
+            {
+                SqlStr = "UPDATE [" + typeof(M).GetTableName() + "] SET " + string.Join(",", strCols.Split(',').Select(c => "[" + c.Trim() + "]=@" + c.Trim())) + " " + strWhere,
+                Parameters = strCols.Split(',').Select(c => new SqlParameter("@" + c.Trim(), typeof(M).GetProperty(c.Trim()).GetValue(model))).Concat(paras ?? new SqlParameter[0]).ToArray()
+            }) > 0;
 
         /// <summary>
         /// 批量更新--在事务中安全的更新数据
@@ -118,8 +127,11 @@ namespace alvonor
         /// <param name="vis">可选字段列表</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool UpdateList(List<T> var1, string vis) => true;
+        public bool UpdateList(List<T> list, string strCols) => utils.Execute(list.Select(m => CreateSql.GetUpdateSqlModel(m, strCols, "")).ToArray()) > 0;
         #endregion
+
+        /// <summary>把 header cookies（含连接）一并交给 DAL。</summary>
+        public override bool SetHeadCookies(SHeaderCookies headerCookies) => base.SetHeadCookies(headerCookies) && utils.SetHeadCookies(headerCookies);
 
         #region 删除数据
 
@@ -129,7 +141,7 @@ namespace alvonor
         /// <param name="keyZ">主键值</param>
         /// <returns>是否成功</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool Delete(int keyZ) => true;
+        public bool Delete(int nId) => utils.Execute(new SqlModel { SqlStr = CreateSql.GetDeleteSql<T>(nId.ToString()) }) > 0;
         #endregion
         /// <summary>
         /// With a T argument, Add, Update and the filtered Update bind to the non-generic

@@ -185,9 +185,9 @@ namespace alvonor
         /// </summary>
         public static string GetConnectStr(EDataQueryType eQueryType)
         {
-            string name = eQueryType == EDataQueryType.Cross || eQueryType == EDataQueryType.CoinPortal
+            string named = eQueryType == EDataQueryType.Cross || eQueryType == EDataQueryType.CoinPortal
                 ? Environment.GetEnvironmentVariable("BACKEND_MYSQL_" + eQueryType.ToString().ToUpperInvariant()) : null;
-            return string.IsNullOrEmpty(name) ? ConnectStr : name;
+            return string.IsNullOrEmpty(named) ? ConnectStr : named;
         }
 
         public static bool TryConnect(string connStr, ref string message)

@@ -21,8 +21,14 @@ namespace alvonor
         public string Sql { get; set; }
     }
 
-    /// <summary>SQL Server 数据访问层（BaseBLL 的 DAL）。</summary>
-    public class BaseDAL<T> : BQuery<T> where T : class { }
+    /// <summary>SQL Server 数据访问层（BaseBLL 的 DAL）：写入经 CreateSql 生成的语句。</summary>
+    public class BaseDAL<T> : BQuery<T> where T : class
+    {
+        public int Execute(params SqlModel[] models) => SqlServerHelper.ExecuteTrans(ConnectStr, models);
+
+        /// <summary>插入并返回新行的自增编号。</summary>
+        public int InsertReturnId(SqlModel model) => Convert.ToInt32(SqlServerHelper.ExecuteScalar(ConnectStr, model.SqlStr + "; SELECT CAST(SCOPE_IDENTITY() AS int)", CommandType.Text, model.Parameters));
+    }
 
     public static class SqlHelper
     {
@@ -71,6 +77,53 @@ namespace alvonor
 
     public static class SqlServerHelper
     {
+        /// <summary>默认连接：环境变量 BACKEND_SQLSERVER（BQuery/BaseBLL 优先用 HeaderCookies.ConnectStr）。</summary>
+        public static string ConnectStr { get; set; } = Environment.GetEnvironmentVariable("BACKEND_SQLSERVER") ?? "";
+
+        /// <summary>在一个事务中执行全部 SqlModel（SqlStr + Parameters），返回受影响的总行数；出错则回滚并抛出。</summary>
+        public static int ExecuteTrans(string connectionString, IEnumerable<SqlModel> models)
+        {
+            using (var conn = new SqlConnection(connectionString))
+            {
+                conn.Open();
+                using (SqlTransaction trans = conn.BeginTransaction())
+                {
+                    int rows = 0;
+                    foreach (SqlModel model in models)
+                    {
+                        var cmd = new SqlCommand(model.SqlStr, conn, trans);
+                        SqlHelper.AttachParameters(cmd, model.Parameters);
+                        rows += cmd.ExecuteNonQuery();
+                    }
+                    trans.Commit();
+                    return rows;
+                }
+            }
+        }
+
+        public static object ExecuteScalar(string connectionString, string sql, CommandType commandType, SqlParameter[] parameters)
+        {
+            using (var conn = new SqlConnection(connectionString))
+            {
+                conn.Open();
+                var cmd = new SqlCommand(sql, conn) { CommandType = commandType };
+                SqlHelper.AttachParameters(cmd, parameters);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        public static DataSet GetDataSet(string connectionString, string sql, CommandType commandType, SqlParameter[] parameters)
+        {
+            var ds = new DataSet();
+            using (var conn = new SqlConnection(connectionString))
+            {
+                var cmd = new SqlCommand(sql, conn) { CommandType = commandType };
+                SqlHelper.AttachParameters(cmd, parameters);
+                new SqlDataAdapter(cmd).Fill(ds);
+            }
+            return ds;
+        }
+
         public static DataTable GetDataTable(string sql, string connectionString)
         {
             var dt = new DataTable();

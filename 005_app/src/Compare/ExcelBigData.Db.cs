@@ -78,7 +78,7 @@ namespace app
                 }
                 tr.Commit();
             }
-            EnvModelX.m_ExcelBigData = this;
+            EnvModelX.m_ExcelBigData = setPrimaryKey();
             EnvModelX.CompareAll(true);
         }
 

@@ -1,0 +1,59 @@
+using System.Data;
+using System.Linq;
+using app;
+using DevExpress.XtraGrid;
+using DevExpress.XtraLayout;
+using Xunit;
+
+namespace Backend.Tests
+{
+    public class AppCompareTests
+    {
+        static readonly object[] Head = { "编号", "名称", "金额" };
+
+        [Fact]
+        public void CompareFindsDifferingAndOnlyRowsWithCounts()
+        {
+            EnvModelX.DeleteDir(EnvModelX.TaskPath);
+            var dir = AppXlsx.NewDir();
+            var a = AppXlsx.Write(dir, "a.xlsx", Head, new object[] { 1001, "甲", 10 }, new object[] { 1002, "乙", 20 }, new object[] { 1003, "丙", 30 }, new object[] { 1004, "丁", 40 });
+            var b = AppXlsx.Write(dir, "b.xlsx", Head, new object[] { 1001, "甲", 10 }, new object[] { 1002, "乙", 25 }, new object[] { 1003, "丙", 30 }, new object[] { 1005, "戊", 50 });
+            using (var frm = new Frm两表对比())
+            {
+                AppXlsx.Wait(AppXlsx.Call(frm, "CollectSingleton", ETableWho.IsTableA, a));
+                AppXlsx.Wait(AppXlsx.Call(frm, "CollectSingleton", ETableWho.IsTableB, b));
+                AppXlsx.Wait(AppXlsx.Call(frm, "RateStrategy"));
+                var shown = (DataTable)AppXlsx.Field<GridControl>(frm, "f_Grid").DataSource;
+                Assert.Equal(new[] { "一致", "差异", "一致", "电子表独有" }, shown.Rows.Cast<DataRow>().Select(r => r["状态"].ToString()));
+                Assert.All(shown.Rows.Cast<DataRow>(), r => Assert.Equal("B", r["dbtype"]));
+
+                AppXlsx.Call(frm, "GetStrategy");
+                Assert.Equal("全部     [4 / 4]", AppXlsx.Field<LayoutControlItem>(frm, "m_HelperStrategy").Text);
+                Assert.Equal("一致     [3 / 3]", AppXlsx.Field<LayoutControlItem>(frm, "listenerStrategy").Text);
+                Assert.Equal("成本表独有 [1 / 1]", AppXlsx.Field<LayoutControlItem>(frm, "_AlgoStrategy").Text);
+                Assert.Equal("电子表独有 [1 / 1]", AppXlsx.Field<LayoutControlItem>(frm, "getterStrategy").Text);
+                Assert.Equal("差异 1", AppXlsx.Field<DevExpress.XtraEditors.SimpleButton>(frm, "_VisitorStrategy").Text);
+            }
+        }
+
+        [Fact]
+        public void KeyRowsSavedZeroBasedAndNonNumberLeavesSettings()
+        {
+            EnvModelX.DeleteDir(EnvModelX.TaskPath);
+            var dir = AppXlsx.NewDir();
+            using (var frm = new Frm两表对比())
+            {
+                AppXlsx.Wait(AppXlsx.Call(frm, "CollectSingleton", ETableWho.IsTableA, AppXlsx.Write(dir, "a.xlsx", Head, new object[] { 1, "x", 2 })));
+                var keyA = AppXlsx.Field<BetweenNumControl>(frm, "descriptorStrategy");
+                var keyB = AppXlsx.Field<BetweenNumControl>(frm, "registryStrategy");
+                keyA.TextBox1.Text = "3"; keyA.TextBox2.Text = "4"; keyB.TextBox1.Text = "2"; keyB.TextBox2.Text = "5";
+                AppXlsx.Call(frm, "ForgotSingleton");
+                Assert.Equal(new[] { 2, 3, 1, 4 }, new[] { "iKeyStart", "iKeyEnd", "iKeyStartB", "iKeyEndB" }.Select(EnvModelX.LoadSetting<int>));
+
+                keyA.TextBox1.Text = "x"; keyB.TextBox2.Text = "9";
+                AppXlsx.Call(frm, "ForgotSingleton");
+                Assert.Equal(new[] { 2, 4 }, new[] { "iKeyStart", "iKeyEndB" }.Select(EnvModelX.LoadSetting<int>));
+            }
+        }
+    }
+}
