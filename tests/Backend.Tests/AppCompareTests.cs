@@ -1,4 +1,7 @@
+using System;
 using System.Data;
+using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using app;
 using DevExpress.XtraGrid;
@@ -7,9 +10,17 @@ using Xunit;
 
 namespace Backend.Tests
 {
+    [Collection("AppPages")]
     public class AppCompareTests
     {
         static readonly object[] Head = { "编号", "名称", "金额" };
+
+        static AppCompareTests()
+        {
+            // The test runner shadow-copies assemblies; the SQLite provider looks for its native part beside its own copy.
+            string native = Path.Combine(Path.GetDirectoryName(typeof(SQLiteConnection).Assembly.Location), "SQLite.Interop.dll");
+            if (!File.Exists(native)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SQLite.Interop.dll"), native);
+        }
 
         [Fact]
         public void CompareFindsDifferingAndOnlyRowsWithCounts()

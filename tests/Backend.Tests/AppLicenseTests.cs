@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Backend.Tests
 {
+    [Collection("FrmMain")]
     public class AppLicenseTests
     {
         [Fact]

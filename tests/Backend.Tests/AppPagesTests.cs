@@ -54,6 +54,11 @@ namespace Backend.Tests
         }
     }
 
+    /// <summary>The page tests drive WinForms forms, so they run alone.</summary>
+    [CollectionDefinition("AppPages", DisableParallelization = true)]
+    public class AppPagesCollection { }
+
+    [Collection("AppPages")]
     public class AppPagesTests
     {
         static readonly object[] Head = { "日期", "单号", "收货地址", "目的地", "重量", "金额" };

@@ -114,13 +114,15 @@ namespace app
         public DataTable Table { get; }
         public XDataTable(DataTable table) { Table = table; }
 
-        /// <summary>Shows the rows in the first GridControl on the page.</summary>
+        /// <summary>Shows the rows in the first GridControl on the page (on the thread of the page's form).</summary>
         public XDataTable Show(Control page)
         {
             var grid = page?.Controls.OfType<GridControl>().FirstOrDefault();
             if (grid == null) return this;
-            if (grid.InvokeRequired) grid.Invoke(new Action(() => { grid.DataSource = Table; }));
-            else grid.DataSource = Table;
+            Action show = () => { grid.DataSource = Table; if (page is TabPage tab && tab.Parent is TabControl tabs) tabs.SelectedTab = tab; };
+            var owner = (Control)page.FindForm() ?? page;
+            if (owner.InvokeRequired) owner.Invoke(show);
+            else show();
             return this;
         }
 

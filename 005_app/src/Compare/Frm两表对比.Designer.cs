@@ -74,8 +74,8 @@ namespace app
             m_ServerStrategy = new LayoutControlItem(); m_InstanceStrategy = new EmptySpaceItem();
             _GlobalStrategy = new EmptySpaceItem(); recordStrategy = new LabelControl();
             _ProductStrategy = new LayoutControlItem(); m_WatcherStrategy = new SimpleSeparator();
-            refStrategy = new ComboBoxEdit(); importerStrategy = new LayoutControlItem(); _ProcStrategy = new CheckEdit();
-            _RegConfiguration = new CheckEdit(); _TaskConfiguration = new LayoutControlItem();
+            refStrategy = new ComboBoxEdit(); importerStrategy = new LayoutControlItem(); _ProcStrategy = new CheckEdit { Checked = true };
+            _RegConfiguration = new CheckEdit { Checked = true }; _TaskConfiguration = new LayoutControlItem();
             m_ExpressionConfiguration = new LayoutControlItem(); m_ModelConfiguration = new CheckEdit();
             m_SingletonConfiguration = new LayoutControlItem();
             TabPageControl = new XtraTabControl { Dock = DockStyle.Fill };
@@ -92,7 +92,6 @@ namespace app
             f_Grid.MainView = f_GridView;
             m_ExporterStrategy.MainView = m_PredicateStrategy;
             m_ExporterStrategy.Dock = DockStyle.Fill;
-            m_ExporterStrategy.ToolTipController = producerStrategy;
             m_TokenizerStrategy.Dock = DockStyle.Fill;
             _CollectionStrategy.Dock = DockStyle.Fill;
             TabPageControl.TabPages.AddRange(new[] { TabPage1, TabPage2, TabPage3, TabPage5 });
@@ -168,8 +167,6 @@ namespace app
             f_GridView.RowCellStyle += EnableStrategy;
             f_GridView.CustomDrawRowIndicator += UpdateStrategy;
             f_GridView.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) PrepareStrategy(s, e); };
-            m_PredicateStrategy.CustomColumnDisplayText += AssetStrategy;
-            producerStrategy.GetActiveObjectInfo += PostStrategy;
             refStrategy.EditValueChanging += DisableStrategy;
             mockStrategy.Multiselect = false;
 

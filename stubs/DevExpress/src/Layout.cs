@@ -166,10 +166,11 @@ namespace DevExpress.XtraLayout
             var bc = Appearance.Control.Options.UseBackColor ? Appearance.Control.BackColor : Color.Empty;
             if (Appearance.Item.Options.UseBackColor) BackColor = Appearance.Item.BackColor;
             double sx = 1, sy = 1;
+            Arrange(root, out int extra);
             if (!root.Size.IsEmpty && root.Size.Width > 0 && root.Size.Height > 0)
             {
                 sx = ClientSize.Width / (double)root.Size.Width;
-                sy = ClientSize.Height / (double)root.Size.Height;
+                sy = ClientSize.Height / (double)(root.Size.Height + extra);
                 if (sx <= 0 || sy <= 0) { sx = 1; sy = 1; }
             }
             painted.Clear();
@@ -184,8 +185,35 @@ namespace DevExpress.XtraLayout
             return new Rectangle(x, y, (int)Math.Round(r.Right * sx) - x, (int)Math.Round(r.Bottom * sy) - y);
         }
 
+        /// <summary>
+        /// The designed rectangles of a group's items. An item given a degenerate size (under 5 px) grows to its control's
+        /// height, as DevExpress never makes an item smaller than its control; the items below it move down by as much.
+        /// </summary>
+        Dictionary<BaseLayoutItem, Rectangle> Arrange(LayoutControlGroup g, out int extra)
+        {
+            var res = new Dictionary<BaseLayoutItem, Rectangle>();
+            var grown = new List<(int bottom, int by)>();
+            foreach (var item in g.Items.OrderBy(i => i.Location.Y).ThenBy(i => i.Location.X))
+            {
+                var c = (item as LayoutControlItem)?.Control;
+                var size = item.HasSize ? item.Size : c != null ? Own(c) + new Size(item.Padding.Left + item.Padding.Right, item.Padding.Top + item.Padding.Bottom) : item.Size;
+                var r = new Rectangle(item.Location, size);
+                r.Y += grown.Where(x => x.bottom <= item.Location.Y).Sum(x => x.by);
+                if (c != null && item.HasSize && !item.IsHidden && (size.Width < 5 || size.Height < 5))
+                {
+                    if (size.Width < 5) r.Width = Own(c).Width + item.Padding.Left + item.Padding.Right;
+                    int need = Math.Max(c.MinimumSize.Height, c is XtraEditors.RadioGroup ? 24 : c is Label ? c.PreferredSize.Height : Own(c).Height) + item.Padding.Top + item.Padding.Bottom;
+                    if (need > r.Height) { grown.Add((item.Location.Y + size.Height, need - r.Height)); r.Height = need; }
+                }
+                res[item] = r;
+            }
+            extra = grown.Sum(x => x.by);
+            return res;
+        }
+
         void Place(LayoutControlGroup g, Rectangle gr, double sx, double sy, Color bc)
         {
+            var designed = Arrange(g, out _);
             int capH = g.GroupBordersVisible && g != root ? 22 : 0;
             var pad = g.Padding;
             var origin = new Point(gr.X + pad.Left, gr.Y + pad.Top + capH);
@@ -194,8 +222,7 @@ namespace DevExpress.XtraLayout
                 .Select(i => i.TextSize.Width > 0 ? i.TextSize.Width : TextRenderer.MeasureText(i.Text, Font).Width).DefaultIfEmpty(0).Max();
             foreach (var item in g.Items)
             {
-                var size = item.HasSize ? item.Size : item is LayoutControlItem ci && ci.Control != null ? ci.Control.Size + new Size(item.Padding.Left + item.Padding.Right, item.Padding.Top + item.Padding.Bottom) : item.Size;
-                var r = Scale(new Rectangle(item.Location, size), sx, sy);
+                var r = Scale(designed[item], sx, sy);
                 r.Offset(origin);
                 if (item is LayoutControlGroup sub) { if (!sub.IsHidden) Place(sub, r, sx, sy, bc); else HideAll(sub); continue; }
                 if (!item.IsHidden && (item is SimpleSeparator || item.TextVisible && item.Text.Length > 0)) painted.Add((r, item));
@@ -219,13 +246,16 @@ namespace DevExpress.XtraLayout
                     if (sx > 1) cr.X += (cr.Width - fixedSize.Width) / 2;
                     cr.Size = fixedSize;
                 }
-                if (!item.HasSize) cr.Size = c.Size;
+                if (!item.HasSize) cr.Size = Own(c);
                 if (c is TextBox tb && !tb.Multiline) cr.Height = Math.Min(cr.Height, Math.Max(c.PreferredSize.Height, 20));
                 c.Bounds = cr;
             }
         }
 
         readonly HashSet<Control> hiddenHere = new HashSet<Control>();
+        readonly Dictionary<Control, Size> own = new Dictionary<Control, Size>();
+        /// <summary>The control's size before the layout first placed it.</summary>
+        Size Own(Control c) { if (!own.TryGetValue(c, out var z)) own[c] = z = c.Size; return z; }
         void HideAll(LayoutControlGroup g) { foreach (var i in g.All()) if (i is LayoutControlItem li && li.Control != null) { hiddenHere.Add(li.Control); li.Control.Visible = false; } }
 
         protected override void OnPaint(PaintEventArgs e)
