@@ -37,9 +37,6 @@ namespace Backend.Tests
 
         static AlvonorTests()
         {
-            // The test runner shadow-copies assemblies; the SQLite provider looks for its native part beside its own copy.
-            string dir = Path.GetDirectoryName(typeof(SQLiteConnection).Assembly.Location), native = Path.Combine(dir, "SQLite.Interop.dll");
-            if (!File.Exists(native)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SQLite.Interop.dll"), native);
             SQLiteTool.ConnectStr = "Data Source=" + Path.Combine(Path.GetTempPath(), "alvonor_tests_" + Guid.NewGuid().ToString("N") + ".db");
         }
 
