@@ -1,8 +1,7 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
-using System.IO;
 using System.Linq;
+using System.Threading;
 using app;
 using DevExpress.XtraGrid;
 using DevExpress.XtraLayout;
@@ -11,16 +10,14 @@ using Xunit;
 namespace Backend.Tests
 {
     [Collection("AppPages")]
-    public class AppCompareTests
+    public class AppCompareTests : IDisposable
     {
-        static readonly object[] Head = { "编号", "名称", "金额" };
+        // AppXlsx.Call clears the thread's context (see there); it is put back after each test.
+        readonly SynchronizationContext previous = SynchronizationContext.Current;
 
-        static AppCompareTests()
-        {
-            // The test runner shadow-copies assemblies; the SQLite provider looks for its native part beside its own copy.
-            string native = Path.Combine(Path.GetDirectoryName(typeof(SQLiteConnection).Assembly.Location), "SQLite.Interop.dll");
-            if (!File.Exists(native)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SQLite.Interop.dll"), native);
-        }
+        public void Dispose() => SynchronizationContext.SetSynchronizationContext(previous);
+
+        static readonly object[] Head = { "编号", "名称", "金额" };
 
         [Fact]
         public void CompareFindsDifferingAndOnlyRowsWithCounts()

@@ -2,14 +2,31 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using app;
 using DevExpress.Spreadsheet;
 using Xunit;
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
 namespace Backend.Tests
 {
+    internal static class AppTestsInit
+    {
+        /// <summary>
+        /// MySql.Data (loaded by other tests of this process) registers CodePagesEncodingProvider, whose system code page
+        /// lookup fails under Mono; SharpZipLib (NPOI's .xlsx writer) gets its code page (UTF-8) before that.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Init() => ICSharpCode.SharpZipLib.Zip.ZipStrings.CodePage = 65001;
+    }
+
     /// <summary>Small .xlsx files and reflection steps shared by the 005 page tests.</summary>
     internal static class AppXlsx
     {
@@ -40,8 +57,15 @@ namespace Backend.Tests
             return Enumerable.Range(0, range.BottomRowIndex + 1).Select(r => Enumerable.Range(0, range.RightColumnIndex + 1).Select(c => ws[r, c].Value.ToString()).ToArray()).ToArray();
         }
 
-        internal static object Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(o, args);
+        /// <summary>
+        /// Runs a method of a form. The awaits inside it continue on the pool (no context): under Mono every WinForms
+        /// context posts through one control made by the first thread that used it, which may not be this test's thread.
+        /// </summary>
+        internal static object Call(object o, string method, params object[] args)
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            return o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(o, args);
+        }
 
         internal static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
