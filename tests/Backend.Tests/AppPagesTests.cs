@@ -9,24 +9,8 @@ using app;
 using DevExpress.Spreadsheet;
 using Xunit;
 
-namespace System.Runtime.CompilerServices
-{
-    [AttributeUsage(AttributeTargets.Method)]
-    internal sealed class ModuleInitializerAttribute : Attribute { }
-}
-
 namespace Backend.Tests
 {
-    internal static class AppTestsInit
-    {
-        /// <summary>
-        /// MySql.Data (loaded by other tests of this process) registers CodePagesEncodingProvider, whose system code page
-        /// lookup fails under Mono; SharpZipLib (NPOI's .xlsx writer) gets its code page (UTF-8) before that.
-        /// </summary>
-        [System.Runtime.CompilerServices.ModuleInitializer]
-        internal static void Init() => ICSharpCode.SharpZipLib.Zip.ZipStrings.CodePage = 65001;
-    }
-
     /// <summary>Small .xlsx files and reflection steps shared by the 005 page tests.</summary>
     internal static class AppXlsx
     {
