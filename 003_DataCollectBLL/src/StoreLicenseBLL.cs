@@ -19,7 +19,7 @@ namespace DataCollect.BLL
 
         public string TryGetLicense(StoreLicenseModel storeObj, ref string strError)
         {
-            string strLicense = AutoLicenseBuilder.Get(storeObj.nSoftId);
+            string strLicense = AutoLicenseBuilder.Get(storeObj.nSoftId, storeObj.sNumId);
             _tryUserDAL.DeleteIfExist(storeObj.nSoftId, storeObj.sMacId, storeObj.sComputerName);
             return strLicense;
         }

@@ -44,6 +44,7 @@ namespace dalmetia
             this.btnExportCurrent.Click += new System.EventHandler(this.btnExportCurrent_Click);
             this.btnExportAll.Text = "导出全部";
             this.btnExportAll.Bounds = new Rectangle(643, 3, 80, 24);
+            this.btnExportAll.Click += (sender, e) => this.exportAllHandler?.Invoke(sender, new PageChangedEventArgs(this._currentPageIndex));
             this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnFirst, this.btnPrevious, this.txtCurrentPage, this.btnNext, this.btnLast, this.lblPageCount, this.lblPage, this.cboPages, this.btnExportCurrent, this.btnExportAll });
             this.Name = "Pager";
             this.Size = new Size(728, 30);

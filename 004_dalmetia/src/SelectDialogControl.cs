@@ -42,7 +42,7 @@ namespace dalmetia
         }
 
         /// <summary>Places the items it is given in the layout that hosts it, beside the host's own item.</summary>
-        public class ItemHost : Control
+        public class ItemHost : Panel
         {
             public void Add(LayoutControlItem item)
             {

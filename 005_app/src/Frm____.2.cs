@@ -266,7 +266,7 @@ namespace app
 
         private void CloneModel(object key, EventArgs pred)
         {
-            new Frm合并模式 { CrossPageData = new Frm合并模式.SCrossPageData { actLog = PostModel, RefreshPageAction = ExcludeModel } }.ShowDialog(this);
+            new Frm合并模式 { CrossPageData = new Frm合并模式.SCrossPageData { actLog = PostModel, RefreshPageAction = ExcludeModel } }.Show(this);
         }
 
         private void AddModel()

@@ -63,11 +63,13 @@ namespace DalmetiaExample
                 form.Shown += (s, e) =>
                 {
                     pager.PageChanged += (o, pe) => Print("Pager.PageChanged", pe.PageIndex);
+                    pager.ExportAll += (o, pe) => Print("Pager.ExportAll", pe.PageIndex);
                     pager.RecordCount = int.Parse(opt["records"]);
                     Print("Pager.PageCount", pager.PageCount);
                     ClickButton(form, "下一页");
                     ClickButton(form, "末页");
                     Print("Pager.CurrentPageIndex", pager.CurrentPageIndex);
+                    ClickButton(form, "导出全部");
                 };
                 form.ShowDialog();
             }

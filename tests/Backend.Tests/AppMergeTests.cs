@@ -12,11 +12,15 @@ namespace Backend.Tests
     [Collection("AppPages")]
     public class AppMergeTests
     {
-        /// <summary>Presses 确定合并 on the page; the options dialog it opens is filled by setup and run with 执行.</summary>
+        /// <summary>
+        /// Presses 确定合并 on the page; the options dialog it opens is filled by setup and run with 执行, which hides it:
+        /// it must not be left holding a modal loop that keeps the program disabled.
+        /// </summary>
         static string Merge(List<string> files, Action<Frm合并模式> setup)
         {
             using (var page = new Frm多表合并 { fileList = files })
             {
+                bool? modal = null;
                 EventHandler idle = null;
                 idle = (s, e) =>
                 {
@@ -25,11 +29,14 @@ namespace Backend.Tests
                     Application.Idle -= idle;
                     setup(dlg);
                     AppXlsx.Field<SimpleButton>(dlg, "_InfoModel").PerformClick();
+                    modal = dlg.Modal;
                     dlg.Close();
                 };
                 Application.Idle += idle;
                 page.Show();
                 AppXlsx.Field<SimpleButton>(page, "identifierModel").PerformClick();
+                if (modal == null) idle(null, EventArgs.Empty);
+                Assert.False(modal);
                 return AppXlsx.Field<MemoEdit>(page, "_ConsumerModel").Text;
             }
         }

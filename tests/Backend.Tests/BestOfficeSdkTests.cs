@@ -148,6 +148,25 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void FillWithoutPatternTypeReadsAsNoFill()
+        {
+            string path = Xlsx(Goods, new[] { 0 });
+            using (var zip = System.IO.Compression.ZipFile.Open(path, System.IO.Compression.ZipArchiveMode.Update))
+            {
+                var part = zip.GetEntry("xl/styles.xml");
+                string xml;
+                using (var r = new StreamReader(part.Open())) xml = r.ReadToEnd();
+                Assert.Contains("patternType=\"none\"", xml);
+                part.Delete();
+                using (var w = new StreamWriter(zip.CreateEntry("xl/styles.xml").Open())) w.Write(xml.Replace("<patternFill patternType=\"none\"/>", "<patternFill/>"));
+            }
+            Worksheet sheet = Load(path);
+            Assert.Equal(12.25, sheet.GetCellValueObjectEx(3, 3));
+            Assert.False(sheet[1, 1].HasBackColor());
+            Assert.True(sheet[0, 0].HasBackColor());
+        }
+
+        [Fact]
         public void RangeBoundsFollowTheDataArea()
         {
             Worksheet sheet = new Workbook().Worksheets[0];

@@ -146,6 +146,7 @@ namespace Backend.Tests
                 form.Show();
                 var raised = new List<int>();
                 pager.PageChanged += (s, e) => raised.Add(e.PageIndex);
+                pager.ExportAll += (s, e) => raised.Add(-10 - e.PageIndex);
                 pager.RecordCount = 120;
                 Assert.Equal(3, pager.PageCount);
                 Click(form, "末页");
@@ -153,7 +154,8 @@ namespace Backend.Tests
                 Click(form, "上一页");
                 pager.CurrentPageIndex = 9;
                 Assert.Equal(2, pager.CurrentPageIndex);
-                Assert.Equal(new[] { 0, 2, 1, 2 }, raised);
+                Click(form, "导出全部");
+                Assert.Equal(new[] { 0, 2, 1, 2, -12 }, raised);
                 pager.RecordCount = 100;
                 Assert.Equal(2, pager.PageCount);
                 Assert.Equal(1, pager.CurrentPageIndex);
@@ -189,6 +191,9 @@ namespace Backend.Tests
                 using (var dlg = new SelectDialog { CrossPageData = new SelectDialog.SCrossPageData { sCaption = "cfg", JsonData = json, RefreshPageAction = l => { sent = l; return false; } } })
                 {
                     dlg.Show();
+                    var parts = Find(dlg, c => c is DevExpress.XtraLayout.LayoutControl).Controls.Cast<Control>().Where(c => c.Visible).ToList();
+                    Assert.Equal(19, parts.Count);
+                    Assert.All(parts, a => Assert.DoesNotContain(parts, b => b != a && a.Bounds.IntersectsWith(b.Bounds)));
                     Call(dlg, "ResetRecord", null, null);
                     var files = Field<SelectDialogControl>(dlg, "_accountControl").m_ParserControl.Items.Cast<string>();
                     Assert.Equal(new[] { "self.json", "TempCustomCfg_1.json" }, files);

@@ -134,9 +134,9 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void StoreLicense_GivesStockedKeyResetsTrialAndLogs()
+        public void StoreLicense_GivesStockedKeyOnceResetsTrialAndLogs()
         {
-            Sql("insert into License(nSoftId,sLicense,nDays) values(@p0,@p1,365)", S, "20S" + S);
+            Sql("insert into License(nSoftId,sLicense,nDays) values(@p0,@p1,365),(@p0,@p2,365)", S, "20S" + S, "20T" + S);
             Sql("insert into TryUser(nSoftId,sMacId,sComputerName,nStatus) values(@p0,'M1','PC1',1)", S);
             var bll = Bll<StoreLicenseBLL>();
             var store = new StoreLicenseModel { nSoftId = S, sMacId = "M1", sComputerName = "PC1", sNumId = "N" + S };
@@ -145,6 +145,11 @@ namespace Backend.Tests
             Assert.Equal(0L, Sql("select count(*) from TryUser where nSoftId=@p0", S));
             Assert.True(bll.AddStoreLog(store));
             Assert.Equal(1L, Sql("select count(*) from StoreLicense where sNumId=@p0", "N" + S));
+            // the next order gets the other key, then the stock is empty; a handed-out key activates on its first login
+            Assert.Equal("20T" + S, bll.TryGetLicense(new StoreLicenseModel { nSoftId = S, sMacId = "M2", sComputerName = "PC2", sNumId = "N2" + S }, ref err));
+            Assert.Equal("", bll.TryGetLicense(new StoreLicenseModel { nSoftId = S, sMacId = "M3", sComputerName = "PC3", sNumId = "N3" + S }, ref err));
+            Assert.InRange(Time(Login(Client("20S" + S, "M1"))), DateTime.Now.AddDays(364.9), DateTime.Now.AddDays(365.1));
+            Assert.Equal(1, Convert.ToInt32(Sql("select nUsed from License where sLicense=@p0", "20S" + S)));
         }
 
         [Fact]

@@ -12,9 +12,18 @@ namespace DataCollect.DAL
             => GetModel(LicenseModel.Cols, "nSoftId=@nSoftId and sLicense=@sLicense",
                 new[] { new MySqlParameter("@nSoftId", nSoftId), new MySqlParameter("@sLicense", sLicense) });
 
-        /// <summary>A licence of the product that nobody has used yet, or null.</summary>
-        public LicenseModel GetUnusedLicense(int nSoftId)
-            => GetModelList(LicenseModel.Cols, "nSoftId=@nSoftId and nUsed=0", "Id", new[] { new MySqlParameter("@nSoftId", nSoftId) }).FirstOrDefault();
+        /// <summary>Takes a stocked licence of the product (unused, no order's sNumId on it) for the order sNumId, or null;
+        /// the row is marked only while still untaken, so two orders never get the same key.</summary>
+        public LicenseModel TakeStockLicense(int nSoftId, string sNumId)
+        {
+            LicenseModel model;
+            while ((model = GetModelList(LicenseModel.Cols, "nSoftId=@nSoftId and nUsed=0 and (sNumId is null or sNumId='')", "Id", new[] { new MySqlParameter("@nSoftId", nSoftId) }).FirstOrDefault()) != null)
+            {
+                model.sNumId = sNumId;
+                if (Update(model, "sNumId", "Id=@Id and nUsed=0 and (sNumId is null or sNumId='')", new MySqlParameter("@Id", model.Id))) return model;
+            }
+            return null;
+        }
 
         public bool SaveEmail(LicenseModel model) => Update(model, "sEmail");
     }

@@ -51,8 +51,15 @@ namespace DevExpress.Spreadsheet
             cell.Font.Name = font.FontName;
             cell.Font.Color = font is XSSFFont xf ? ToColor(xf.GetXSSFColor())
                 : font.Color == HSSFColor.Automatic.Index || font.Color == 0x7FFF ? Color.Empty : ToColor(((HSSFFont)font).GetHSSFColor((HSSFWorkbook)wb));
-            if (style.FillPattern != FillPattern.NoFill) cell.Fill.BackgroundColor = ToColor(style.FillForegroundColorColor);
+            if (HasFill(style)) cell.Fill.BackgroundColor = ToColor(style.FillForegroundColorColor);
             cell.Value = CellValue.FromObject(v);
+        }
+
+        /// <summary>A fill written without a pattern type (a bare patternFill, as some writers save the default fill) is no fill.</summary>
+        static bool HasFill(ICellStyle style)
+        {
+            if (style is XSSFCellStyle xs && xs.GetCTFill()?.patternFill?.IsSetPatternType() != true) return false;
+            return style.FillPattern != FillPattern.NoFill;
         }
 
         static Color ToColor(IColor color)

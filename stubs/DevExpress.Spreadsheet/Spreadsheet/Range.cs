@@ -69,7 +69,8 @@ namespace DevExpress.Spreadsheet
 
         public string NumberFormat { get; set; } = "General";
         public SpreadsheetFont Font { get; } = new SpreadsheetFont();
-        public Fill Fill { get; } = new Fill();
+        Fill fill;
+        public Fill Fill => fill ?? (fill = new Fill(this));
     }
 
     public class SpreadsheetFont
@@ -80,9 +81,17 @@ namespace DevExpress.Spreadsheet
         public string Name { get; set; } = "Calibri";
     }
 
+    /// <summary>The fill of a cell; a change shows in the control as a value change does.</summary>
     public class Fill
     {
-        public Color BackgroundColor { get; set; } = Color.Empty;
+        readonly Cell cell;
+        Color backgroundColor = Color.Empty;
+        internal Fill(Cell cell) { this.cell = cell; }
+        public Color BackgroundColor
+        {
+            get => backgroundColor;
+            set { backgroundColor = value; cell.Worksheet.OnCellChanged(cell); }
+        }
     }
 
     public static class RangeExtensions

@@ -32,7 +32,7 @@ namespace DevExpress.XtraLayout
     {
         Point location; Size size; string text = ""; bool textVisible = true; LayoutVisibility visibility;
         internal LayoutControlGroup Parent;
-        internal bool HasLocation, HasSize;
+        internal bool HasLocation, HasSize, Appended;
         public string Name { get; set; }
         public string CustomizationFormText { get; set; }
         public bool AllowHotTrack { get; set; }
@@ -108,7 +108,8 @@ namespace DevExpress.XtraLayout
             Changed();
         }
         public void Remove(BaseLayoutItem item) { ((List<BaseLayoutItem>)Items).Remove(item); item.Parent = null; Changed(); }
-        public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Control = control, Text = text ?? "" }; Add(i); return i; }
+        /// <summary>Appends an item at the bottom of the group (a Location set afterwards does not move it).</summary>
+        public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Control = control, Text = text ?? "", Appended = true }; Add(i); return i; }
         public LayoutControlItem AddItem() => AddItem("", null);
         public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text ?? "" }; Add(g); return g; }
         internal IEnumerable<BaseLayoutItem> All() { foreach (var i in Items) { yield return i; if (i is LayoutControlGroup g) foreach (var j in g.All()) yield return j; } }
@@ -131,7 +132,7 @@ namespace DevExpress.XtraLayout
     public class LayoutControl : Panel, ISupportInitialize, XtraEditors.IStyleController
     {
         LayoutControlGroup root; int init;
-        public LayoutControl() { Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false }; DoubleBuffered = true; }
+        public LayoutControl() { Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false }; DoubleBuffered = true; Scroll += (s, e) => PerformLayout(); }
         public LayoutControlGroup Root
         {
             get => root;
@@ -174,7 +175,9 @@ namespace DevExpress.XtraLayout
                 if (sx <= 0 || sy <= 0) { sx = 1; sy = 1; }
             }
             painted.Clear();
-            var rootRect = new Rectangle(0, 0, root.Size.IsEmpty ? ClientSize.Width : root.Size.Width, root.Size.IsEmpty ? ClientSize.Height : root.Size.Height);
+            // a table layout that does not fit scrolls
+            if (AutoScroll != root.OptionsTableLayoutGroup.RowDefinitions.Count > 0) AutoScroll = !AutoScroll;
+            var rootRect = new Rectangle(AutoScrollPosition.X, AutoScrollPosition.Y, root.Size.IsEmpty ? ClientSize.Width : root.Size.Width, root.Size.IsEmpty ? ClientSize.Height : root.Size.Height);
             Place(root, Scale(rootRect, sx, sy), sx, sy, bc);
             Invalidate();
         }
@@ -191,6 +194,7 @@ namespace DevExpress.XtraLayout
         /// </summary>
         Dictionary<BaseLayoutItem, Rectangle> Arrange(LayoutControlGroup g, out int extra)
         {
+            if (g.OptionsTableLayoutGroup.RowDefinitions.Count > 0) { extra = 0; return ArrangeTable(g); }
             var res = new Dictionary<BaseLayoutItem, Rectangle>();
             var grown = new List<(int bottom, int by)>();
             foreach (var item in g.Items.OrderBy(i => i.Location.Y).ThenBy(i => i.Location.X))
@@ -208,6 +212,58 @@ namespace DevExpress.XtraLayout
                 res[item] = r;
             }
             extra = grown.Sum(x => x.by);
+            return res;
+        }
+
+        /// <summary>
+        /// A group with table rows: items at one designed Y form a row, as tall as its content (AutoSize rows), rows stacked
+        /// without overlap; items at one designed X form a column, moved right as far as the widest text before it needs.
+        /// Items without a designed place and items appended by AddItem follow below, one per row; an empty-space item,
+        /// a label without text and a container with nothing in it take no room.
+        /// </summary>
+        Dictionary<BaseLayoutItem, Rectangle> ArrangeTable(LayoutControlGroup g)
+        {
+            var res = new Dictionary<BaseLayoutItem, Rectangle>();
+            Func<BaseLayoutItem, bool> empty = i => i is EmptySpaceItem || i is LayoutControlItem li && li.Control is Control c
+                && (c is Label ? c.Text.Length == 0 : c is ScrollableControl && c.Controls.Count == 0);
+            var shown = g.Items.Where(i => !i.IsHidden && !empty(i)).ToList();
+            var placed = shown.Where(i => i.HasLocation && !i.Appended).ToList();
+            Func<BaseLayoutItem, Size> need = i =>
+            {
+                var c = (i as LayoutControlItem)?.Control;
+                var size = i.HasSize ? i.Size : c != null ? Own(c) + new Size(i.Padding.Left + i.Padding.Right, i.Padding.Top + i.Padding.Bottom) : i.Size;
+                if (c == null) return size;
+                var content = c is Label && c.Text.Length > 0 ? c.PreferredSize : Own(c);
+                return new Size(Math.Max(size.Width, content.Width + i.Padding.Left + i.Padding.Right), content.Height + i.Padding.Top + i.Padding.Bottom);
+            };
+            var rows = placed.GroupBy(i => i.Location.Y).OrderBy(r => r.Key).Select(r => r.OrderBy(i => i.Location.X).ToList()).ToList();
+            var colX = new Dictionary<int, int>();
+            int shift = 0;
+            foreach (int x in placed.Select(i => i.Location.X).Distinct().OrderBy(x => x))
+            {
+                int at = x + shift;
+                foreach (var row in rows)
+                {
+                    var before = row.LastOrDefault(i => i.Location.X < x);
+                    if (before != null && row.Any(i => i.Location.X == x)) at = Math.Max(at, colX[before.Location.X] + need(before).Width);
+                }
+                colX[x] = at;
+                shift = at - x;
+            }
+            int y = 0;
+            foreach (var row in rows)
+            {
+                int h = row.Max(i => i is SimpleSeparator ? i.Size.Height : need(i).Height);
+                foreach (var i in row) res[i] = new Rectangle(colX[i.Location.X], y, i is SimpleSeparator ? i.Size.Width : need(i).Width, h);
+                y += h;
+            }
+            foreach (var i in shown.Except(placed))
+            {
+                var size = need(i);
+                res[i] = new Rectangle(0, y, size.Width, size.Height);
+                y += size.Height;
+            }
+            foreach (var i in g.Items.Except(res.Keys)) res[i] = Rectangle.Empty;
             return res;
         }
 
@@ -231,7 +287,9 @@ namespace DevExpress.XtraLayout
                 if (item.IsHidden) { hiddenHere.Add(c); c.Visible = false; continue; }
                 if (hiddenHere.Remove(c)) c.Visible = true;
                 if (!bc.IsEmpty && !(c is ButtonBase)) c.BackColor = bc;
-                if (!item.HasLocation && !item.HasSize) continue;
+                bool table = g.OptionsTableLayoutGroup.RowDefinitions.Count > 0;
+                if (!table && !item.HasLocation && !item.HasSize) { c.Bounds = Scale(OwnBounds(c), sx, sy); continue; }
+                if (table && r.Size.IsEmpty) { hiddenHere.Add(c); c.Visible = false; continue; }
                 var ip = item.Padding;
                 var cr = new Rectangle(r.X + ip.Left, r.Y + ip.Top, Math.Max(1, r.Width - ip.Left - ip.Right), Math.Max(1, r.Height - ip.Top - ip.Bottom));
                 if (item.TextVisible && item.Text.Length > 0)
@@ -246,16 +304,17 @@ namespace DevExpress.XtraLayout
                     if (sx > 1) cr.X += (cr.Width - fixedSize.Width) / 2;
                     cr.Size = fixedSize;
                 }
-                if (!item.HasSize) cr.Size = Own(c);
+                if (!item.HasSize && !table) cr.Size = Own(c);
                 if (c is TextBox tb && !tb.Multiline) cr.Height = Math.Min(cr.Height, Math.Max(c.PreferredSize.Height, 20));
                 c.Bounds = cr;
             }
         }
 
         readonly HashSet<Control> hiddenHere = new HashSet<Control>();
-        readonly Dictionary<Control, Size> own = new Dictionary<Control, Size>();
-        /// <summary>The control's size before the layout first placed it.</summary>
-        Size Own(Control c) { if (!own.TryGetValue(c, out var z)) own[c] = z = c.Size; return z; }
+        readonly Dictionary<Control, Rectangle> own = new Dictionary<Control, Rectangle>();
+        /// <summary>The control's bounds before the layout first placed it.</summary>
+        Rectangle OwnBounds(Control c) { if (!own.TryGetValue(c, out var z)) own[c] = z = c.Bounds; return z; }
+        Size Own(Control c) => OwnBounds(c).Size;
         void HideAll(LayoutControlGroup g) { foreach (var i in g.All()) if (i is LayoutControlItem li && li.Control != null) { hiddenHere.Add(li.Control); li.Control.Visible = false; } }
 
         protected override void OnPaint(PaintEventArgs e)
