@@ -309,6 +309,7 @@ namespace app
                 //调用选择方法
                 ChangeBase();
                 RemoveModel();//选择文件
+                InvokeModel();//刷新页面
             }
             catch (Exception E)
             {
