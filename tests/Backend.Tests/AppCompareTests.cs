@@ -45,6 +45,30 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void SecondCompareOnSameDataDbMarksStatesAgain()
+        {
+            EnvModelX.DeleteDir(EnvModelX.TaskPath);
+            var dir = AppXlsx.NewDir();
+            var a = AppXlsx.Write(dir, "a.xlsx", Head, new object[] { 1001, "甲", 10 }, new object[] { 1002, "乙", 20 }, new object[] { 1003, "丙", 30 });
+            using (var frm = new Frm两表对比())
+            {
+                var grid = AppXlsx.Field<GridControl>(frm, "f_Grid");
+                Func<string[]> compare = () =>
+                {
+                    grid.DataSource = null;
+                    AppXlsx.Wait(AppXlsx.Call(frm, "RateStrategy"));
+                    return ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["状态"].ToString()).ToArray();
+                };
+                AppXlsx.Wait(AppXlsx.Call(frm, "CollectSingleton", ETableWho.IsTableA, a));
+                AppXlsx.Wait(AppXlsx.Call(frm, "CollectSingleton", ETableWho.IsTableB, AppXlsx.Write(dir, "b1.xlsx", Head, new object[] { 1001, "甲", 10 }, new object[] { 1002, "乙", 25 }, new object[] { 1004, "丁", 40 })));
+                Assert.Equal(new[] { "一致", "差异", "电子表独有" }, compare());
+                Assert.Equal(new[] { "一致", "差异", "电子表独有" }, compare());
+                AppXlsx.Wait(AppXlsx.Call(frm, "CollectSingleton", ETableWho.IsTableB, AppXlsx.Write(dir, "b2.xlsx", Head, new object[] { 1005, "戊", 50 }, new object[] { 1002, "乙", 20 })));
+                Assert.Equal(new[] { "电子表独有", "一致" }, compare());
+            }
+        }
+
+        [Fact]
         public void KeyRowsSavedZeroBasedAndNonNumberLeavesSettings()
         {
             EnvModelX.DeleteDir(EnvModelX.TaskPath);

@@ -114,6 +114,16 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void TwoColumnsCompareBeforeOpenShowsMessage()
+        {
+            using (var page = new Frm两列对比())
+            {
+                typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(AppXlsx.Field<Button>(page, "btnCompare"), new object[] { EventArgs.Empty });
+                Assert.NotEqual("", AppXlsx.Field<Label>(page, "lblResult").Text);
+            }
+        }
+
+        [Fact]
         public void SingleTableFetchRuleAndSameValues()
         {
             var dir = AppXlsx.NewDir();

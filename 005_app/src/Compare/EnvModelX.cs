@@ -27,13 +27,13 @@ namespace app
         public static string strDate = DateTime.Now.ToString("yyyyMMdd");
         public static string OrderDir = "订单";
         public static string strPathA, strPathB;
-        public static string strWhereSql = "";
         public static string strFilterSql = "";
+        public static string strWhereSql { get => strFilterSql; set => strFilterSql = value; }
         public static string strMoveCol = "";
         public static List<string> t1, t2;
         public static string Pre;
-        public static List<string> left_join_sql = Enumerable.Repeat("状态 <> '一致' and '{0}' <> ''", 12).ToList();
-        public static List<string> left_join_sqla = Enumerable.Repeat("'{0}' <> ''", 12).ToList();
+        public static List<string> left_join_sql = Enumerable.Repeat("状态 <> '一致' and '{0}' <> '' and", 12).ToList();
+        public static List<string> left_join_sqla = Enumerable.Repeat("'{0}' <> '' and", 12).ToList();
         public static List<DataSourceItem> myDataSource;
         public static List<XColumnInfo> xColumnInfos_all = new List<XColumnInfo>();
         public static int FocusRow = -1;
@@ -144,7 +144,8 @@ namespace app
             t2 = KeysOf("B");
         }
 
-        public static Task LoadData_Step2(bool onlyDiff, bool eTableWho) => Task.Run(() => CompareAll(true));
+        /// <summary>States are set when a table is loaded or by a compare mode; comparing again here would undo the mode's states.</summary>
+        public static Task LoadData_Step2(bool onlyDiff, bool eTableWho) => Task.CompletedTask;
 
         public static void StartAllB(List<string> keyA, List<string> keyB, string strPathA, string strPathB) => CompareAll(true);
         public static void StartAllDirect(List<string> keyA, List<string> keyB, string strPathA, string strPathB) => CompareAll(false);

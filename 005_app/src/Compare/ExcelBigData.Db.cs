@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 
@@ -100,9 +101,13 @@ namespace app
         {
             var table = new DataTable(DbName);
             using (var conn = EnvModelX.Open())
-            using (var da = new SQLiteDataAdapter(sql, conn))
             {
-                da.Fill(table);
+                // The B filter of Frm两表对比 is MySQL ("m20150611.Cn RLIKE '...'"): on SQLite it is "Cn REGEXP '...'",
+                // and it is left out when the table has no column Cn.
+                var cols = conn.GetSchema("Columns", new[] { null, null, DbName }).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["COLUMN_NAME"])).ToList();
+                sql = Regex.Replace(sql, @"m20150611\.(C\d+) RLIKE ('[^']*')", m => cols.Contains(m.Groups[1].Value) ? $"{m.Groups[1].Value} REGEXP {m.Groups[2].Value}" : "1=1");
+                conn.BindFunction(new SQLiteFunctionAttribute("REGEXP", 2, FunctionType.Scalar), (SQLiteInvokeDelegate)((n, a) => a[1] is DBNull ? null : (object)Regex.IsMatch(Convert.ToString(a[1]), Convert.ToString(a[0]))), null);
+                using (var da = new SQLiteDataAdapter(sql, conn)) da.Fill(table);
             }
             return new XDataTable(table).Show(page);
         }

@@ -40,8 +40,8 @@ namespace app
             Controls.Add(m_Layout);
             cmbOperator.Properties.Items.AddRange(OperatorHelper.GetList());
             cmbOperator.SelectedIndex = 0;
-            btnOpen.Click += (s, e) => { var f = PageLayout.PickExcel(); if (f != null) LoadFile(f); };
-            btnCompare.Click += (s, e) => Compare(new XMathRuleModel { sCaptionA = cmbA.Text, sCaptionB = cmbB.Text }, (EOperator)((MyComboItem)cmbOperator.SelectedItem).Value);
+            btnOpen.Click += PageLayout.Try(lblResult, () => { var f = PageLayout.PickExcel(); if (f != null) LoadFile(f); });
+            btnCompare.Click += PageLayout.Try(lblResult, () => Compare(new XMathRuleModel { sCaptionA = cmbA.Text, sCaptionB = cmbB.Text }, (EOperator)((MyComboItem)cmbOperator.SelectedItem).Value));
         }
 
         public void LoadFile(string path)

@@ -40,8 +40,8 @@ namespace app
             cmbOper.Properties.Items.AddRange(OperTypeHelper.GetComboItemList());
             cmbFetch.SelectedIndex = 0;
             cmbOper.SelectedIndex = 0;
-            btnOpen.Click += (s, e) => { var f = PageLayout.PickExcel(); if (f != null) LoadFile(f); };
-            btnCalc.Click += (s, e) => Analyse(cmbColumn.SelectedIndex, (EOperType)((MyComboColorItem)cmbOper.SelectedItem).Value, (EFetchDataRule)((MyComboColorItem)cmbFetch.SelectedItem).Value);
+            btnOpen.Click += PageLayout.Try(lblResult, () => { var f = PageLayout.PickExcel(); if (f != null) LoadFile(f); });
+            btnCalc.Click += PageLayout.Try(lblResult, () => Analyse(cmbColumn.SelectedIndex, (EOperType)((MyComboColorItem)cmbOper.SelectedItem).Value, (EFetchDataRule)((MyComboColorItem)cmbFetch.SelectedItem).Value));
         }
 
         public void LoadFile(string path)

@@ -40,9 +40,9 @@ namespace app
             cmbRange.Properties.Items.AddRange(TargetRangeTypeHelper.GetRangeTypeList());
             cmbSame.Properties.Items.AddRange(SameDefineHelper.GetItemList());
             cmbFetch.SelectedIndex = cmbRange.SelectedIndex = cmbSame.SelectedIndex = 0;
-            btnOpen.Click += (s, e) => { var f = PageLayout.PickExcel(); if (f != null) m_Sheet.LoadDocument(f); };
-            btnFetch.Click += (s, e) => ApplyFetch((EFetchDataRule)((MyComboColorItem)cmbFetch.SelectedItem).Value, (ETargetRangeType)((MyComboItem)cmbRange.SelectedItem).Value);
-            btnSame.Click += (s, e) => MarkSame((ESameDefine)((MyComboItem)cmbSame.SelectedItem).Value, (ETargetRangeType)((MyComboItem)cmbRange.SelectedItem).Value);
+            btnOpen.Click += PageLayout.Try(lblResult, () => { var f = PageLayout.PickExcel(); if (f != null) m_Sheet.LoadDocument(f); });
+            btnFetch.Click += PageLayout.Try(lblResult, () => ApplyFetch((EFetchDataRule)((MyComboColorItem)cmbFetch.SelectedItem).Value, (ETargetRangeType)((MyComboItem)cmbRange.SelectedItem).Value));
+            btnSame.Click += PageLayout.Try(lblResult, () => MarkSame((ESameDefine)((MyComboItem)cmbSame.SelectedItem).Value, (ETargetRangeType)((MyComboItem)cmbRange.SelectedItem).Value));
         }
 
         public void LoadFile(string path) => m_Sheet.LoadDocument(path);

@@ -49,9 +49,9 @@ namespace app
             cmbOverRule.Properties.Items.AddRange(OverFirstWeightRuleHelper.GetComboItemList());
             cmbWeightRule.SelectedIndex = 0;
             cmbOverRule.SelectedIndex = 0;
-            btnRate.Click += (s, e) => { var f = PageLayout.PickExcel(); if (f != null) LoadRateFile(f); };
-            btnOrder.Click += (s, e) => { var f = PageLayout.PickExcel(); if (f != null) LoadOrderFile(f); };
-            btnCalc.Click += (s, e) => Calculate();
+            btnRate.Click += PageLayout.Try(null, () => { var f = PageLayout.PickExcel(); if (f != null) LoadRateFile(f); });
+            btnOrder.Click += PageLayout.Try(null, () => { var f = PageLayout.PickExcel(); if (f != null) LoadOrderFile(f); });
+            btnCalc.Click += PageLayout.Try(null, () => Calculate());
         }
 
         public void LoadRateFile(string path)

@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 
 namespace app
@@ -13,6 +15,20 @@ namespace app
             layout.Root.Add(item);
             return item;
         }
+
+        /// <summary>A button's work: a failure shows its message on the page (label) and in the run log instead of ending the program.</summary>
+        internal static EventHandler Try(LabelControl label, Action work) => (s, e) =>
+        {
+            try
+            {
+                work();
+            }
+            catch (Exception ex)
+            {
+                if (label != null) label.Text = ex.Message;
+                FrmMain.GetRef()?.AddStatusLog(ex.Message, Color.Red);
+            }
+        };
 
         internal static string PickExcel()
         {
