@@ -1,7 +1,9 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 using app;
 using DevExpress.XtraGrid;
 using DevExpress.XtraLayout;
@@ -85,6 +87,27 @@ namespace Backend.Tests
                 keyA.TextBox1.Text = "x"; keyB.TextBox2.Text = "9";
                 AppXlsx.Call(frm, "ForgotSingleton");
                 Assert.Equal(new[] { 2, 4 }, new[] { "iKeyStart", "iKeyEndB" }.Select(EnvModelX.LoadSetting<int>));
+            }
+        }
+
+        [Fact]
+        public void DataCleanUpWithYesRemovesTheDaysData()
+        {
+            EnvModelX.DeleteDir(EnvModelX.TaskPath);
+            var dir = AppXlsx.NewDir();
+            using (var frm = new Frm两表对比())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                AppXlsx.Wait(AppXlsx.Call(frm, "CollectSingleton", ETableWho.IsTableA, AppXlsx.Write(dir, "a.xlsx", Head, new object[] { 1, "x", 2 })));
+                Assert.True(File.Exists(EnvModelX.DbPath));
+                int asked = 0;
+                // the question and the closing note are both answered Yes
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { asked++; f.DialogResult = DialogResult.Yes; });
+                timer.Start();
+                frm.Show();
+                SynchronizationContext.SetSynchronizationContext(null);
+                AppXlsx.Field<DevExpress.XtraEditors.SimpleButton>(frm, "_AwakeStrategy").PerformClick();
+                Assert.True(AppUi.Wait(() => asked >= 2 && !File.Exists(EnvModelX.DbPath)));
             }
         }
     }

@@ -224,11 +224,12 @@ namespace app
         });
     }
 
-    /// <summary>Asks whether to clean up; EventClick gets "true" on Yes.</summary>
+    /// <summary>Asks whether to clean up once the caller has subscribed; EventClick gets "true" on Yes.</summary>
     public class FormData
     {
-        public event Action<string> EventClick;
-        public void Ask() => EventClick?.Invoke(sluiMessageBox.ShowModal("是否清理数据 ?", "数据清理") == DialogResult.Yes ? "true" : "false");
+        private Action<string> eventClick;
+        public event Action<string> EventClick { add { eventClick += value; Ask(); } remove => eventClick -= value; }
+        public void Ask() => eventClick?.Invoke(sluiMessageBox.ShowModal("是否清理数据 ?", "数据清理") == DialogResult.Yes ? "true" : "false");
     }
 
     /// <summary>The key-row settings dialog.</summary>

@@ -141,7 +141,7 @@ namespace app
             Button(_PoolStrategy, "统计", 6, (s, e) => GetStrategy());
             Button(_FacadeStrategy, "新的比较", 7, NewStrategy);
             Button(_MapperStrategy, "设置", 8, InitStrategy);
-            Button(_AwakeStrategy, "数据清理", 9, (s, e) => AwakeStrategy("false"));
+            Button(_AwakeStrategy, "数据清理", 9, (s, e) => AwakeStrategy("true"));
             _RequestStrategy.Text = "退出";
             _RequestStrategy.LinkClicked += RemoveStrategy;
             Put(_IteratorStrategy, m_CreatorStrategy, _RequestStrategy, 1110, 0, 90, 30);

@@ -15,7 +15,8 @@ namespace app
     {
         private Task sThreadStrategy(string strFileName, ETableWho spec, ExcelBigData eTable, ETableDefine eTableWho) => CollectSingleton(spec, strFileName);
 
-        private Task sThreadStrategy(string strFileName, ETableWho spec) => CollectSingleton(spec, strFileName);
+        /// <summary>Loads the day's order file when it is there.</summary>
+        private Task sThreadStrategy(string strFileName, ETableWho spec) => EnvModelX.CheckFileExistsFilename(strFileName) ? CollectSingleton(spec, strFileName) : Task.CompletedTask;
 
         private Task sThreadStrategy(string strSql) => sThreadStrategy("SQL", strSql);
 
