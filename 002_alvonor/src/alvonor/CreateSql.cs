@@ -176,7 +176,10 @@ namespace alvonor
 #if not_lplus
                         if (customerdic != null && ((Dictionary<string, bool>)customerdic).ContainsKey(item.Name)
                               && ((Dictionary<string, bool>)customerdic)[item.Name])
+                        {
+                            paramets.Add(new SqlParameter("@" + flag.dataFiled, DBNull.Value));
                             continue;
+                        }
 #endif
                         switch (item.PropertyType.Name)
                         {
@@ -274,7 +277,7 @@ namespace alvonor
                     priInfo = typeof(T).GetProperty(priName, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance);
 
                 if (keyField != priName)
-                    priName += "," + keyField + "=@" + keyField;
+                    priName += "=@" + priName + " and " + keyField + "=@" + keyField;
                 else
                     priName += "=@" + priName;
 
@@ -411,7 +414,7 @@ namespace alvonor
 
                 StringBuilder sb = new StringBuilder();
                 bool isnum = false;
-                foreach (string str in tableNameKeyField.fieldValues.Split(','))
+                foreach (string str in needKeyField ? tableNameKeyField.fieldValues.Split(',') : fieldValues)
                 {
                     if (!needKeyField)
                     {
@@ -444,7 +447,7 @@ namespace alvonor
 #if !not_lplus
                 if ((tableNameKeyField.condition_field ?? "").Length == 0 && (tableNameKeyField.keyField ?? "").Length == 0)
                 {
-                    tableNameKeyField.keyField = tableNameKeyField.keyField.Length == 0 ? "pid" : tableNameKeyField.keyField;
+                    tableNameKeyField.keyField = (tableNameKeyField.keyField ?? "").Length == 0 ? "pid" : tableNameKeyField.keyField;
                 }
                 if (needKeyField)
                     sql = string.IsNullOrEmpty(tableNameKeyField.condition_field) || tableNameKeyField.condition_field == "_" ? string.Format("delete from {0} where {1} in({2}) {3}", tableNameKeyField.tableName, tableNameKeyField.keyField, sb.ToString(), tableNameKeyField.extand) :
@@ -564,6 +567,7 @@ namespace alvonor
                     }
                 }
 
+                field = field.TrimStart(',');
                 //如果没有配置字段，则以主键来判断
                 if (string.IsNullOrEmpty(field))
                     if (!string.IsNullOrEmpty(tableNameKeyField.keyField))
@@ -576,7 +580,7 @@ namespace alvonor
 #if !not_lplus
                 if ((tableNameKeyField.condition_field ?? "").Length == 0 && (tableNameKeyField.keyField ?? "").Length == 0)
                 {
-                    tableNameKeyField.keyField = tableNameKeyField.keyField.Length == 0 ? "pid" : tableNameKeyField.keyField;
+                    tableNameKeyField.keyField = (tableNameKeyField.keyField ?? "").Length == 0 ? "pid" : tableNameKeyField.keyField;
                 }
 
                 if (tableNameKeyField.condition_field == null)
