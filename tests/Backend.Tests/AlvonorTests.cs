@@ -119,6 +119,8 @@ namespace Backend.Tests
             Assert.Equal("0\\%\\_", MySqlLikeHelper.GetSafedKeywrod("0%_"));
             Assert.Equal(new object[] { "50%_off" }, MySqlHelperEx.GetDataTable(sql, CommandType.Text, P("@kw", MySqlLikeHelper.GetSafedKeywrod("0%_"))).Rows.Cast<DataRow>().Select(r => r[0]));
             Assert.Single(MySqlHelperEx.GetDataTable(sql, CommandType.Text, P("@kw", MySqlLikeHelper.GetSafedKeywrod("a\\b"))).Rows.Cast<DataRow>());
+            sql = "SELECT sName FROM alv_like WHERE " + MySqlLikeHelper.GetLikeParamedSql("@a|@b", "sName") + " ORDER BY sName";
+            Assert.Equal(new object[] { "500 off", "a\\b" }, MySqlHelperEx.GetDataTable(sql, CommandType.Text, P("@a", "0 o"), P("@b", "a")).Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
         [Fact]

@@ -42,8 +42,8 @@ namespace alvonor
         public static string GetLikeParamedSql(string reference, string visitor, bool evaluateconsumer = true)
         {
             //加单引号的话，将无法对其截取。安全处理可以考虑不加单引号的情况，将这步措施放在本地。MySqlLikeHelper本身是为了安全防护的
-            reference = visitor + " like " + (evaluateconsumer ? "concat('%'," + reference + ",'%')" : ("'%" + reference.TrimStart('\'').TrimEnd('\'').Replace("'", "''") + "%'"));
-            return "(" + reference.Replace("|", ") or " + reference.TrimStart()) + ")";
+            reference = visitor + " like " + (evaluateconsumer ? "concat('%'," + reference + ",'%')" : ("'%" + reference.TrimStart('\'').TrimEnd('\'').Replace("\\", "\\\\").Replace("'", "''") + "%'"));
+            return "(" + reference.Replace("|", (evaluateconsumer ? ",'%')) or (" + visitor + " like concat('%'," : "%') or (" + visitor + " like '%")) + ")";
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace alvonor
         public static string GetRightLikeParamedSql(string info, string col, bool statereguired = true)
         {
             //加单引号的话，将无法对其截取。安全处理可以考虑不加单引号的情况，将这步措施放在本地。MySqlLikeHelper本身是为了安全防护的
-            var temp = info.Replace("|", (statereguired ? "') or " + col + " like concat('%'," : "','%')") + col + " like concat('%',");
+            var temp = info.Replace("|", (statereguired ? ",'%') or " : ",'%') or ") + col + " like concat('%',");
             return statereguired ? "(" + col + " like concat('%'," + temp + ",'%'))" : temp;
         }
 
