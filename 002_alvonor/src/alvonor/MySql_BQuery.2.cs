@@ -397,7 +397,7 @@ namespace alvonor
 			{
 				v = $"and ValueId>={asset} and IsDeleted=1";
 			}
-			return GetModelList("", visitor, v, state, queryType);
+			return GetModelList($"1=1 {v}", visitor, "", state, queryType);
 		}
         #endregion
 
@@ -560,12 +560,12 @@ namespace alvonor
 			{
 				if (res.ToLower().Contains("isdeleted") && res.Length == "IsDeleted".Length)
 				{
-					var dt = MySql_DBHelper.ExecuteSqlDataTable($@"SELECT COUNT(*)  FROM INFORMATION_SCHEMA.Columns WHERE  COLUMN_NAME ='IsDeleted'");
-					return EDataExistType.Register;
+					var dt = MySql_DBHelper.ExecuteSqlDataTable($@"SELECT COUNT(*)  FROM INFORMATION_SCHEMA.Columns WHERE TABLE_NAME='{reg.Trim()}' AND COLUMN_NAME ='IsDeleted'");
+					return Convert.ToInt32(dt.Rows[0][0]) > 0 ? EDataExistType.Register : EDataExistType.NotExist;
 				}
 				else
 				{
-					var dt = MySql_DBHelper.ExecuteSqlDataTable($"select Count(*) from {(reg)}");
+					var dt = MySql_DBHelper.ExecuteSqlDataTable($"select Count({res}) from {(reg)}");
 					return EDataExistType.Register;
 				}
 			}
@@ -574,12 +574,12 @@ namespace alvonor
 				if (reg.ToLower().Contains("ispublic"))
 				{
 					var dt = MySql_DBHelper.ExecuteSqlDataTable($@"SELECT Count(*) from INFORMATION_SCHEMA.COLUMNS where TABLE_NAME='{reg.Trim()}' AND COLUMN_NAME='{res}'");
-					return EDataExistType.Register;
+					return Convert.ToInt32(dt.Rows[0][0]) > 0 ? EDataExistType.Register : EDataExistType.NotExist;
 				}
 				else if (res.ToLower().Contains("isdeleted"))
 				{
-					var dt = MySql_DBHelper.ExecuteSqlDataTable($@"SELECT COUNT(*)  FROM INFORMATION_SCHEMA.Columns WHERE  COLUMN_NAME ='IsDeleted'");
-					return EDataExistType.Register;
+					var dt = MySql_DBHelper.ExecuteSqlDataTable($@"SELECT COUNT(*)  FROM INFORMATION_SCHEMA.Columns WHERE TABLE_NAME='{reg.Trim()}' AND COLUMN_NAME ='IsDeleted'");
+					return Convert.ToInt32(dt.Rows[0][0]) > 0 ? EDataExistType.Register : EDataExistType.NotExist;
 				}
 			}
 			return EDataExistType.NotExist;
