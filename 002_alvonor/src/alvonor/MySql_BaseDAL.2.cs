@@ -55,7 +55,7 @@ namespace alvonor
 					parameters.Add(new MySqlParameter("@" + col, obj));
 			}
 			string priValue = Convert.ToString(key.GetType().GetProperty(priName).GetValue(key, null));
-			bool deletedExists = Convert.ToInt32(MySql_DBHelper.ExecuteScalar($@"SELECT COUNT(*) From {this.GetTableName()} where {this.GetTableName()} and {priName} = @priKeyValue and IsDeleted=1;",
+			bool deletedExists = Convert.ToInt32(MySql_DBHelper.ExecuteScalar($@"SELECT COUNT(*) From {this.GetTableName()} where {priName} = @priKeyValue and IsDeleted=1;",
 				CommandType.Text, new MySqlParameter("@priKeyValue", priValue))) > 0;
 			if (!deletedExists)//不存在已删除数据才新增
 			{
@@ -366,7 +366,7 @@ namespace alvonor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool SetRecordActive(T last, int id)
 		{
-			return MySql_DBHelper.ExecuteSql($"update {this.GetTableName()} set Recordactive=@Recordactive where ID='" + id + "'", CommandType.Text, new MySqlParameter("Recordactive", last)) > 0;
+			return MySql_DBHelper.ExecuteSql($"update {this.GetTableName()} set Recordactive=@Recordactive where ID='" + id + "'", CommandType.Text, new MySqlParameter("Recordactive", last.GetType().GetProperty("Recordactive").GetValue(last, null))) > 0;
 		}
 	}
 }
