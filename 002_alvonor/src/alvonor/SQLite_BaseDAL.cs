@@ -138,7 +138,8 @@ namespace alvonor
         {
             using (var builder = MemoryObjectRepositoryBuilder<SQLiteParameter>.ConstructBuilder())
             {
-                builder.Element.Add(SQLite_CreateSql.GetUpdateSqlModel(new SBaseObject() { Record_High = connection_High }, Reflectionconvert.PrimaryKeyIdElictSafeWorker + " In (1)" + typeof(T).Name, " Update " + typeof(T).Name + "  Set Record_High ='" + connection_High + "' Where " + Reflectionconvert.PrimaryKeyIdElictSafeWorker + "=1", new SQLiteParameter()));
+                var recordKey = typeof(T).GetProperty(Reflectionconvert.PrimaryKeyIdElictSafeWorker).GetValue(asset);
+                builder.Element.Add(SQLite_CreateSql.GetUpdateSqlModel(new SBaseObject() { Record_High = connection_High }, Reflectionconvert.PrimaryKeyIdElictSafeWorker + " In (" + recordKey + ")", " Update " + typeof(T).Name + "  Set Record_High ='" + connection_High + "' Where " + Reflectionconvert.PrimaryKeyIdElictSafeWorker + "=" + recordKey, new SQLiteParameter()));
                 return this.ExecutesSQL(builder.Element);
             };
         }
