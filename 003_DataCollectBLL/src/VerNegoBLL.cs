@@ -152,7 +152,7 @@ namespace DataCollect.BLL
                 string strAppName = ixnotia.Util.RegexEx.Group(refProductObj.sDownUrl, @"(?:/)(?P<sMain>\w+)(?:App_V)", "sMain");
                 // The app name is used as a regex pattern, so every match in the link is replaced,
                 // including the folder part.
-                string strSetupUrl_1 = refProductObj.sDownUrl.ReplaceByRegex($"{strAppName}", $"{strAppName}Setup");
+                string strSetupUrl_1 = string.IsNullOrEmpty(strAppName) ? refProductObj.sDownUrl : refProductObj.sDownUrl.ReplaceByRegex($"{strAppName}", $"{strAppName}Setup");
                 string strSetupUrl_2 = strSetupUrl_1.Replace(".zip", ".exe");
                 refProductObj.sSetupUrl = strSetupUrl_2;
             }

@@ -173,6 +173,9 @@ namespace Backend.Tests
             Assert.Equal(EVerNegoResult.NewVer, Bll<VerNegoBLL>().VerNegoReq_2024(new VerNegoModel { nSoftId = S, sClientVer = "1.9" }, out Product2024Model p));
             Assert.EndsWith($"{S:000}_FooApp_V/FooApp_V_2.0.zip", p.sDownUrl);
             Assert.EndsWith($"{S}_FooSetupApp_V/FooApp_V_2.0.exe", p.sSetupUrl);
+            Sql("insert into Product2024(nSoftId,sCurVer,sAppName) values(@p0,'2.0','Foo')", S - 1);
+            Bll<VerNegoBLL>().VerNegoReq_2024(new VerNegoModel { nSoftId = S - 1, sClientVer = "1.9" }, out p);
+            Assert.EndsWith($"{S - 1}_Foo/Foo_2.0.exe", p.sSetupUrl);
         }
 
         [Fact]
