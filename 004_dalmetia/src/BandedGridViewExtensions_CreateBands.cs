@@ -39,6 +39,9 @@ namespace dalmetia
             //快取所有 GridColumn
             List<GridColumn> ls_Columns = g_BandView.Columns.Where(o => o.Visible).ToList();
 
+            //快取原始 Caption (清除 Bands 前)
+            Dictionary<GridColumn, string> em_ColumnCaptions = ls_Columns.ToDictionary(o => o, o => o.OwnerBand == null ? string.Empty : o.OwnerBand.Caption);
+
             //清除流程
             g_BandView.ClearColumnsFilter();
             g_BandView.Bands.Clear();
@@ -65,7 +68,7 @@ namespace dalmetia
 
 
             //本次處理的 Caption
-            string s_AttributeClient = ls_AllColumns.First().OwnerBand == null ? string.Empty : ls_AllColumns.First().OwnerBand.Caption;
+            string s_AttributeClient = em_ColumnCaptions[ls_AllColumns.First()];
 
             //Bind 要顯示的欄位
             foreach (GridColumn o_Column in ls_AllColumns)
@@ -75,7 +78,7 @@ namespace dalmetia
                     continue;
 
                 //如果相同於原始Caption
-                if (s_AttributeClient == (o_Column.OwnerBand == null ? string.Empty : o_Column.OwnerBand.Caption))
+                if (s_AttributeClient == em_ColumnCaptions[o_Column])
                 {
                     //快取 此 Caption 所屬於 ShownOrder 的 List , 最後再行產生
                     if (em_CaptionGrids.ContainsKey(s_AttributeClient))
@@ -98,12 +101,12 @@ namespace dalmetia
                     // dictionary holds a single caption at a time.
                     em_CaptionGrids.Clear();    //步驟 2.清除暫存
 
-                    em_CaptionGrids.Add(o_Column.OwnerBand == null ? string.Empty : o_Column.OwnerBand.Caption, new List<GridColumn>() { o_Column });
+                    em_CaptionGrids.Add(em_ColumnCaptions[o_Column], new List<GridColumn>() { o_Column });
                     
 
                     // A column with no owner band counts as the empty caption, so such columns
                     // group together.
-                    s_AttributeClient = o_Column.OwnerBand == null ? string.Empty : o_Column.OwnerBand.Caption;//步驟 3.換新的 Caption         
+                    s_AttributeClient = em_ColumnCaptions[o_Column];//步驟 3.換新的 Caption         
                 }
             }
              
