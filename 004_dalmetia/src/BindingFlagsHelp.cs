@@ -6,8 +6,8 @@ namespace dalmetia
     {
         public static System.Reflection.BindingFlags GetAllBindingFlags()
         {
-            // default(BindingFlags) is BindingFlags.Default, value 0, with no flag set.
-            BindingFlags res = default(BindingFlags);
+            // Instance and static members, public and non-public.
+            BindingFlags res = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
             return res;
         }
     }
