@@ -71,11 +71,11 @@ namespace dalmetia
         {
             get
             {
-                // Empty string when no list is set. Otherwise _Order must already be in range,
-                // since the JArray indexer throws past the end.
+                // Empty string when no list is set. A position past the end reads the first
+                // message, as the next tick would show.
                 if (BoardMsgLst != null)
                 {
-                    var jtoken = BoardMsgLst[_Order];
+                    var jtoken = BoardMsgLst[_Order >= BoardMsgLst.Count ? 0 : _Order];
                     return jtoken["infoId"].ToString();
                 }
                 return "";
