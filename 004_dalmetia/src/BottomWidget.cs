@@ -84,11 +84,12 @@ namespace dalmetia
 
         private void TimerLog_Tick(object sender, EventArgs e)
         {
-            // _Status starts null, and null passes this test, so it is written to the label. After
-            // SetLog, the next tick replaces the text with _Status but keeps the colour.
-            if (_Status != string.Empty)
+            // A pending _Status is written to the label once and then cleared, so text set by
+            // SetLog stays until a new status arrives.
+            if (!string.IsNullOrEmpty(_Status))
             {
                 LogMsg = _Status;
+                _Status = string.Empty;
             }
         }
 
