@@ -113,8 +113,8 @@ namespace dalmetia
             // The browser opens at the parent of the typed path. For example, "C:\a\b" opens at
             // "C:\a", while "C:\a\b\" opens at "C:\a\b".
             dialog.SelectedPath = string.IsNullOrEmpty(textEdit1.Text) ? string.Empty : Path.GetDirectoryName(textEdit1.Text);
-            dialog.ShowDialog();
-            textEdit1.Text = dialog.SelectedPath;
+            if (dialog.ShowDialog() == DialogResult.OK)
+                textEdit1.Text = dialog.SelectedPath;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
