@@ -196,26 +196,25 @@ namespace dalmetia
         public static void SaveRecommendSize(this Form info, string map)
         {
 
-            // Each dimension is the largest of the current, maximum and minimum size, so a set
-            // MaximumSize is sent in place of a smaller current size. Example: Size.Width 1200
-            // with MaximumSize.Width 1400 on a 1920-wide area sends width 72 (1400 * 100 / 1920 =
-            // 72.9, truncated).
+            // Each dimension is the larger of the current and minimum size, capped at a set
+            // MaximumSize. Example: Size.Width 1200 with MaximumSize.Width 1400 on a 1920-wide
+            // area sends width 62 (1200 * 100 / 1920 = 62.5, truncated).
             int height_ = Screen.PrimaryScreen.WorkingArea.Height;
             int width_ = Screen.PrimaryScreen.WorkingArea.Width;
             var w = new[]{
                     info.Size.Width,
-                    info.MaximumSize.Width,
                     info.MinimumSize.Width
                 }.Max();
 
             var h = new[]{
                     info.Size.Height,
-                    info.MaximumSize.Height,
                     info.MinimumSize.Height
                 }.Max();
 
-            if (w < info.MaximumSize.Width && info.MaximumSize.Width > 0)
+            if (w > info.MaximumSize.Width && info.MaximumSize.Width > 0)
                 w = info.MaximumSize.Width;
+            if (h > info.MaximumSize.Height && info.MaximumSize.Height > 0)
+                h = info.MaximumSize.Height;
             if (h < info.MinimumSize.Height && info.MinimumSize.Height > 0)
                 h = info.MinimumSize.Height;
 
