@@ -71,9 +71,11 @@ namespace dalmetia
 
         private void PushCallback(object emp_MergeCallback, RunWorkerCompletedEventArgs eod_Callback)
         {
-            // Setting DialogResult closes a modal form. With InitManager as shown, the result is
-            // always OK.
-            this.DialogResult = InitManager() ? DialogResult.OK : DialogResult.Abort;
+            CrossPageData.ComplateAction?.Invoke(eod_Callback);
+            // Setting DialogResult closes a modal form. An error gives Abort and a cancellation
+            // gives Cancel.
+            this.DialogResult = eod_Callback.Cancelled ? DialogResult.Cancel
+                : eod_Callback.Error == null && InitManager() ? DialogResult.OK : DialogResult.Abort;
         }
 
 
