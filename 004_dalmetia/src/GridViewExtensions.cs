@@ -46,7 +46,7 @@ namespace dalmetia
                     default: continue;
                 }
 
-                reading.SummaryItem.DisplayFormat = reading.Tag.ToString();
+                reading.SummaryItem.DisplayFormat = "{0}";
             }
         }
         /// <summary>
