@@ -63,6 +63,7 @@ namespace dalmetia
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
         }
 
         private void OnButtonClick(object sender, EventArgs e)
@@ -75,6 +76,11 @@ namespace dalmetia
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -45,10 +45,16 @@ namespace dalmetia
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
