@@ -26,6 +26,7 @@ namespace dalmetia
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
