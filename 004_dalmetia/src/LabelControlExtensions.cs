@@ -125,7 +125,9 @@ namespace dalmetia
             {
                 var remarkLabel_ = sender as LabelControl;
                 var allHeight = remarkLabel_.Height;
-                var containerSize = remarkLabel_.CreateGraphics().MeasureString(remarkLabel_.Text, remarkLabel_.Font, remarkLabel_.Width);
+                System.Drawing.SizeF containerSize;
+                using (var graphics_ = remarkLabel_.CreateGraphics())
+                    containerSize = graphics_.MeasureString(remarkLabel_.Text, remarkLabel_.Font, remarkLabel_.Width);
                 // When the text fills the label or more, the previous margin is left unchanged.
                 if (containerSize.Height >= allHeight)
                     return;
