@@ -329,9 +329,12 @@ namespace dalmetia
                     }
                     break;
             }
-            // Needs a list entry at the current index. With an empty list or an index of -1, this
-            // lookup throws.
-            this.cboPages.Text = this.cboPages.Properties.Items[this._currentPageIndex].ToString();
+            // Shows the list entry at the current index. With an empty list or an index of -1, the
+            // text is left as it is.
+            if (this._currentPageIndex >= 0 && this._currentPageIndex < this.cboPages.Properties.Items.Count)
+            {
+                this.cboPages.Text = this.cboPages.Properties.Items[this._currentPageIndex].ToString();
+            }
         }
 
         private void RaiseExportCurrent()
@@ -344,7 +347,8 @@ namespace dalmetia
 
         public void RefreshData(int pageIndex)
         {
-            this.PagerInfo.CurrentPageIndex = this.CurrentPageIndex;
+            this.PagerInfo.CurrentPageIndex = pageIndex;
+            this._currentPageIndex = pageIndex;
             this.ApplyPagerInfo(new PagerInfo(this._recordCount, this._currentPageIndex, this._pageSize));
         }
 

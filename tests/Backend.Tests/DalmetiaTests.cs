@@ -159,13 +159,14 @@ namespace Backend.Tests
                 pager.RecordCount = 100;
                 Assert.Equal(2, pager.PageCount);
                 Assert.Equal(1, pager.CurrentPageIndex);
+                pager.RefreshData(0);
+                Assert.Equal(0, pager.CurrentPageIndex);
+                Assert.Equal(0, pager.PagerInfo.CurrentPageIndex);
                 pager.PageSize = 5;
                 Assert.Equal(10, pager.PageSize);
                 pager.RecordCount = 0;
                 Assert.Equal(0, pager.PageCount);
                 Assert.Equal(-1, pager.CurrentPageIndex);
-                pager.RefreshData(0);
-                Assert.Equal(-1, pager.PagerInfo.CurrentPageIndex);
             }
         }
 
