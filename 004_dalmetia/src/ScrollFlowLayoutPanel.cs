@@ -62,6 +62,7 @@ namespace dalmetia
 /// <param name="containsreference"></param>
         protected override void Dispose(bool containsreference)
         {
+            base.Dispose(containsreference);
         }
 
         private IContainer m_ModelMock;
