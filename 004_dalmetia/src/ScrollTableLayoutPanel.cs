@@ -22,6 +22,7 @@ namespace dalmetia
         /// <param name="removeitem"></param>
         protected override void Dispose(bool removeitem)
         {
+            base.Dispose(removeitem);
         }
 
         private IContainer m_StatusMock;
