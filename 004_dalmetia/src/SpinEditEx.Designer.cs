@@ -208,6 +208,14 @@ namespace dalmetia
         /// <param name="readsetup"></param>
         protected override void Dispose(bool readsetup)
         {
+            if (readsetup)
+            {
+                if (indexerMock != null)
+                    indexerMock.Dispose();
+                if (m_EventMock != null)
+                    m_EventMock.Dispose();
+            }
+            base.Dispose(readsetup);
         }
 
         private void SelectMock() 
