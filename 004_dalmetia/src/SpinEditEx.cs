@@ -12,6 +12,7 @@ namespace dalmetia
 
         protected override void OnPaint(PaintEventArgs instance)
         {
+            base.OnPaint(instance);
         }
 
         /// <summary>
