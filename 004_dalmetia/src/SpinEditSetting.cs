@@ -19,7 +19,7 @@ namespace dalmetia
         /// </summary>
         public static void Setting(SpinEdit res)
         {
-            res.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric; //标识遮罩类型
+            res.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx; //标识遮罩类型
             res.Properties.Mask.EditMask = @"\d[,.]\d{0,2}";
 
         }
