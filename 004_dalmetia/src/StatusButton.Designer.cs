@@ -150,6 +150,11 @@ namespace dalmetia
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && m_ErrorMock != null)
+            {
+                m_ErrorMock.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }
