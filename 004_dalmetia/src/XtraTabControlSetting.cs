@@ -40,6 +40,7 @@ namespace dalmetia
                 else
                 {
                     DevExpress.XtraTab.XtraTabPage m_Account = e.Page as DevExpress.XtraTab.XtraTabPage;
+                    if (m_Account == null) return;
                     m_Account.PageVisible = true;
                     v.SelectedTabPage = m_Account;
                     e.Cancel = false;
