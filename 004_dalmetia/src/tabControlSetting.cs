@@ -28,9 +28,9 @@ namespace dalmetia
                 BufferedGraphicsContext currentContext;
                 BufferedGraphics myBuffer;
                 currentContext = BufferedGraphicsManager.Current;
-                // Each header is drawn into an off-screen buffer covering DisplayRectangle and
+                // Each header is drawn into an off-screen buffer covering its bounds and
                 // then rendered onto the control at once, so the fill and text appear together.
-                myBuffer = currentContext.Allocate(o.CreateGraphics(), o.DisplayRectangle);
+                myBuffer = currentContext.Allocate(o.CreateGraphics(), e.Bounds);
 
                 StringFormat sf = new StringFormat();
                 sf.Alignment = StringAlignment.Center;
@@ -76,7 +76,7 @@ namespace dalmetia
                     BufferedGraphicsContext currentContext;
                     BufferedGraphics myBuffer;
                     currentContext = BufferedGraphicsManager.Current;
-                    myBuffer = currentContext.Allocate(o.CreateGraphics(), o.DisplayRectangle);
+                    myBuffer = currentContext.Allocate(o.CreateGraphics(), e.Bounds);
 
                     StringFormat sf = new StringFormat();
                     sf.Alignment = StringAlignment.Center;
