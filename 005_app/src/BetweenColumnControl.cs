@@ -103,6 +103,11 @@ namespace app
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool isdef)
 		{
+			if (isdef && this.m_Status != null)
+			{
+				this.m_Status.Dispose();
+			}
+			base.Dispose(isdef);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

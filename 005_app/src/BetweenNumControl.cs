@@ -171,6 +171,11 @@ namespace app
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool dodef)
 		{
+			if (dodef && this.m_Composer != null)
+			{
+				this.m_Composer.Dispose();
+			}
+			base.Dispose(dodef);
 		}
 
 		private void PostReg()
