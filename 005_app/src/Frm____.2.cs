@@ -542,16 +542,23 @@ namespace app
                     }
 
                     // BeginInvoke requires the form's handle to exist. If the form is closed
-                    // before the worker finishes, this call throws on the pool thread, outside the
-                    // surrounding try.
-                    this.BeginInvoke(new MethodInvoker(delegate
+                    // before the worker finishes, this call throws on the pool thread, so it has
+                    // its own try.
+                    try
                     {
-                        if (d != null)
+                        this.BeginInvoke(new MethodInvoker(delegate
                         {
-                            d();
-                        }
-                        CalcModel(fileList);
-                    }));
+                            if (d != null)
+                            {
+                                d();
+                            }
+                            CalcModel(fileList);
+                        }));
+                    }
+                    catch (Exception ex)
+                    {
+                        MonitorFileHelper.WriteErrorLog(ex);
+                    }
                 });
             }
             catch (Exception e)
