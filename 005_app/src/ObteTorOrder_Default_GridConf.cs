@@ -284,12 +284,17 @@ namespace app
         private async Task<bool> SetupSingleton()
         {
             // When no saved layout exists locally or remotely the default is used; otherwise the
-            // remote layout is fetched again and kept in both fields.
+            // remote layout is fetched again and, when present, kept in both fields.
             if (await CheckConfValid() == false)
             {
                 mockSingleton = ResumeConf();
             }
-            else _ParamSingleton = registrySingleton = JArray.Parse(await new CCL.Configer().GetProjectFromKeyAsync("column", PageId));
+            else
+            {
+                string remoteConf = await new CCL.Configer().GetProjectFromKeyAsync("column", PageId);
+                if (string.IsNullOrEmpty(remoteConf)) mockSingleton = ResumeConf();
+                else _ParamSingleton = registrySingleton = JArray.Parse(remoteConf);
+            }
 
             #region 选择各个字段的显示以及导出标题
             // Takes the first group's value as the active column set that the field-list methods
