@@ -211,7 +211,7 @@ namespace app {
         }
 
         /// <summary>
-        /// WM_SETTEXT (0x000C) sent by another process carries an ANSI string pointer in LParam.
+        /// WM_SETTEXT (0x000C) sent by another process carries a UTF-16 string pointer in LParam.
         /// Its text replaces the whole log, and the message is not passed on, so the window caption
         /// stays unchanged. After disposal no message is handled, not even by the base class.
         /// </summary>
@@ -219,7 +219,7 @@ namespace app {
             const int WM_SETTEXT = 12;
             if (!this.IsDisposed) {
                 if (m.Msg == WM_SETTEXT) {
-                    this.richEditLog.Text = Marshal.PtrToStringAnsi(m.LParam);
+                    this.richEditLog.Text = Marshal.PtrToStringUni(m.LParam);
                     return;
                 }
 
