@@ -18,8 +18,9 @@ namespace app
             // Reads every entry. The version match is done here, not in ReadLogs.
             List<SVerLog> logs = ReadLogs(confPath);
             // Finds the first entry whose label equals the running version. If no entry matches,
-            // Find returns null and reading logs throws NullReferenceException.
-            return logs.Find(t => t.ver_label == LogVersion.VERLABEL).logs;
+            // an empty text is returned.
+            SVerLog entry = logs.Find(t => t.ver_label == LogVersion.VERLABEL);
+            return entry == null ? string.Empty : entry.logs;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
