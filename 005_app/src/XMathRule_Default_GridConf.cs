@@ -136,6 +136,10 @@ namespace app
             {
                 var t = this.CreateConf();
                 t.Wait();
+                if (!t.Result && _gridConf == null)
+                {
+                    _gridConf = new JArray();
+                }
             }
             return _gridConf;
         }
@@ -145,22 +149,31 @@ namespace app
         /// </summary>
         public async void LoadCustomConf()
         {
-            var jsonStr = await XLogin33CL.GetInstance().GetFieldPropertyConf(this.PageId, 1);
-            if (!string.IsNullOrEmpty(jsonStr))
+            try
             {
-                var content = jsonStr;
-                // 数据库表中对应的显示格式
-                if (!string.IsNullOrEmpty(content))
+                var jsonStr = await XLogin33CL.GetInstance().GetFieldPropertyConf(this.PageId, 1);
+                if (!string.IsNullOrEmpty(jsonStr))
                 {
-                    // Server entries are reordered and ranked before merging, then
-                    // DistinctAuthority is applied to the merged array.
-                    var extConf = SortConf(JArray.Parse(content));
+                    var content = jsonStr;
+                    // 数据库表中对应的显示格式
+                    if (!string.IsNullOrEmpty(content))
+                    {
+                        // Server entries are reordered and ranked before merging, then
+                        // DistinctAuthority is applied to the merged array.
+                        var extConf = SortConf(JArray.Parse(content));
 
-                    _gridConf.Merge(extConf);
-                    _gridConf = this._gridConf.DistinctAuthority();
-                    
+                        lock (_syncRoot)
+                        {
+                            _gridConf.Merge(extConf);
+                            _gridConf = this._gridConf.DistinctAuthority();
+                        }
 
+                    }
                 }
+            }
+            catch (Exception)
+            {
+                Console.WriteLine("load custom grid conf error!");
             }
         }
         /// <summary>
@@ -500,8 +513,11 @@ namespace app
                         ((JObject)resList0)["width"] = jobj["width"];
                     }
                 }
-                _gridConf = jarr;
-                this._gridConf = this._gridConf.DistinctAuthority();
+                lock (_syncRoot)
+                {
+                    _gridConf = jarr;
+                    this._gridConf = this._gridConf.DistinctAuthority();
+                }
 
                 // The rebuilt array is saved back without awaiting.
                 SaveCustomConfAsync();
