@@ -34,7 +34,7 @@ public static class DecimalExtensions
 
         // 手动格式化
         return rounded % 1 == 0 ?
-            ((int)rounded).ToString() :
+            (rounded == 0 ? 0m : rounded).ToString("0") :
             rounded.ToString(format);
     }
 }
