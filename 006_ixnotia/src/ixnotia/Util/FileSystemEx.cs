@@ -108,8 +108,9 @@ namespace ixnotia.Util
 
         public static string GetOnlyPath(string param)
         {
-            // The result always ends with a backslash, so a file name can be appended directly.
-            var 发送目录 = Path.GetDirectoryName(param) + "\\";
+            // A non-empty result ends with a backslash, so a file name can be appended directly.
+            var 目录 = Path.GetDirectoryName(param);
+            var 发送目录 = 目录 == string.Empty ? 目录 : 目录 + "\\";
             return 发送目录;
         }
 
