@@ -172,8 +172,8 @@ namespace ixnotia.Util
 
                 if (item.Value.Type == JTokenType.Integer)
                 {
-                    // Value<int> throws for integers beyond the Int32 range.
-                    LogHelper.Info($"{name}:{item.Value.Value<int>()}");
+                    // Integers are logged from their text form, so values of any size print.
+                    LogHelper.Info($"{name}:{item.Value.ToString()}");
                 }
                 if (item.Value.Type == JTokenType.Boolean)
                 {
@@ -204,7 +204,7 @@ namespace ixnotia.Util
 
                 if (item.Type == JTokenType.Integer)
                 {
-                    LogHelper.Info($"{item.Value<int>()}");
+                    LogHelper.Info($"{item.ToString()}");
                 }
 
                 if (item.Type == JTokenType.Array)
