@@ -29,6 +29,10 @@ namespace ixnotia.Util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static RegistryKey GetRookKey(string path)
 		{
+			return GetRookKey(path, true);
+		}
+		private static RegistryKey GetRookKey(string path, bool writable)
+		{
 			String strPath = GetDefPath(path);
 			// Paths that start with neither of the other two prefixes, including paths with no
 			// prefix at all, go to the local machine hive.
@@ -41,16 +45,16 @@ namespace ixnotia.Util
 			{
 				rootKey = Registry.CurrentUser;
 			}
-			// CreateSubKey opens the key writable and creates it if it is missing, so reads create
-			// the key too.
-			return rootKey.CreateSubKey(strPath);
+			// CreateSubKey opens the key writable and creates it if it is missing; read-only opens
+			// return null for a missing key.
+			return writable ? rootKey.CreateSubKey(strPath) : rootKey.OpenSubKey(strPath, false);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetStr(string path, string name, string defaultValue)
 		{
 			// If the name is absent, defaultValue is returned. A stored value that is not a string
 			// makes the cast throw.
-			return (string)GetRookKey(path)?.GetValue(name, defaultValue);
+			return (string)(GetRookKey(path, false)?.GetValue(name, defaultValue) ?? defaultValue);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int GetDWORD(string path, string name, String defaultValue)
