@@ -3,8 +3,9 @@ using System.Runtime.InteropServices;
 namespace ixnotia.Win32
 {
 	/// <summary>
-	/// Every field is a 4-byte uint at a fixed offset, including the address and mask fields. The
-	/// offsets therefore hold only where pointers are 4 bytes wide, as in a 32-bit process.
+	/// Every field except the 2-byte processor level and revision is a 4-byte uint at a fixed offset,
+	/// including the address and mask fields. The offsets therefore hold only where pointers are
+	/// 4 bytes wide, as in a 32-bit process.
 	/// </summary>
 	[StructLayout(LayoutKind.Explicit)]
 	public struct CPU_INFO
@@ -20,7 +21,7 @@ namespace ixnotia.Win32
 		[FieldOffset(20)] public uint dwNumberOfProcessors;
         [FieldOffset(24)] public uint dwProcessorType;
         [FieldOffset(28)] public uint dwAllocationGranularity;
-        [FieldOffset(32)] public uint dwProcessorLevel;
-        [FieldOffset(36)] public uint dwProcessorRevision;
+        [FieldOffset(32)] public ushort dwProcessorLevel;
+        [FieldOffset(34)] public ushort dwProcessorRevision;
 	}
 }
