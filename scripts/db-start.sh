@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts MariaDB on this machine (no systemd needed) and creates the database and user that the
-# tests and examples use (see BACKEND_MYSQL in the README), then loads 003's schema.
+# tests and examples use (see BACKEND_MYSQL in the README), then loads DataCollectBLL's schema.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 if ! mysqladmin ping --silent 2>/dev/null; then
@@ -17,4 +17,4 @@ GRANT ALL PRIVILEGES ON *.* TO 'backend'@'localhost';
 GRANT ALL PRIVILEGES ON *.* TO 'backend'@'127.0.0.1';
 FLUSH PRIVILEGES;
 SQL
-if [ -f 003_DataCollectBLL/schema.sql ]; then mysql -uroot backend < 003_DataCollectBLL/schema.sql; fi
+if [ -f DataCollectBLL/schema.sql ]; then mysql -uroot backend < DataCollectBLL/schema.sql; fi

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Backend.Tests
 {
-    /// <summary>Small .xlsx files and reflection steps shared by the 005 page tests.</summary>
+    /// <summary>Small .xlsx files and reflection steps shared by the app page tests.</summary>
     internal static class AppXlsx
     {
         internal static string NewDir()

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Backend.Tests
 {
-    /// <summary>003's jobs against MariaDB (schema 003_DataCollectBLL/schema.sql); every test makes its own rows.</summary>
+    /// <summary>DataCollectBLL's jobs against MariaDB (schema DataCollectBLL/schema.sql); every test makes its own rows.</summary>
     public class DataCollectTests
     {
         static readonly string Conn = Environment.GetEnvironmentVariable("BACKEND_MYSQL")
