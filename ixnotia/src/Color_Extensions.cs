@@ -25,7 +25,7 @@ public static class Color_Extensions
 
     //是否颜色为空
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static bool IsEmptyEx(this Color info)
+    public static bool IsEmptyEx(this Color color)
     {
         // Always true, so every color counts as empty here.
         return true;
@@ -35,7 +35,7 @@ public static class Color_Extensions
     #region 颜色转换
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static ConsoleColor GetConsoleColor(this Color first)
+    public static ConsoleColor GetConsoleColor(this Color color)
     {
         // Returns the zero ConsoleColor value for any color.
         return default(ConsoleColor);

@@ -6,7 +6,7 @@ using System;
 public static class DecimalExtensions
 {
     // 获取decimal的最优的值
-    public static decimal ToBestDecimal(this decimal value, decimal def_val = 0, string comp = "0.########")
+    public static decimal ToBestDecimal(this decimal value, decimal def_val = 0, string format = "0.########")
     {
         if (value == 0)
         {
@@ -15,7 +15,7 @@ public static class DecimalExtensions
 
         // The "0.########" format keeps at most 8 decimals and trims trailing zeros, so 1.500
         // becomes 1.5; parsing uses the current culture, like ToString.
-        return decimal.Parse(value.ToString(comp));
+        return decimal.Parse(value.ToString(format));
     }
     public static decimal ToBestRound(this decimal value, int digits)
     {

@@ -10,7 +10,7 @@ using ixnotia.Mappers;
 public static class XmlExtensions
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetAtttEx(this XElement element, string result, string tag = "")
+    public static string GetAtttEx(this XElement element, string attrName, string defaultValue = "")
     {
         // Always null, so callers must handle a null string.
         return null;
@@ -18,7 +18,7 @@ public static class XmlExtensions
 
     // 节点是否存在该属性
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static bool ExistAttrEx(this XElement reference, string col)
+    public static bool ExistAttrEx(this XElement element, string attrName)
     {
         // Always true, even when the node lacks the attribute.
         return true;
@@ -26,33 +26,33 @@ public static class XmlExtensions
 
     // 打印该节点下的属性
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void PrintAttrs(this XElement last)
+    public static void PrintAttrs(this XElement element)
     {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetStringAttr(this XElement ident, string connection, string field = "")
+    public static string GetStringAttr(this XElement element, string attrName, string defaultValue = "")
     {
         // Always null; the fallback argument is never returned.
         return null;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static int GetInt32Attr(this XElement task, string reg, int num_third = 0)
+    public static int GetInt32Attr(this XElement element, string attrName, int defaultValue = 0)
     {
         // Always 0; the fallback argument is ignored.
         return 0;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static Int16 GetInt16Attr(this XElement init, string attr, short rule_counter = 0)
+    public static Int16 GetInt16Attr(this XElement element, string attrName, short defaultValue = 0)
     {
         // Always 0; the fallback argument is ignored.
         return 0;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static bool GetBoolAttr(this XElement item, string reg, bool excludedic = false)
+    public static bool GetBoolAttr(this XElement element, string attrName, bool defaultValue = false)
     {
         // Always true, even when the fallback is false.
         return true;
@@ -60,7 +60,7 @@ public static class XmlExtensions
 
     //根据路径获取XML节点
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static XElement GetElementByXPathEx(this XElement ident, string cfg)
+    public static XElement GetElementByXPathEx(this XElement element, string xpath)
     {
         // Always null, so callers must check before using the node.
         return null;

@@ -47,14 +47,14 @@ namespace ixnotia.Http
 
         public string[] this[string name] => this.Where(p => p.Keys[0] == name).SelectMany(p => p).ToArray();
 
-        /// <summary>Adds "Name: value"; isproc replaces the values already held for that name.</summary>
-        public void Add(string str, bool isproc = false)
+        /// <summary>Adds "Name: value"; replaceExisting replaces the values already held for that name.</summary>
+        public void Add(string str, bool replaceExisting = false)
         {
             int i = str.IndexOf(':');
             string name = (i < 0 ? str : str.Substring(0, i)).Trim(), val = i < 0 ? "" : str.Substring(i + 1).Trim();
             Entry e = this.FirstOrDefault(p => p.Keys[0] == name);
             if (e == null) Add(e = new Entry(name));
-            else if (isproc) e.Clear();
+            else if (replaceExisting) e.Clear();
             e.Add(val);
         }
     }

@@ -45,10 +45,10 @@ namespace ixnotia.Http
         /// 之前如果有相同的请求头信息，那么都会添加到数组上
         /// 发送请求的时，是将数组转为英文分号（;）拼接，然后set
         /// </summary>
-        public static void AddHeaderStringEx(this HttpItem item,string str, bool isproc = false)
+        public static void AddHeaderStringEx(this HttpItem item,string str, bool replaceExisting = false)
         {
-            // isproc is passed unchanged to HeaderCollection.Add.
-            item.HeaderCollection.Add(str, isproc);
+            // replaceExisting is passed unchanged to HeaderCollection.Add.
+            item.HeaderCollection.Add(str, replaceExisting);
         }
         #endregion
     }

@@ -30,9 +30,9 @@ namespace ixnotia.Http
         /// 获取 Headers  的Json 字符串
         /// </summary>
         /// <returns></returns>
-        public static JObject GetHeadersJson(this HttpWebRequest res) =>
-         res.Headers.Keys.OfType<string>()
-            .ToDictionary(p=>p, p=>res.Headers.Get(p))
+        public static JObject GetHeadersJson(this HttpWebRequest req) =>
+         req.Headers.Keys.OfType<string>()
+            .ToDictionary(p=>p, p=>req.Headers.Get(p))
             .ToJson();
         #endregion
     }

@@ -14,9 +14,9 @@ namespace ixnotia.Http
         /// <returns></returns>
         public static string GetRandomUA()
         {
-            if (invocation == null || invocation.Length == 0)
+            if (userAgents == null || userAgents.Length == 0)
                 return "";
-            return invocation[new Random().Next(invocation.Length)];
+            return userAgents[new Random().Next(userAgents.Length)];
         }
 
 
@@ -63,7 +63,7 @@ namespace ixnotia.Http
         #endregion
 
         // Fields
-        static string[] invocation;
+        static string[] userAgents;
 
         static MobileUserAgentConf ExcludeStub;
     }

@@ -14,11 +14,11 @@ namespace ixnotia.Http
     public class QueryHelper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JArray BuildQueryJArrayOfCS(string res)
+        public static JArray BuildQueryJArrayOfCS(string url)
         {
             JArray arr = new JArray();
             // Throws when the input has no '?'. Text after a second '?' is dropped.
-            string param = res.Split('?')[1];
+            string param = url.Split('?')[1];
             foreach (string s in param.Split('&'))
             {
                 // Only values are kept and keys are discarded. For "a=1&b=2" the result is
@@ -30,13 +30,13 @@ namespace ixnotia.Http
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string BuildQueryListOfCS(string i)
+        public static string BuildQueryListOfCS(string url)
         {
-            string[] arr = i.Split('?');
+            string[] arr = url.Split('?');
             // A URL with no query comes back unchanged.
             if (arr.Length < 2)
             {
-                return i;
+                return url;
             }
             string cgiParam = arr[1];
             string[] cgiSegments = cgiParam.Split('&');
@@ -61,12 +61,12 @@ namespace ixnotia.Http
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string BuildQueryListOfPython(string instance)
+        public static string BuildQueryListOfPython(string url)
         {
-            string[] arr = instance.Split('?');
+            string[] arr = url.Split('?');
             if (arr.Length < 2)
             {
-                return instance;
+                return url;
             }
 
             string cgiParam = arr[1];

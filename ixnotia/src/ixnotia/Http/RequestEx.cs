@@ -7,59 +7,59 @@ namespace ixnotia.Http
     public partial class RequestEx
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult DoFastGetRequest(string setup, string cont, string res = "", int sum_last2 = 10,
-            bool overridecfg3 = false)
+        public static HttpResult DoFastGetRequest(string url, string contentType, string referer = "", int timeout = 10,
+            bool useProxy = false)
         {
             HttpItem item = new HttpItem()
             {
-                URL = setup,
+                URL = url,
                 Method = "GET",
-                ContentType = cont,
-                Referer = res,
-                Timeout = sum_last2,
+                ContentType = contentType,
+                Referer = referer,
+                Timeout = timeout,
                 IPEndPoint = RequestEx.InvokeParser(null, null),
-                ProxyIp = overridecfg3
+                ProxyIp = useProxy
             };
-            // DoCommReq writes setup into item.URL, so passing it again leaves the URL unchanged.
-            return RequestEx.DoCommReq(setup, item);
+            // DoCommReq writes url into item.URL, so passing it again leaves the URL unchanged.
+            return RequestEx.DoCommReq(url, item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult DoFastPostRequest(string first, string result, string template, int cfg2 = 10,
-            bool isconnection3 = false)
+        public static HttpResult DoFastPostRequest(string url, string postData, string contentType, int timeout = 10,
+            bool useProxy = false)
         {
             HttpItem item = new HttpItem()
             {
-                URL = first,
+                URL = url,
                 Method = "POST",
-                ContentType = template,
-                Postdata = result,
-                Timeout = cfg2,
+                ContentType = contentType,
+                Postdata = postData,
+                Timeout = timeout,
                 IPEndPoint = InvokeParser(null, null),
-                ProxyIp = isconnection3,
+                ProxyIp = useProxy,
                 UserAgent_src = "",
                 Keep_alive = true
             };
-            return RequestEx.DoCommReq(first, item);
+            return RequestEx.DoCommReq(url, item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult DoFastPostUtf8BuffRequest(string task, string visitor, byte[] third, int pol2X = 10,
-            bool getcounter3 = false)
+        public static HttpResult DoFastPostUtf8BuffRequest(string url, string contentType, byte[] postBytes, int timeout = 10,
+            bool useProxy = false)
         {
             HttpItem item = new HttpItem()
             {
-                URL = task,
+                URL = url,
                 Method = "POST",
-                ContentType = visitor,
-                PostdataByte = third,
-                Timeout = pol2X,
+                ContentType = contentType,
+                PostdataByte = postBytes,
+                Timeout = timeout,
                 IPEndPoint = InvokeParser(null, null),
-                ProxyIp = getcounter3,
+                ProxyIp = useProxy,
                 UserAgent_src = "",
                 Keep_alive = true
             };
-            return RequestEx.DoCommReq(task, item);
+            return RequestEx.DoCommReq(url, item);
         }
 
         /// <summary>
@@ -67,70 +67,63 @@ namespace ixnotia.Http
         /// result comes back as a string.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult Get(string value, int map = 3, int mean_dic = 10)
+        public static HttpResult Get(string url, int proxyMode = 3, int timeout = 10)
         {
-            HttpItem fn = new HttpItem()
+            HttpItem item = new HttpItem()
             {
-                URL = value,
+                URL = url,
                 Method = "GET",
                 IPEndPoint = InvokeParser(null, null),
                 ProxyIp = false,
-                ProxyIpModel = MapParser(map),
-                Timeout = mean_dic,
+                ProxyIpModel = MapParser(proxyMode),
+                Timeout = timeout,
                 ResultType = ResultType.String
             };
-            HttpResult tmr = RequestEx.DoCommReq(value, fn);
-            return tmr;
+            return RequestEx.DoCommReq(url, item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult Post(string spec, string cont, int poolZ = 3, int indexinit2 = 10,
-            string task3 = "application/x-www-form-urlencoded")
+        public static HttpResult Post(string url, string postData, int proxyMode = 3, int timeout = 10,
+            string contentType = "application/x-www-form-urlencoded")
         {
-            // The tmc_matrixF and tmc_matrix flags override poolZ. The caller's value only applies
+            // The tmc_matrixF and tmc_matrix flags override proxyMode. The caller's value only applies
             // when neither flag is useable. With both set, 3 is used, with only tmc_matrix 2, and
             // with only tmc_matrixF 1.
             if ((tmc_matrixF.useable) && (tmc_matrix.useable))
             {
-                poolZ = 3;
+                proxyMode = 3;
             }
             else if (tmc_matrix.useable)
             {
-                poolZ = 2;
+                proxyMode = 2;
             }
             else if (tmc_matrixF.useable)
             {
-                poolZ = 1;
+                proxyMode = 1;
             }
 
-            HttpItem diff = new HttpItem()
+            HttpItem item = new HttpItem()
             {
-                URL = spec,
+                URL = url,
                 Method = "POST",
-                Postdata = cont,
+                Postdata = postData,
                 IPEndPoint = InvokeParser(null, null),
                 ProxyIp = false,
-                ProxyIpModel = MapParser(poolZ),
-                ContentType = task3,
-                Timeout = indexinit2,
+                ProxyIpModel = MapParser(proxyMode),
+                ContentType = contentType,
+                Timeout = timeout,
                 ResultType = ResultType.String
             };
 
-            HttpResult map = RequestEx.DoCommReq(spec, diff);
-            return map;
+            return RequestEx.DoCommReq(url, item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult DoCommReq(string ident, HttpItem selection)
+        public static HttpResult DoCommReq(string url, HttpItem item)
         {
-            HttpHelper res = new HttpHelper();
-            HttpItem first = null;
-            first = selection;
-            first.URL = ident;
-            HttpResult second = null;
-            second = res.GetHtml(first);
-
-            return second;
+            HttpHelper helper = new HttpHelper();
+            item.URL = url;
+            return helper.GetHtml(item);
         }
     }
 }

@@ -12,14 +12,14 @@ namespace ixnotia.Http
     public partial class UrlEx
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static string RemoveCallback(object def, object connection, object control)
+        static string RemoveCallback(object text, object encoding, object control)
         {
-            // connection must be an Encoding, or the cast throws InvalidCastException.
-            return HttpUtility.UrlEncode(def.ToString(), (Encoding)connection);
+            // encoding must be an Encoding, or the cast throws InvalidCastException.
+            return HttpUtility.UrlEncode(text.ToString(), (Encoding)encoding);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static string PushCallback(object first, object second, object serv)
+        static string PushCallback(object auditEnv, object servId, object servAreaIds)
         {
             string urlFormat = "https://imgcache.qq.com/bossweb/share/dataH5/index.html?autologin=1&auditEnv={0}" +
                                "&servId={1}&servAreaIds={2}" +
@@ -27,15 +27,14 @@ namespace ixnotia.Http
                                "&selectRoleId={9}";
             // Only {0} to {2} come from the arguments. {6} (v_serviceInfo) is fixed to "eapp" and
             // the other slots are empty.
-            string productUrl = string.Format(urlFormat, first, second, serv, "", "", "", "eapp", "", "", "", "");
-            return productUrl;
+            return string.Format(urlFormat, auditEnv, servId, servAreaIds, "", "", "", "eapp", "", "", "", "");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static JObject FindCallback(object var1, object result)
+        static JObject FindCallback(object query, object encoding)
         {
-            string webRse = var1.ToString();
-            JObject aff = new JObject();
+            string webRse = query.ToString();
+            JObject jo = new JObject();
             // Pairs here are joined by "&&", not by '&'.
             string[] arrStr = webRse.Split(new string[] { "&&" }, StringSplitOptions.None);
             foreach (string str in arrStr)
@@ -43,24 +42,24 @@ namespace ixnotia.Http
                 string[] arr = new string[] { };
                 string[] par = new string[] { "=" };
                 arr = str.Split(par, StringSplitOptions.None);
-                string tmpString = HttpUtility.UrlDecode(arr[1], (Encoding)result);
+                string tmpString = HttpUtility.UrlDecode(arr[1], (Encoding)encoding);
                 // A repeated key throws, because JObject.Add rejects duplicate properties.
-                aff.Add(arr[0], tmpString);
+                jo.Add(arr[0], tmpString);
             }
 
-            return aff;
+            return jo;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static NameValueCollection DecodeUrlParams(string item, Encoding ivk = null)
+        public static NameValueCollection DecodeUrlParams(string query, Encoding encoding = null)
         {
             NameValueCollection nv = new NameValueCollection();
-            string[] arrStr = item.Split('&');
+            string[] arrStr = query.Split('&');
             foreach (string str in arrStr)
             {
                 string[] arr = str.Split('=');
                 // Only the text between the first and second '=' is kept, so "a=b=c" gives "b".
-                string val1 = HttpUtility.UrlDecode(arr[1], ivk);
+                string val1 = HttpUtility.UrlDecode(arr[1], encoding);
                 // NameValueCollection.Add keeps repeated keys, which DecodeUrlParams2 does not.
                 nv.Add(arr[0], val1);
             }
@@ -69,14 +68,14 @@ namespace ixnotia.Http
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JObject DecodeUrlParams2(string reference, Encoding cfg = null)
+        public static JObject DecodeUrlParams2(string query, Encoding encoding = null)
         {
             JObject jo = new JObject();
-            string[] arrStr = reference.Split('&');
+            string[] arrStr = query.Split('&');
             foreach (string str in arrStr)
             {
                 string[] arr = str.Split('=');
-                string val1 = HttpUtility.UrlDecode(arr[1], cfg);
+                string val1 = HttpUtility.UrlDecode(arr[1], encoding);
                 jo.Add(arr[0], val1);
             }
 
@@ -84,50 +83,44 @@ namespace ixnotia.Http
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetUrlFileName(string first)
+        public static string GetUrlFileName(string url)
         {
-            string zip = GetHostName(first);
-            string next = GetAbsolutePath(first);
-
-            return zip + next;
+            return GetHostName(url) + GetAbsolutePath(url);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string AutoScheme(string value, bool overridecol = false)
+        public static string AutoScheme(string url, bool overridecol = false)
         {
             if (!overridecol)
             {
-                int yup = value.IndexOf("/", StringComparison.Ordinal);
-                value = value.Substring(yup + 2, value.Length - yup - 2);
+                int slashIndex = url.IndexOf("/", StringComparison.Ordinal);
+                url = url.Substring(slashIndex + 2, url.Length - slashIndex - 2);
             }
 
-            return "http://" + value;
+            return "http://" + url;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetBaseUrl(string info)
+        public static string GetBaseUrl(string url)
         {
-            string duple = GetHostName(info);
-            string homeP = Formated(duple);
-
-            return homeP;
+            return Formated(GetHostName(url));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool UrlExist(string key)
+        public static bool UrlExist(string url)
         {
             try
             {
 
-                HttpItem fres = new HttpItem()
+                HttpItem item = new HttpItem()
                 {
-                    URL = key,
+                    URL = url,
                     Method = "HEAD",
                     Timeout = 7,
                     UserAgent = "Mozilla/5.0 (Windows NT 10.0; Win64; x64; rv:91.0) Gecko/20100101 Firefox/91.0"
                 };
 
-                var resultHead = RequestEx.DoCommReq(key, fres);
+                var resultHead = RequestEx.DoCommReq(url, item);
                 // Only 200 counts as existing. Redirects and other codes give false, as does any
                 // exception, timeouts included.
                 if (resultHead.StatusCode != HttpStatusCode.OK)

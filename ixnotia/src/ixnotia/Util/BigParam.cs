@@ -34,16 +34,16 @@ namespace ixnotia.Util
             }
         }
 
-        public void Add(string def, JToken ivk)
+        public void Add(string key, JToken value)
         {
         }
 
-        public bool Remove(string instance)
+        public bool Remove(string key)
         {
             return true;
         }
 
-        public bool Exist(string info)
+        public bool Exist(string key)
         {
             return true;
         }
@@ -60,7 +60,7 @@ namespace ixnotia.Util
         /// <summary>
         /// Indexer over the same keys used by Add, Remove and Exist.
         /// </summary>
-        public JToken this[string def]
+        public JToken this[string key]
         {
             get => default;
             set
@@ -71,27 +71,27 @@ namespace ixnotia.Util
         /// The second argument is the fallback the caller supplies for a missing or unusable key;
         /// the typed getters below take theirs in the same position.
         /// </summary>
-        public string GetStringValue(string reference, string ivk = "")
+        public string GetStringValue(string key, string defaultValue = "")
         {
             return default;
         }
 
-        public int GetInt32Value(string v, int cfg_Ptr = 0)
+        public int GetInt32Value(string key, int defaultValue = 0)
         {
             return default;
         }
 
-        public long GetInt64Value(string spec, long indexpred = 0)
+        public long GetInt64Value(string key, long defaultValue = 0)
         {
             return default;
         }
 
-        public bool GetBoolValue(string reference, bool dopol = false)
+        public bool GetBoolValue(string key, bool defaultValue = false)
         {
             return true;
         }
 
-        public JToken GetValue(string asset)
+        public JToken GetValue(string key)
         {
             return default;
         }

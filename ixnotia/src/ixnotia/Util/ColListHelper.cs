@@ -15,56 +15,52 @@ namespace ixnotia.Util
         /// Column names here are joined with commas, in the order UtilMannager gives them.
         /// </summary>
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static string GetSelectCols<T>(string v = "")
+        public static string GetSelectCols<T>(string json = "")
         {
-            var scl_list = SearchCallback<T>(false, v);
-            return String.Join(",", scl_list);
+            return String.Join(",", FilterCols<T>(false, json));
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static string GetInsertCols<T>(string task = "")
+        public static string GetInsertCols<T>(string json = "")
         {
-            var isl_list = SearchCallback<T>(true, task);
-            return String.Join(",", isl_list);
+            return String.Join(",", FilterCols<T>(true, json));
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static string GetUpdateCols<T>(string res = "")
+        public static string GetUpdateCols<T>(string json = "")
         {
-            var isl_list = SearchCallback<T>(true, res);
-            return String.Join(",", isl_list);
+            return String.Join(",", FilterCols<T>(true, json));
         }
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        private static List<string> SearchCallback<T>(bool insertvar1, string b = "")
+        private static List<string> FilterCols<T>(bool forInsert, string json = "")
         {
-            var respmp = JsonHelper.StrToJObject(b);
+            var payload = JsonHelper.StrToJObject(json);
             // Keeps only the model's columns that appear as keys in the payload, in model order,
             // so key order in the payload has no effect.
-            var csl_list = UtilMannager<T>.GetSelectCols(conversion: true);
-            var ret_csl_list = new List<string>();
-            foreach (string col in csl_list)
+            var cols = UtilMannager<T>.GetSelectCols(conversion: true);
+            var result = new List<string>();
+            foreach (string col in cols)
             {
                 // An empty or missing payload keeps every column rather than none.
-                if (respmp.Count == 0 || respmp.ContainsKey(col)) ret_csl_list.Add(col);
+                if (payload.Count == 0 || payload.ContainsKey(col)) result.Add(col);
             }
-            return ret_csl_list;
+            return result;
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static JObject GetRemarkJson<T>(bool acceptinfo = true, string reg = "")
+        public static JObject GetRemarkJson<T>(bool withBatches = true, string orderJson = "")
         {
-            var acceptanceinfo = acceptinfo;
-            var progressingorder = Mappers.OrderMapper.Query(old_str: reg);
+            var queryResult = Mappers.OrderMapper.Query(json: orderJson);
             var ret_jo = new JObject();
             var anotherInfo = new JObject();
             // Only the first row of the query result is used; with no rows the method returns
             // null.
-            JObject singleOrder = progressingorder.Item3.Count >= 1 ? progressingorder.Item3[0] : null;//集合是列的集合，如果只有一家的话
+            JObject singleOrder = queryResult.Item3.Count >= 1 ? queryResult.Item3[0] : null;//集合是列的集合，如果只有一家的话
             if (singleOrder == null) return null;
 
 
 
-            if (acceptanceinfo)
+            if (withBatches)
             {
                 var retInfoList = new JArray();
 
@@ -92,11 +88,11 @@ namespace ixnotia.Util
             var arr = new JArray() { };
             // The signature covers only the supplier id and the token, not the order or its
             // batches, so the same supplier always gets the same Sign.
-            var rechange = $"{singleOrder["SupplierId"].ToString()}_{UtilMannager<T>.Token}";
-            var rechanged = DecryptHelper.Base64Encode(text: rechange);
-            var rechangee = DataDigestHelper.ComputSha1Cipher(arr, rechanged);
+            var signSource = $"{singleOrder["SupplierId"].ToString()}_{UtilMannager<T>.Token}";
+            var signKey = DecryptHelper.Base64Encode(text: signSource);
+            var digest = DataDigestHelper.ComputSha1Cipher(arr, signKey);
 
-            ret_jo["Sign"] = DecryptHelper.Base64Encode(text: rechangee);
+            ret_jo["Sign"] = DecryptHelper.Base64Encode(text: digest);
             // The order itself is attached as is, not copied.
             ret_jo["OrderInfo"] = singleOrder;
             return ret_jo;

@@ -9,13 +9,13 @@ namespace ixnotia.Util
 
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static JObject GetAdapterJson(List<string> def, string counter)
+        public static JObject GetAdapterJson(List<string> cols, string json)
         {
             var ret_jo = new JObject();
-            var respObj = JsonHelper.StrToJObject(counter);
-            foreach (var item in def)
+            var respObj = JsonHelper.StrToJObject(json);
+            foreach (var item in cols)
             {
-                // Null or empty counter text gives an empty payload, so the result is an empty
+                // Null or empty json text gives an empty payload, so the result is an empty
                 // object.
                 if (!respObj.ContainsKey(item)) continue;
                 else ret_jo.Add(item, respObj[item]);

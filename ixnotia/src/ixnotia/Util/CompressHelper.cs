@@ -13,12 +13,12 @@ namespace ixnotia.Util
     /// </summary>
     public class CompressHelper
     {
-        public static string EncodeString(string info)
+        public static string EncodeString(string text)
         {
             return default;
         }
 
-        public static string DecodeString(string asset)
+        public static string DecodeString(string text)
         {
             return default;
         }
@@ -27,12 +27,12 @@ namespace ixnotia.Util
         /// The bool result tells the caller whether the file was encoded. The two string arguments
         /// are the input path and the output path, in that order.
         /// </summary>
-        public static bool EncodeFile(string item, string second)
+        public static bool EncodeFile(string srcPath, string destPath)
         {
             return true;
         }
 
-        public static bool DecodeFile(string last, string vis)
+        public static bool DecodeFile(string srcPath, string destPath)
         {
             return true;
         }
@@ -40,11 +40,11 @@ namespace ixnotia.Util
         /// <summary>
         /// Returns nothing, so the caller gets no success flag, unlike EncodeFile and DecodeFile.
         /// </summary>
-        public static void CompressFile(string reference, string ord)
+        public static void CompressFile(string srcPath, string destPath)
         {
         }
 
-        public static void DeCompressFile(string value, string reg)
+        public static void DeCompressFile(string srcPath, string destPath)
         {
         }
 

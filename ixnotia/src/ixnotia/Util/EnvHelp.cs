@@ -14,10 +14,9 @@ namespace ixnotia.Util
 		/// <summary>
 		/// Returns the argument unchanged.
 		/// </summary>
-		public static string GetEnvironment(string v)
+		public static string GetEnvironment(string name)
 		{
-			string get = v;
-			return get;
+			return name;
 		}
 
 		public static bool IsDebugEnv()

@@ -23,28 +23,27 @@ namespace ixnotia.Util
         /// Reads the whole file as UTF-8 text. FileShare.ReadWrite lets the file be read while
         /// another process still has it open for writing.
         /// </summary>
-        public static async Task<string> ReadFileAsync(string item)
+        public static async Task<string> ReadFileAsync(string path)
         {
-            var oFile = string.Empty;
-            using (FileStream sourceStream = new FileStream(item, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, bufferSize: 4096, useAsync: true))
+            var text = string.Empty;
+            using (FileStream sourceStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, bufferSize: 4096, useAsync: true))
             {
                 // The buffer is sized to the file length at open time, so bytes appended after
                 // this point are not read.
                 byte[] buffer = new byte[sourceStream.Length];
                 await sourceStream.ReadAsync(buffer, 0, buffer.Length);
-                oFile = Encoding.UTF8.GetString(buffer);
+                text = Encoding.UTF8.GetString(buffer);
             }
-            return oFile;
+            return text;
         }
 
         /// <summary>
         /// Never overwrites: if the target exists, a timestamp is added to the name until a free
         /// name is found. Returns true on success; failures surface as exceptions.
         /// </summary>
-        public static async Task<bool> WriteFileAsync(string v, string reg)
+        public static async Task<bool> WriteFileAsync(string path, string content)
         {
-            string fname = v;
-            string content = reg;
+            string fname = path;
             // Each pass stamps the name produced by the previous pass, so a clash within the same
             // second adds a second stamp rather than repeating the first.
             while (File.Exists(fname))
@@ -55,149 +54,139 @@ namespace ixnotia.Util
             // the open, so existing data is never truncated.
             using (FileStream fs = new FileStream(fname, FileMode.CreateNew, FileAccess.Write, FileShare.Write, bufferSize: 4096, useAsync: true))
             {
-                byte[] info = new UTF8Encoding(true).GetBytes(content);
-                await fs.WriteAsync(info, 0, info.Length);
+                byte[] bytes = new UTF8Encoding(true).GetBytes(content);
+                await fs.WriteAsync(bytes, 0, bytes.Length);
             }
             return true;
         }
 
-        public static bool FileExist(string item)
+        public static bool FileExist(string path)
         {
-            return File.Exists(item);
+            return File.Exists(path);
         }
 
-        public static bool FileNotExist(string i)
+        public static bool FileNotExist(string path)
         {
-            return !File.Exists(i);
+            return !File.Exists(path);
         }
 
-        public static bool DirExist(string value)
+        public static bool DirExist(string path)
         {
-            return Directory.Exists(value);
+            return Directory.Exists(path);
         }
 
-        public static bool DirNotExist(string var1)
+        public static bool DirNotExist(string path)
         {
-            var flag = !Directory.Exists(var1);
-            return flag;
+            return !Directory.Exists(path);
         }
 
         /// <summary>
         /// Null in, null out. Forward slashes become backslashes, then doubled backslashes are
         /// collapsed once, so "a//b" becomes "a\b".
         /// </summary>
-        public static string GetFormattedPath(string info)
+        public static string GetFormattedPath(string path)
         {
-            var def = info?.Replace("/", @"\")?.Replace(@"\\", @"\");
-            return def;
+            return path?.Replace("/", @"\")?.Replace(@"\\", @"\");
         }
 
-        public static void HideFile(string res)
+        public static void HideFile(string path)
         {
-            FileInfo asset = new FileInfo(res);
+            FileInfo fileInfo = new FileInfo(path);
             // Adds the Hidden flag and leaves the other attributes as they are. Throws if the file
             // does not exist.
-            asset.Attributes |= FileAttributes.Hidden;
+            fileInfo.Attributes |= FileAttributes.Hidden;
         }
 
-        public static string GetOnlyBase(string setup)
+        public static string GetOnlyBase(string path)
         {
-            var res2 = Path.GetFileNameWithoutExtension(setup);
-            return res2;
+            return Path.GetFileNameWithoutExtension(path);
         }
 
-        public static string GetOnlyPath(string param)
+        public static string GetOnlyPath(string path)
         {
             // A non-empty result ends with a backslash, so a file name can be appended directly.
-            var 目录 = Path.GetDirectoryName(param);
-            var 发送目录 = 目录 == string.Empty ? 目录 : 目录 + "\\";
-            return 发送目录;
+            var 目录 = Path.GetDirectoryName(path);
+            return 目录 == string.Empty ? 目录 : 目录 + "\\";
         }
 
-        public static string GetOnlyFileName(string def)
+        public static string GetOnlyFileName(string path)
         {
-            var setup = Path.GetFileName(def);
-            return setup;
+            return Path.GetFileName(path);
         }
 
-        public static string GetOnlyExt(string task)
+        public static string GetOnlyExt(string path)
         {
-            var connection = Path.GetExtension(task);
-            return connection;
+            return Path.GetExtension(path);
         }
 
         /// <summary>
         /// Inserts a yyyyMMdd-HHmmss stamp between the base name and the extension, with no
         /// separator, so "C:\d\out.txt" becomes "C:\d\out" plus the stamp plus ".txt".
         /// </summary>
-        public static string GetStdIOName(string ident)
+        public static string GetStdIOName(string path)
         {
-            var ret_0_0 = FileSystemEx.GetOnlyPath(ident) + FileSystemEx.GetOnlyBase(ident) + DateTime.Now.ToString("yyyyMMdd-HHmmss") + FileSystemEx.GetOnlyExt(ident);
-            return ret_0_0;
+            return FileSystemEx.GetOnlyPath(path) + FileSystemEx.GetOnlyBase(path) + DateTime.Now.ToString("yyyyMMdd-HHmmss") + FileSystemEx.GetOnlyExt(path);
         }
 
         /// <summary>
         /// Rebuilds the path from directory, base name and extension. Directory separators come out
         /// as backslashes.
         /// </summary>
-        public static string GetStdIONameEx(string init)
+        public static string GetStdIONameEx(string path)
         {
-            var reg = GetOnlyPath(init) + GetOnlyBase(init) + GetOnlyExt(init);
-            return reg;
+            return GetOnlyPath(path) + GetOnlyBase(path) + GetOnlyExt(path);
         }
 
-        public static string GetOrderedFileName(string asset, string counter)
+        public static string GetOrderedFileName(string fileName, string counter)
         {
-            string fname = asset;
-            return fname;
+            return fileName;
         }
 
-        public static void WriteFile(string item, string connection)
+        public static void WriteFile(string path, string content)
         {
-            File.WriteAllText(item, connection);
+            File.WriteAllText(path, content);
         }
 
         /// <summary>
-        /// Creates the file if it is missing. With isserv true, the file is only created and
+        /// Creates the file if it is missing. With createOnly true, the file is only created and
         /// nothing is written. Otherwise the text is appended followed by a newline.
         /// </summary>
-        public static void AppendToFile(string asset, string vis, bool isserv = false)
+        public static void AppendToFile(string path, string text, bool createOnly = false)
         {
-            if (File.Exists(asset) == false)
+            if (File.Exists(path) == false)
             {
-                File.Create(asset).Close();
+                File.Create(path).Close();
             }
-            if (isserv == false)
+            if (createOnly == false)
             {
-                File.AppendAllText(asset, vis + Environment.NewLine);
+                File.AppendAllText(path, text + Environment.NewLine);
             }
         }
 
         /// <summary>
         /// A missing file yields an empty string instead of an exception.
         /// </summary>
-        public static string ReadFile(string value)
+        public static string ReadFile(string path)
         {
-            if (FileSystemEx.FileNotExist(value))
+            if (FileSystemEx.FileNotExist(path))
             {
                 return string.Empty;
             }
-            var js = File.ReadAllText(value) ?? string.Empty;
-            return js;
+            return File.ReadAllText(path) ?? string.Empty;
         }
 
         /// <summary>
-        /// ord is a wildcard pattern such as "*.log", not a regex. Only the top folder is searched.
+        /// pattern is a wildcard pattern such as "*.log", not a regex. Only the top folder is searched.
         /// A missing folder yields an empty list. Full paths are returned in ascending order, so
         /// oldest or smallest come first.
         /// </summary>
-        public static List<string> GetFileList(string value, string ord, FileSortBy control = FileSortBy.SortByName)
+        public static List<string> GetFileList(string dir, string pattern, FileSortBy sortBy = FileSortBy.SortByName)
         {
             var list = new List<string>();
-            if (!Directory.Exists(value)) return list;
-            FileInfo[] files = new DirectoryInfo(value).GetFiles(ord, SearchOption.TopDirectoryOnly);
+            if (!Directory.Exists(dir)) return list;
+            FileInfo[] files = new DirectoryInfo(dir).GetFiles(pattern, SearchOption.TopDirectoryOnly);
             IEnumerable<FileInfo> sorted;
-            switch (control)
+            switch (sortBy)
             {
                 // SortByTime and SortByModifyTime both order by last write time.
                 case FileSortBy.SortByTime:
@@ -227,19 +216,19 @@ namespace ixnotia.Util
         /// The default pattern matches every path. Matching is unanchored and runs against the full
         /// path, not just the file name.
         /// </summary>
-        public static List<string> GetFileListByRegex(string first, string vis = ".*?.*?")
+        public static List<string> GetFileListByRegex(string dir, string pattern = ".*?.*?")
         {
-            return FindFiles(first, new Regex(vis), SearchOption.TopDirectoryOnly, true);
+            return FindFiles(dir, new Regex(pattern), SearchOption.TopDirectoryOnly, true);
         }
 
-        public static List<string> GetFileTreeList(string v, string counter = ".*?.*?")
+        public static List<string> GetFileTreeList(string dir, string pattern = ".*?.*?")
         {
-            return FindFiles(v, new Regex(counter), SearchOption.AllDirectories, true);
+            return FindFiles(dir, new Regex(pattern), SearchOption.AllDirectories, true);
         }
 
-        public static List<string> GetFileTreeListNotMatched(string asset, string b)
+        public static List<string> GetFileTreeListNotMatched(string dir, string pattern)
         {
-            return FindFiles(asset, new Regex(b), SearchOption.AllDirectories, false);
+            return FindFiles(dir, new Regex(pattern), SearchOption.AllDirectories, false);
         }
 
         /// <summary>

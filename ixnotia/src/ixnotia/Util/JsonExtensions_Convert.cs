@@ -6,23 +6,23 @@ namespace ixnotia.Util
 {
     public static class JsonExtensions_Convert
     {
-        public static JArray ToJArray(this List<string> v)
+        public static JArray ToJArray(this List<string> list)
         {
             JArray outV = new JArray();
             // A null list gives an empty array, not null.
-            if (v != null)
+            if (list != null)
             {
-                v.ForEach(t => outV.Add(t));
+                list.ForEach(t => outV.Add(t));
             }
             return outV;
         }
 
-        public static JArray ToJArray(this List<int> i)
+        public static JArray ToJArray(this List<int> list)
         {
             JArray outV = new JArray();
-            if (i != null)
+            if (list != null)
             {
-                foreach (var item in i)
+                foreach (var item in list)
                 {
                     outV.Add(item);
                 }
@@ -30,22 +30,22 @@ namespace ixnotia.Util
             return outV;
         }
 
-        public static JArray ToJArray(this List<long> def)
+        public static JArray ToJArray(this List<long> list)
         {
             var a = new JArray();
-            if (def != null)
+            if (list != null)
             {
-                def.ForEach(t => a.Add(t));
+                list.ForEach(t => a.Add(t));
             }
             return a;
         }
 
-        public static JArray ToJArray(this List<JObject> var1)
+        public static JArray ToJArray(this List<JObject> list)
         {
             var a = new JArray();
-            if (var1 != null)
+            if (list != null)
             {
-                var1.ForEach(t => a.Add(t));
+                list.ForEach(t => a.Add(t));
             }
             return a;
         }
@@ -53,45 +53,45 @@ namespace ixnotia.Util
         /// <summary>
         /// Supports only string, int and JObject. Any other T returns null.
         /// </summary>
-        public static List<T> ToListEx<T>(this JArray instance)
+        public static List<T> ToListEx<T>(this JArray ja)
         {
             if (typeof(T) == typeof(string))
             {
                 // A null array gives an empty list here.
-                return (object)instance.ToStringList() as List<T>;
+                return (object)ja.ToStringList() as List<T>;
             }
             else if (typeof(T) == typeof(int))
             {
-                return (object)instance.ToInt32List() as List<T>;
+                return (object)ja.ToInt32List() as List<T>;
             }
             else if (typeof(T) == typeof(JObject))
             {
                 // A null array gives null here. Elements that are not objects become null entries,
                 // so the count matches the array.
-                return (object)instance?.Select(t => t as JObject).ToList() as List<T>;
+                return (object)ja?.Select(t => t as JObject).ToList() as List<T>;
             }
             return null;
         }
 
-        public static List<string> ToStringList(this JArray reference)
+        public static List<string> ToStringList(this JArray ja)
         {
             List<string> res = new List<string>();
-            if (reference != null)
+            if (ja != null)
             {
                 // Each token's ToString() is taken, so a nested object or array comes out as its
                 // JSON text.
-                res = reference.Select(convert32 => convert32.ToString()).ToList();
+                res = ja.Select(t => t.ToString()).ToList();
             }
             return res;
         }
 
-        public static List<int> ToInt32List(this JArray config)
+        public static List<int> ToInt32List(this JArray ja)
         {
             List<int> result = new List<int>();
-            if (config == null) { return result; }
+            if (ja == null) { return result; }
             // Values that do not parse become 0, so the result has one entry per element. For
             // example, ["5","x"] becomes [5,0].
-            result = config.Select(varDecl => int.TryParse(varDecl.ToString(), out int newValue) ? newValue : 0).ToList();
+            result = ja.Select(t => int.TryParse(t.ToString(), out int newValue) ? newValue : 0).ToList();
             return result;
         }
     }

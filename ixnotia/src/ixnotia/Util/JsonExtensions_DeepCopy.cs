@@ -15,16 +15,14 @@ namespace ixnotia.Util
         /// The result shares no tokens with the source, so editing one never changes the other.
         /// Null in, null out.
         /// </summary>
-        public static JObject DeepCopy(this JObject instance)
+        public static JObject DeepCopy(this JObject jo)
         {
-            var 输出 = instance?.DeepClone() as JObject;
-            return 输出;
+            return jo?.DeepClone() as JObject;
         }
 
-        public static JArray DeepCopy(this JArray def)
+        public static JArray DeepCopy(this JArray ja)
         {
-            var form = def?.DeepClone() as JArray;
-            return form;
+            return ja?.DeepClone() as JArray;
         }
     }
 }

@@ -12,14 +12,13 @@ namespace ixnotia.Util
     public class JsonHelper
     {
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public JObject DeepCopy(JObject config)
+        public JObject DeepCopy(JObject source)
         {
             try
             {
                 // Round-trips through text so the copy shares no tokens with the source; a null
-                // config throws inside the try and comes back as null.
-                var newconfig = JObject.Parse(config.ToString());
-                return newconfig;
+                // source throws inside the try and comes back as null.
+                return JObject.Parse(source.ToString());
             }
             catch (Exception error)
             {
@@ -29,15 +28,13 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public JArray DeepCopy(JArray item)
+        public JArray DeepCopy(JArray source)
         {
             try
             {
                 // Same text round-trip as the object overload, so edits to the copy never reach
                 // the source array.
-                var newconfig = JArray.Parse(item.ToString());
-
-                return newconfig;
+                return JArray.Parse(source.ToString());
             }
             catch (Exception error)
             {
@@ -91,8 +88,7 @@ namespace ixnotia.Util
         {
             try
             {
-                var strJson = jToken.ToString(Formatting.Indented);
-                return strJson;
+                return jToken.ToString(Formatting.Indented);
             }
             catch (Exception error)
             {
@@ -104,7 +100,7 @@ namespace ixnotia.Util
 
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static string FormatJsonCustomIndent(JToken instance)
+        public static string FormatJsonCustomIndent(JToken token)
         {
             try
             {
@@ -117,17 +113,16 @@ namespace ixnotia.Util
                     jw.IndentChar = '\t'; //指定格式化的缩进字符
                     jw.Indentation = 1; //指定字符数
 
-                    instance.WriteTo(jw);
+                    token.WriteTo(jw);
 
                     // Read inside the using block; by then WriteTo has written the whole token
                     // into the builder.
-                    var output = sb.ToString();
-                    return output;
+                    return sb.ToString();
                 }
             }
             catch (Exception ext)
             {
-                return instance.ToString(Formatting.Indented);
+                return token.ToString(Formatting.Indented);
             }
         }
 
@@ -222,88 +217,79 @@ namespace ixnotia.Util
 
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static Dictionary<string, object> StrToDict(string last)
+        public static Dictionary<string, object> StrToDict(string json)
         {
             // Only null gives an empty dictionary; an empty or non-JSON string is handed to the
             // parser.
-            if (last == null)
+            if (json == null)
             {
                 return new Dictionary<string, object>() { };
             }
 
             // Nested objects and arrays come back as JObject and JArray values, not as
             // dictionaries.
-            var ret = JsonConvert.DeserializeObject<Dictionary<string, object>>(last);
-
-            return ret;
+            return JsonConvert.DeserializeObject<Dictionary<string, object>>(json);
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static String DictToStr(Dictionary<string, Object> setup)
+        public static String DictToStr(Dictionary<string, Object> dict)
         {
 
-            var ret_str = JsonConvert.SerializeObject(setup,
+            return JsonConvert.SerializeObject(dict,
                 Newtonsoft.Json.Formatting.Indented);
-            return ret_str;
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static JObject DictToJObject(Dictionary<string, object> v)
+        public static JObject DictToJObject(Dictionary<string, object> dict)
         {
             // Goes through indented text, so any value the serializer can write ends up as plain
             // JSON tokens.
-            var jobj = JObject.Parse(DictToStr(v));
-            return jobj;
+            return JObject.Parse(DictToStr(dict));
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
         public static Dictionary<string, object> JObjectToDict(
-            JObject res)
+            JObject jo)
         {
-            var dict = res.ToObject<Dictionary<string, object>>();
-            return dict;
+            return jo.ToObject<Dictionary<string, object>>();
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static JObject StrToJObject(string asset)
+        public static JObject StrToJObject(string json)
         {
             // Null and empty both give an empty object, which callers read as no filter.
-            if (string.IsNullOrEmpty(asset)) return new JObject();
-            var assetJO = JObject.Parse(asset);
-            return assetJO;
+            if (string.IsNullOrEmpty(json)) return new JObject();
+            return JObject.Parse(json);
 
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static JArray StrToJArray(string task)
+        public static JArray StrToJArray(string json)
         {
             // Unlike StrToJObject, null or empty input is passed straight to the parser.
-            var jarr_to_be_filled = JArray.Parse(task);
-            return jarr_to_be_filled;
+            return JArray.Parse(json);
         }
 
 
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static string JObjectToStr(JObject task)
+        public static string JObjectToStr(JObject jo)
         {
-            var toStr_ = task.ToString(Newtonsoft.Json.Formatting.Indented);
-            return toStr_;
+            return jo.ToString(Newtonsoft.Json.Formatting.Indented);
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static string JArraytoStr(JArray setup)
+        public static string JArraytoStr(JArray ja)
         {
-            var ret = setup.ToString(Newtonsoft.Json.Formatting.Indented);
-            return ret;
+            return ja.ToString(Newtonsoft.Json.Formatting.Indented);
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static JArray ListToJArray(List<string> ident)
+        public static JArray ListToJArray(List<string> list)
         {
             var ret_arr = new JArray();
 
-            foreach (var item in ident)
+            foreach (var item in list)
                 ret_arr.Add(item);
             return ret_arr;
         }
@@ -311,70 +297,67 @@ namespace ixnotia.Util
 
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static JArray ListToJArray(List<int> first)
+        public static JArray ListToJArray(List<int> list)
         {
             var ret_arr = new JArray();
 
-            foreach (var item in first)
+            foreach (var item in list)
                 ret_arr.Add(item);
             return ret_arr;
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static JArray ListToJArray(List<long> values)
+        public static JArray ListToJArray(List<long> list)
         {
             var ret_arr = new JArray();
 
-            foreach (var item in values)
+            foreach (var item in list)
                 ret_arr.Add(item);
             return ret_arr;
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static JArray ListToJArray(List<JObject> key)
+        public static JArray ListToJArray(List<JObject> list)
         {
             var ret_arr = new JArray();
 
-            foreach (var item in key)
+            foreach (var item in list)
                 ret_arr.Add(item);
             return ret_arr;
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static List<string> JArrayToList(JArray spec)
+        public static List<string> JArrayToList(JArray ja)
         {
             var ret_arr = new List<string>();
             // The cast to JValue throws if the array holds an object or a nested array.
-            foreach (JValue item in spec)
+            foreach (JValue item in ja)
             {
-                string name = item.Value<string>();
-                ret_arr.Add(name);
+                ret_arr.Add(item.Value<string>());
             }
             return ret_arr;
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static List<int> JArrayToInt32List(JArray spec)
+        public static List<int> JArrayToInt32List(JArray ja)
         {
             var ret_arr = new List<int>();
-            foreach (JValue item in spec)
+            foreach (JValue item in ja)
             {
-                int name = item.Value<int>();
-                ret_arr.Add(name);
+                ret_arr.Add(item.Value<int>());
             }
             return ret_arr;
         }
 
         [MethodImpl(methodImplOptions: MethodImplOptions.NoInlining)]
-        public static List<long> JArrayToInt64List(JArray value)
+        public static List<long> JArrayToInt64List(JArray ja)
         {
             var ret_arr = new List<long>();
-            foreach (JValue item in value)
+            foreach (JValue item in ja)
             {
                 // A value that is not a number, such as a non-numeric string, makes Value<long>
                 // throw.
-                long name = item.Value<long>();
-                ret_arr.Add(name);
+                ret_arr.Add(item.Value<long>());
             }
             return ret_arr;
         }

@@ -68,39 +68,39 @@ namespace ixnotia.Util
 		/// Takes effect on the next Log call; earlier lines are not refiltered.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  void SetLevel(Logger.LogLevel reference)
+		public  void SetLevel(Logger.LogLevel level)
 		{
-			_level = reference;
+			_level = level;
 		}
 
 		/// <summary>
 		/// 控制台输出，文件输出记录
 		/// </summary>
-		/// <param name="value"></param>
-		/// <param name="token"></param>
+		/// <param name="message"></param>
+		/// <param name="level"></param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  void Log(string value, Logger.LogLevel token = Logger.LogLevel.WARNING)
+		public  void Log(string message, Logger.LogLevel level = Logger.LogLevel.WARNING)
 		{
 			// Levels are ordered DEBUG=1 through CRITICAL=5. A message is kept when its level is
 			// at or above _level. For example, with _level = ERROR, WARNING is dropped and
 			// CRITICAL is written.
-			if(token >= _level)
+			if(level >= _level)
 			{
-				string time_val = default(string);
+				string line = default(string);
 				
 				// Local time in the current culture's short date and short time formats, so the
 				// output has minute resolution and its layout depends on machine settings.
-				string guid = DateTime.Now.ToShortDateString() 
+				string timestamp = DateTime.Now.ToShortDateString() 
 					+ " " + DateTime.Now.ToShortTimeString();
 				
 				// Line layout is "[" + level text + "]", four spaces, the timestamp, one space,
 				// then the message.
-				time_val = "["+ ExcludeMerchant(token) + "]    " + guid +" "+value;
+				line = "["+ GetLevelText(level) + "]    " + timestamp +" "+message;
 				
 				// Without an open writer the formatted line is discarded.
 				if (_writer != null)
 				{
-					_writer.WriteLine(time_val);
+					_writer.WriteLine(line);
 					
 					// Flushing after every line puts each entry on disk even if Destroy is never
 					// called, at the cost of one write per message.
@@ -109,32 +109,32 @@ namespace ixnotia.Util
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  void Debug(string init)
+		public  void Debug(string message)
 		{
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  void Info(string last)
+		public  void Info(string message)
 		{
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  void Warning(string key)
+		public  void Warning(string message)
 		{
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  void Error(string reference)
+		public  void Error(string message)
 		{
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public void Critical(string asset)
+		public void Critical(string message)
 		{
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private  string ExcludeMerchant(Logger.LogLevel reference)
+		private  string GetLevelText(Logger.LogLevel level)
 		{
 			return null;
 		}

@@ -54,17 +54,17 @@ namespace ixnotia.Util
 		 * 添加变量信息
 		 */
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  void Add(string value)
+		public  void Add(string name)
 		{
 			// A null name throws ArgumentNullException from the dictionary. The first Add of a
 			// name stores 1, and each repeat adds one.
-			if (_counts.ContainsKey(value))
+			if (_counts.ContainsKey(name))
 			{
-				_counts[value] += 1;
+				_counts[name] += 1;
 			}
 			else
 			{
-				_counts.Add(value, 1);
+				_counts.Add(name, 1);
 			}
 		}
 
@@ -75,32 +75,31 @@ namespace ixnotia.Util
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  void ClearName(string var1)
+		public  void ClearName(string name)
 		{
-			if (_counts.ContainsKey(var1))
+			if (_counts.ContainsKey(name))
 			{
 				// The count is reset to 0 but the key is kept, so Exist still returns true
 				// afterwards. Use Clear to remove every name.
-				_counts[var1] = default(int);
+				_counts[name] = default(int);
 			}
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  int GetCount(string last)
+		public  int GetCount(string name)
 		{
-			if (_counts.ContainsKey(last))
+			if (_counts.ContainsKey(name))
 			{
-				return _counts[last];
+				return _counts[name];
 			}
 			// An unknown name reads as 0, the same as a name reset by ClearName.
 			return 0;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  bool Exist(string var1)
+		public  bool Exist(string name)
 		{
-			bool res = _counts.ContainsKey(var1);
-			return res;
+			return _counts.ContainsKey(name);
 		}
 
 		/**
@@ -111,9 +110,7 @@ namespace ixnotia.Util
 		{
 			// Adds up every count; for example {"a":2,"b":3} gives 5. LINQ's int Sum is checked,
 			// so a total above int.MaxValue throws OverflowException.
-			int proto_count = _counts.Sum(pair => pair.Value);
-			
-			return proto_count;
+			return _counts.Sum(pair => pair.Value);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -17,45 +17,43 @@ namespace ixnotia.Util
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  void Add(string res, string caller)
+		public  void Add(string name, string value)
 		{
 			// Add overwrites an existing name instead of throwing, which is the same effect as the
 			// indexer setter.
-			if (this._values.ContainsKey(res))
+			if (this._values.ContainsKey(name))
 			{
-				this._values[res] = caller;
+				this._values[name] = value;
 			}
 			else
 			{
-				this._values.Add(res, caller);
+				this._values.Add(name, value);
 			}
 		}
-		public  string this[string v]
+		public  string this[string name]
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				// Reading a name that was never added throws KeyNotFoundException; check with
 				// Exist first.
-				return _values[v];
+				return _values[name];
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-				_values[v] = value;
+				_values[name] = value;
 			}
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  bool Exist(string v)
+		public  bool Exist(string name)
 		{
-			bool bool_res = default(bool);
-			bool_res = this._values.ContainsKey(v);
-			return bool_res;
+			return this._values.ContainsKey(name);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public  string GetValue(string param, string visitor = "")
+		public  string GetValue(string name, string visitor = "")
 		{
 			string result = default(string);
 			
@@ -64,7 +62,7 @@ namespace ixnotia.Util
 			// KeyNotFoundException.
 			if(visitor=="")
 			{
-				result = this._values[param];
+				result = this._values[name];
 			}
 			
 			return result;

@@ -16,9 +16,9 @@ namespace ixnotia.Util {
         /// <param name="input">目标字符串</param>
         /// <param name="pattern">规则</param>
         /// <returns>未取到则返回"",一般作预览使用</returns>
-        public static string Group(string input, string pattern, string curVal = "", string strReg = "") {
+        public static string Group(string input, string pattern, string groupName = "", string strReg = "") {
 
-            return Regex.Match(input, ConvertPattern(pattern), ReFlag).Groups[curVal].Value;
+            return Regex.Match(input, ConvertPattern(pattern), ReFlag).Groups[groupName].Value;
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace ixnotia.Util {
         /// <param name="input">目标字符串</param>
         /// <param name="replacement">比如去符串中的空白字符""</param>
         /// <returns>返回进行某正则替换后的字符串</returns>
-        public static string ReplaceGivenGroup(string input, string curVal, string replacement, string strReg) {
+        public static string ReplaceGivenGroup(string input, string groupName, string replacement, string strReg) {
             return null;
         }
         public static string ConvertPattern(string input) {

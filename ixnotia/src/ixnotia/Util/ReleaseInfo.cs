@@ -25,11 +25,11 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void PrintType(System.Object setup)
+        public static void PrintType(System.Object obj)
         {
             if (IsDebugMode())
             {
-                var tp = setup.GetType();
+                var tp = obj.GetType();
                 // Goes through Write, so the type name comes out white with a trailing space and
                 // no line break.
                 ReleaseInfo.Write(tp+"");
@@ -182,11 +182,11 @@ namespace ixnotia.Util
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void TracePrint(Exception key)
+        public static void TracePrint(Exception ex)
         {
             // Unlike the other printers this is not guarded by IsDebugMode, so it always writes.
-            Console.WriteLine(key);
-            StackTrace st = new StackTrace(key, true);
+            Console.WriteLine(ex);
+            StackTrace st = new StackTrace(ex, true);
             // GetFrames can return null for an exception that was never thrown, and the foreach
             // would then throw.
             StackFrame[] frames = st.GetFrames();
@@ -200,7 +200,7 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static   void WriteDebugFile(string def, string vis)
+        public static   void WriteDebugFile(string text, string logName)
         {
             // The path is relative to the working directory, so the logs land wherever the process
             // was started. Example: ./log/20240105 for that day.
@@ -214,121 +214,121 @@ namespace ixnotia.Util
             {
                 var filePath = dir + "/test.txt";
                 // Every entry goes to the shared test.txt and is also appended to a file named
-                // after vis. No newline is added, so callers must supply their own.
-                File.AppendAllText(filePath, def);
+                // after logName. No newline is added, so callers must supply their own.
+                File.AppendAllText(filePath, text);
             }
 
             {
-                // vis becomes part of the file name, so characters that are invalid in a path make
+                // logName becomes part of the file name, so characters that are invalid in a path make
                 // AppendAllText throw.
-                var filePath = dir + "/" + vis + ".txt";
-                File.AppendAllText(filePath, def);
+                var filePath = dir + "/" + logName + ".txt";
+                File.AppendAllText(filePath, text);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void PrintWaring(string task){
+        public static void PrintWaring(string text){
             if (IsDebugMode()){
-                Write(task, "red");
+                Write(text, "red");
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Write(int value_min, string cfg = "white"){
+        public static void Write(int value, string color = "white"){
             if (IsDebugMode())
             {
-                var visitor = "";
+                var colorCode = "";
                 // Maps colour names to ANSI SGR codes: 31 red, 32 green, 33 yellow, 34 blue. "R"
                 // selects yellow here, while GetColor maps "R" to DarkYellow.
-                if (cfg == "DarkGreen" || cfg == "Green" || cfg == "green" || cfg == "g")
+                if (color == "DarkGreen" || color == "Green" || color == "green" || color == "g")
                 {
-                    visitor = "32";
-                }else if (cfg == "red" || cfg == "Red" || cfg == "r")
+                    colorCode = "32";
+                }else if (color == "red" || color == "Red" || color == "r")
                 {
-                    visitor = "31";
-                }else if (cfg == "yellow" || cfg == "Yellow" || cfg == "R")
+                    colorCode = "31";
+                }else if (color == "yellow" || color == "Yellow" || color == "R")
                 {
-                    visitor = "33";
+                    colorCode = "33";
                 }
-                else if (cfg == "blue" || cfg == "Blue" || cfg == "b")
+                else if (color == "blue" || color == "Blue" || color == "b")
                 {
-                    visitor = "34";
+                    colorCode = "34";
                 }
-                else if (cfg == "white" || cfg == "White" || cfg == "w")
+                else if (color == "white" || color == "White" || color == "w")
                 {
                     // The sentinel marks plain output with no escape codes. Any unmatched name
-                    // leaves visitor empty and falls into the escape branch.
-                    visitor = "seed";
+                    // leaves colorCode empty and falls into the escape branch.
+                    colorCode = "seed";
                 }
 
 
 
-                if (visitor == "seed"){
-                    Console.Write(value_min);
+                if (colorCode == "seed"){
+                    Console.Write(value);
                 }
                 else
                 {
-                    var centerStr = value_min+"";
-                    var usehex_match = "\u001B[";
-                    usehex_match = usehex_match + visitor + ";1m";
+                    var centerStr = value+"";
+                    var escaped = "\u001B[";
+                    escaped = escaped + colorCode + ";1m";
 
-                    usehex_match = usehex_match + centerStr + "\u001B[0m";
-                    Console.Write(usehex_match);
+                    escaped = escaped + centerStr + "\u001B[0m";
+                    Console.Write(escaped);
                 }
             }
 
         }
                 [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteWithColor(object init, ConsoleColor ord=ConsoleColor.White){
+        public static void WriteWithColor(object obj, ConsoleColor color=ConsoleColor.White){
             if (IsDebugMode()){
-                Console.ForegroundColor = ord;
-                Console.Write(init+"");
+                Console.ForegroundColor = color;
+                Console.Write(obj+"");
                 // ResetColor restores the console's default colours, so a colour set before this
                 // call is not kept.
                 Console.ResetColor();
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Write(uint IDv, string b = "white")
+        public static void Write(uint value, string color = "white")
         {
             if (IsDebugMode())
             {
                 // The unchecked cast wraps values above int.MaxValue to negative numbers. For
                 // example, 4294967295 prints as -1.
-                Write((int)IDv, b);
+                Write((int)value, color);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Write(string def, string vis = "white"){
+        public static void Write(string text, string color = "white"){
             if (IsDebugMode()){
                 ConsoleColor cc = new ConsoleColor();
-                // GetColor throws for unknown names, so an unrecognised vis makes this Write throw
+                // GetColor throws for unknown names, so an unrecognised color makes this Write throw
                 // instead of printing.
-                cc = GetColor(vis);
-                Write(def, cc);
+                cc = GetColor(color);
+                Write(text, cc);
             }
 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Write(string instance, ConsoleColor selection){
+        public static void Write(string text, ConsoleColor color){
             if (IsDebugMode()){
                 // Both branches behave the same. Each write gets a trailing space, which separates
                 // consecutive tokens on a line.
-                if (selection == ConsoleColor.White){
+                if (color == ConsoleColor.White){
                     Console.ForegroundColor = ConsoleColor.White;
-                    Console.Write(instance+" ");
+                    Console.Write(text+" ");
                     Console.ResetColor();
                 }else{
-                    Console.ForegroundColor = selection;
-                    Console.Write(instance+" ");
+                    Console.ForegroundColor = color;
+                    Console.Write(text+" ");
                     Console.ResetColor();
                 }
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteEx(string reference, params object[] args){
+        public static void WriteEx(string text, params object[] args){
             if (IsDebugMode()){
-                Write(reference,"red");
+                Write(text,"red");
                 string txt = "";
                 // Formats the arguments as "(a,b,c)". With no args, txt is just ")".
                 for (int i = 0; i < args.Length; i++)
@@ -346,17 +346,17 @@ namespace ixnotia.Util
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteGreen(string spec){
-            Write(spec,"green");
+        public static void WriteGreen(string text){
+            Write(text,"green");
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteBlue(string init){
-            Write(init,"blue");
+        public static void WriteBlue(string text){
+            Write(text,"blue");
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteYellow(string v)
+        public static void WriteYellow(string text)
         {
-            Write(v, "yellow");
+            Write(text, "yellow");
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteBrown(string text)
@@ -366,14 +366,14 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteRed(string v)
+        public static void WriteRed(string text)
         {
-            Write(v, "red");
+            Write(text, "red");
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteRedEx(string key, params object[] args){
+        public static void WriteRedEx(string text, params object[] args){
             if (IsDebugMode()){
-                WriteEx(key, args);
+                WriteEx(text, args);
 		        // The text is empty, so this prints only a single space after the formatted
 		        // arguments.
 		        ReleaseInfo.WriteRed("");
@@ -381,18 +381,18 @@ namespace ixnotia.Util
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteWithTid(string last, ConsoleColor attr = ConsoleColor.White){
+        public static void WriteWithTid(string text, ConsoleColor color = ConsoleColor.White){
             if (IsDebugMode()){
-                if (attr == ConsoleColor.White){
-                    Write(last);
+                if (color == ConsoleColor.White){
+                    Write(text);
                     // The thread id lets interleaved output from concurrent threads be told apart.
                     Write(" TID:"+ Thread.CurrentThread.ManagedThreadId+".");
                     // Prints a lone space to end the entry. No newline is written.
                     WriteRed("");
                 }else{
-                    Write(last);
+                    Write(text);
                     Write(" ");
-                    Write(" TID:"+ Thread.CurrentThread.ManagedThreadId+".",attr);
+                    Write(" TID:"+ Thread.CurrentThread.ManagedThreadId+".",color);
                     WriteRed("");
                     return;
                 }
@@ -400,9 +400,9 @@ namespace ixnotia.Util
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteWithRedTid(string spec){
+        public static void WriteWithRedTid(string text){
             if (IsDebugMode()){
-                WriteWithTid(spec, ConsoleColor.Red);
+                WriteWithTid(text, ConsoleColor.Red);
             }
         }
 
@@ -415,9 +415,9 @@ namespace ixnotia.Util
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteWithGreenTid(string instance){
+        public static void WriteWithGreenTid(string text){
             if (IsDebugMode()){
-                WriteWithTid(instance, ConsoleColor.Green);
+                WriteWithTid(text, ConsoleColor.Green);
             }
         }
 
@@ -513,8 +513,8 @@ namespace ixnotia.Util
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected static ConsoleColor GetColor(string info){
-            switch(info){
+        protected static ConsoleColor GetColor(string name){
+            switch(name){
                 case "RED":
                     return ConsoleColor.Red;
                 case "red":
@@ -575,8 +575,8 @@ namespace ixnotia.Util
                 default:
                     // The failure is reported before the throw, so it is visible even when a
                     // caller catches the exception.
-                    ReleaseInfo.WriteRedEx(info);
-                    throw new Exception("unknown:"+info);
+                    ReleaseInfo.WriteRedEx(name);
+                    throw new Exception("unknown:"+name);
             }
         }
 

@@ -20,9 +20,9 @@ namespace ixnotia.Win32 {
             SearchList();
         }
 
-        public POINT(int offset_reference, int no__col) {
-            X = offset_reference;
-            Y = no__col;
+        public POINT(int x, int y) {
+            X = x;
+            Y = y;
         }
 
         internal static void RevertOrder() {

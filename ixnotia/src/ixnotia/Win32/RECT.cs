@@ -23,11 +23,11 @@ namespace ixnotia.Win32 {
             CollectList();
         }
 
-        public RECT(int itemlow, int max_ord, int templateZ, int previous_second2) {
-            Left = itemlow;
-            Top = max_ord;
-            Right = templateZ;
-            Bottom = previous_second2;
+        public RECT(int left, int top, int right, int bottom) {
+            Left = left;
+            Top = top;
+            Right = right;
+            Bottom = bottom;
         }
 
         /// <summary>

@@ -20,9 +20,9 @@ namespace ixnotia.Win32 {
             OrderList();
         }
 
-        public SIZE(int length_task, int row_second) {
-            Width = length_task;
-            Height = row_second;
+        public SIZE(int width, int height) {
+            Width = width;
+            Height = height;
         }
 
         internal static void CalculateList() {

@@ -7,20 +7,19 @@ namespace ixnotia.Writers
 {
     internal class PageAnnotationWriter
     {
-        internal static string CalcCallback(object def, Encoding encoding = null)
+        internal static string CalcCallback(object value, Encoding encoding = null)
         {
             if (encoding == null)
                 encoding = Encoding.UTF8;
-            byte[] bytes = def as byte[];
-            string strUTF8 = bytes != null ? encoding.GetString(bytes) : Convert.ToString(def);
-            return strUTF8;
+            byte[] bytes = value as byte[];
+            return bytes != null ? encoding.GetString(bytes) : Convert.ToString(value);
         }
 
-        internal static byte[] ReflectCallback(object asset, Encoding encoding = null)
+        internal static byte[] ReflectCallback(object value, Encoding encoding = null)
         {
             if (encoding == null)
                 encoding = Encoding.UTF8;
-            return encoding.GetBytes(Convert.ToString(asset));
+            return encoding.GetBytes(Convert.ToString(value));
         }
 
 

@@ -16,33 +16,33 @@ namespace ixnotia.Http.Helper
         /// <summary>
         /// 使用默认密钥字符串加密,密钥为：计算机名字+“\”
         /// </summary>
-        /// <param name="res">待加密的字符串</param>
+        /// <param name="text">待加密的字符串</param>
         /// <returns>加密成功返回加密后的字符串，失败返回空字符</returns>
-        public static string Encrypt(string res)
+        public static string Encrypt(string text)
         {
-            return DESEncrypt.Encrypt(res, System.Environment.MachineName + @"\");
+            return DESEncrypt.Encrypt(text, System.Environment.MachineName + @"\");
         }
 
         /// <summary>
         /// 用字符串生成密钥KEY加密
         /// 密钥KEY是用字符串按一定的规则填充得来的
         /// </summary>
-        /// <param name="res">待加密的字符串</param>
-        /// <param name="counter">密钥字符串</param>
+        /// <param name="text">待加密的字符串</param>
+        /// <param name="keyStr">密钥字符串</param>
         /// <returns>加密成功返回加密后的字符串，失败返回空字符</returns>
-        public static string Encrypt(string res, string counter)
+        public static string Encrypt(string text, string keyStr)
         {
-            if (res == null || res == "")
+            if (text == null || text == "")
                 return "";
             try
             {
-                byte[] key = BuildKey(counter);
+                byte[] key = BuildKey(keyStr);
                 DESCryptoServiceProvider des = new DESCryptoServiceProvider();
                 MemoryStream ms = new MemoryStream();
                 using (CryptoStream cs = new CryptoStream(ms, des.CreateEncryptor(key, key), CryptoStreamMode.Write))
                 {
                     StreamWriter sw = new StreamWriter(cs, Encoding.UTF8);
-                    sw.Write(res);
+                    sw.Write(text);
                     sw.Flush();
                     cs.FlushFinalBlock();
                     return Convert.ToBase64String(ms.ToArray());
@@ -58,29 +58,29 @@ namespace ixnotia.Http.Helper
         /// <summary>
         /// 使用默认密钥字符串解密
         /// </summary>
-        /// <param name="param">待解密的字符串</param>
+        /// <param name="text">待解密的字符串</param>
         /// <returns>解密成功返回解密后的字符串，失败返回空</returns>
-        public static string Decrypt(string param)
+        public static string Decrypt(string text)
         {
-            return DESEncrypt.Decrypt(param, System.Environment.MachineName + @"\");
+            return DESEncrypt.Decrypt(text, System.Environment.MachineName + @"\");
         }
 
         /// <summary>
         /// 用字符串生成密钥KEY解密
         /// </summary>
-        /// <param name="info">待解密的字符串</param>
-        /// <param name="reg">密钥字符串</param>
+        /// <param name="text">待解密的字符串</param>
+        /// <param name="keyStr">密钥字符串</param>
         /// <returns>解密成功返回解密后的字符串，失败返回空</returns>
-        public static string Decrypt(string info, string reg)
+        public static string Decrypt(string text, string keyStr)
         {
-            if (info == "")
+            if (text == "")
                 return "";
             CryptoStream cs = null;
             StreamReader sr = null;
             try
             {
-                byte[] buffer = Convert.FromBase64String(info);
-                byte[] key = BuildKey(reg);
+                byte[] buffer = Convert.FromBase64String(text);
+                byte[] key = BuildKey(keyStr);
                 DESCryptoServiceProvider des = new DESCryptoServiceProvider();
                 MemoryStream ms = new MemoryStream(buffer);
                 cs = new CryptoStream(ms, des.CreateDecryptor(key, key), CryptoStreamMode.Read);
