@@ -12,12 +12,12 @@ public static class MyMySqlParameterArrayExtensions
     /// Marked NoInlining so each call stays a real call in the stack; the body prints nothing.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void PrintCallParams(this List<MySqlParameter> config, string selection)
+    public static void PrintCallParams(this List<MySqlParameter> paras, string selection)
     {
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void PrintCallParams(this MySqlParameter[] i, string vis)
+    public static void PrintCallParams(this MySqlParameter[] paras, string vis)
     {
     }
     #endregion
@@ -25,40 +25,40 @@ public static class MyMySqlParameterArrayExtensions
     #region  返回值
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static bool GetReturnBool(this MySqlParameter[] v, string second = MySqlParameterFactory.ReturnValueParam)
+    public static bool GetReturnBool(this MySqlParameter[] paras, string paramName = MySqlParameterFactory.ReturnValueParam)
     {
         return true;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static string GetErrorInfo(this MySqlParameter[] v, string visitor = "@sError")
+    public static string GetErrorInfo(this MySqlParameter[] paras, string paramName = "@sError")
     {
         return null;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static int GetReturnInt(this MySqlParameter[] ident, string counter)
+    public static int GetReturnInt(this MySqlParameter[] paras, string paramName)
     {
         return 0;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static string GetReturnString(this MySqlParameter[] info, string ivk)
+    public static string GetReturnString(this MySqlParameter[] paras, string paramName)
     {
         return null;
     }    
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static string GetStringParam(this MySqlParameter[] config, string second, string filter = "")
+    public static string GetStringParam(this MySqlParameter[] paras, string paramName, string defaultValue = "")
     {
         return null;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static int GetInt32Param(this MySqlParameter[] asset, string cfg, int indexutil = -1)
+    public static int GetInt32Param(this MySqlParameter[] paras, string paramName, int defaultValue = -1)
     {
         return 0;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static object GetParam(this MySqlParameter[] instance, string visitor)
+    public static object GetParam(this MySqlParameter[] paras, string paramName)
     {
         return null;
     }

@@ -9,25 +9,25 @@ public static class SqlParameterArrayExtensions
     #region  返回值
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static bool GetReturnBool(this SqlParameter[] def, string result = SqlParameterFactory.ReturnValueParam)
+    public static bool GetReturnBool(this SqlParameter[] paras, string paramName = SqlParameterFactory.ReturnValueParam)
     {
         return true;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static int GetReturnInt(this SqlParameter[] last, string map = SqlParameterFactory.ReturnValueParam)
+    public static int GetReturnInt(this SqlParameter[] paras, string paramName = SqlParameterFactory.ReturnValueParam)
     {
         return 0;
     }
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static string GetReturnString(this SqlParameter[] param, string selection = SqlParameterFactory.ReturnValueParam)
+    public static string GetReturnString(this SqlParameter[] paras, string paramName = SqlParameterFactory.ReturnValueParam)
     {
         return null;
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static string GetErrorInfo(this SqlParameter[] param, string result = SqlParameterFactory.ErrorInfo)
+    public static string GetErrorInfo(this SqlParameter[] paras, string paramName = SqlParameterFactory.ErrorInfo)
     {
         return null;
     }
@@ -65,20 +65,20 @@ public static class SqlParameterArrayExtensions
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static string GetStringParam(this SqlParameter[] item, string b, string consumer = "")
+    public static string GetStringParam(this SqlParameter[] paras, string paramName, string defaultValue = "")
     {
         return null;
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static int GetInt32Param(this SqlParameter[] config, string attr, int max_state = -1)
+    public static int GetInt32Param(this SqlParameter[] paras, string paramName, int defaultValue = -1)
     {
         return 0;
     }
     #endregion
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static object GetParam(this SqlParameter[] v, string result)
+    public static object GetParam(this SqlParameter[] paras, string paramName)
     {
         return null;
     }

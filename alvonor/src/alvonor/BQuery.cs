@@ -18,7 +18,7 @@ namespace alvonor
         /// This is an instance field, so each BQuery&lt;T&gt; object holds its own SHeaderCookies
         /// rather than sharing one per T.
         /// </summary>
-        private SHeaderCookies _Repository;
+        private SHeaderCookies _headerCookies;
 
         #region 获取分页信息
         /// <summary>
@@ -82,7 +82,7 @@ namespace alvonor
         /// <summary>
         /// 用于将BLL的header cookies设置传递给DAL
         /// </summary>
-        public SHeaderCookies HeaderCookies { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get => _Repository; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => _Repository = value; }
+        public SHeaderCookies HeaderCookies { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get => _headerCookies; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => _headerCookies = value; }
         /// <summary>
         /// 将HTTP的header cookies等信息写入数据库执行日志
         /// </summary>

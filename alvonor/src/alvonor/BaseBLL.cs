@@ -12,7 +12,7 @@ namespace alvonor
     /// <typeparam name="T">BLL中对应处理的实体</typeparam>
     public class BaseBLL<T> : BQuery<T> where T : class
     {
-        private BaseDAL<T> utils = new BaseDAL<T>();
+        private BaseDAL<T> _dal = new BaseDAL<T>();
 
         /// <summary>
         /// This runs once for each closed type, for example once for BaseBLL&lt;A&gt; and again for
@@ -39,7 +39,7 @@ namespace alvonor
         /// <param name="cfg">可选字段名</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool Add(T model, string strCols) => utils.Execute(CreateSql.GetInsertSqlModel(model, strCols)) > 0;
+        public bool Add(T model, string strCols) => _dal.Execute(CreateSql.GetInsertSqlModel(model, strCols)) > 0;
 
         /// <summary>
         /// 增加一条记录，同时返回主键值，利用的ReturnValue方式返回
@@ -50,7 +50,7 @@ namespace alvonor
         /// <returns>返回主键值</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int Add<M>(M model, string strCols, ERetunType eRetunType = ERetunType.ReturnNormal)
-            => eRetunType == ERetunType.ReturnLastId ? utils.InsertReturnId(CreateSql.GetInsertSqlModel(model, strCols)) : utils.Execute(CreateSql.GetInsertSqlModel(model, strCols));
+            => eRetunType == ERetunType.ReturnLastId ? _dal.InsertReturnId(CreateSql.GetInsertSqlModel(model, strCols)) : _dal.Execute(CreateSql.GetInsertSqlModel(model, strCols));
 
         /// <summary>
         /// 增加一条记录，同时返回主键值--利用的Output方式返回
@@ -68,7 +68,7 @@ namespace alvonor
         /// <param name="counter">字段列表</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool AddList(List<T> list, string strCols) => utils.Execute(list.Select(m => CreateSql.GetInsertSqlModel(m, strCols)).ToArray()) == list.Count;
+        public bool AddList(List<T> list, string strCols) => _dal.Execute(list.Select(m => CreateSql.GetInsertSqlModel(m, strCols)).ToArray()) == list.Count;
 
 
         #endregion
@@ -90,7 +90,7 @@ namespace alvonor
         /// <param name="second">可选择修改的字段列表</param>
         /// <returns>是否成功</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool Update<M>(M model, string strCols) => utils.Execute(CreateSql.GetUpdateSqlModel(model, strCols, "")) > 0;
+        public bool Update<M>(M model, string strCols) => _dal.Execute(CreateSql.GetUpdateSqlModel(model, strCols, "")) > 0;
 
         /// <summary>
         /// 直接通过sql参数化的方式修改数据
@@ -102,7 +102,7 @@ namespace alvonor
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Update(T model, string strSet, string strWhere, params SqlParameter[] paras)
-            => utils.Execute(new SqlModel { SqlStr = "UPDATE [" + GetTableName() + "] " + strSet + " " + strWhere, Parameters = paras }) > 0;
+            => _dal.Execute(new SqlModel { SqlStr = "UPDATE [" + GetTableName() + "] " + strSet + " " + strWhere, Parameters = paras }) > 0;
 
         /// <summary>
         /// 修改一条记录
@@ -114,7 +114,7 @@ namespace alvonor
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Update<M>(M model, string strCols, string strWhere, params SqlParameter[] paras)
-            => utils.Execute(new SqlModel
+            => _dal.Execute(new SqlModel
             {
                 SqlStr = "UPDATE [" + typeof(M).GetTableName() + "] SET " + string.Join(",", strCols.Split(',').Select(c => "[" + c.Trim() + "]=@" + c.Trim())) + " " + strWhere,
                 Parameters = strCols.Split(',').Select(c => new SqlParameter("@" + c.Trim(), typeof(M).GetProperty(c.Trim()).GetValue(model))).Concat(paras ?? new SqlParameter[0]).ToArray()
@@ -127,11 +127,11 @@ namespace alvonor
         /// <param name="vis">可选字段列表</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool UpdateList(List<T> list, string strCols) => utils.Execute(list.Select(m => CreateSql.GetUpdateSqlModel(m, strCols, "")).ToArray()) > 0;
+        public bool UpdateList(List<T> list, string strCols) => _dal.Execute(list.Select(m => CreateSql.GetUpdateSqlModel(m, strCols, "")).ToArray()) > 0;
         #endregion
 
         /// <summary>把 header cookies（含连接）一并交给 DAL。</summary>
-        public override bool SetHeadCookies(SHeaderCookies headerCookies) => base.SetHeadCookies(headerCookies) && utils.SetHeadCookies(headerCookies);
+        public override bool SetHeadCookies(SHeaderCookies headerCookies) => base.SetHeadCookies(headerCookies) && _dal.SetHeadCookies(headerCookies);
 
         #region 删除数据
 
@@ -141,7 +141,7 @@ namespace alvonor
         /// <param name="keyZ">主键值</param>
         /// <returns>是否成功</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool Delete(int nId) => utils.Execute(new SqlModel { SqlStr = CreateSql.GetDeleteSql<T>(nId.ToString()) }) > 0;
+        public bool Delete(int nId) => _dal.Execute(new SqlModel { SqlStr = CreateSql.GetDeleteSql<T>(nId.ToString()) }) > 0;
         #endregion
         /// <summary>
         /// With a T argument, Add, Update and the filtered Update bind to the non-generic

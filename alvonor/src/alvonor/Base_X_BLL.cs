@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 namespace alvonor
 {
     /// <summary>
-    /// HeaderCookies is a plain property over _Dispatcher, with no checks in either direction.
+    /// HeaderCookies is a plain property over _headerCookies, with no checks in either direction.
     /// </summary>
     public class Base_X_BLL
     {
@@ -13,12 +13,12 @@ namespace alvonor
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this._Dispatcher;
+                return this._headerCookies;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this._Dispatcher = value;
+                this._headerCookies = value;
             }
         }
 
@@ -26,7 +26,7 @@ namespace alvonor
         /// Virtual, so subclasses can replace how the cookies are applied.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual bool SetHeadCookies(SHeaderCookies res)
+        public virtual bool SetHeadCookies(SHeaderCookies headerCookies)
         {
             return true;
         }
@@ -37,7 +37,7 @@ namespace alvonor
         }
 
 
-        SHeaderCookies _Dispatcher;
+        SHeaderCookies _headerCookies;
 
         /// <summary>
         /// Runs once before the first use of the type, with ReflectRepository first and then the

@@ -17,13 +17,13 @@ namespace alvonor
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return m_Iterator;
+                return _db;
             }
         }
-        private static CSLiteTool configuration;
-        private static object _Mapper;
+        private static CSLiteTool _instance;
+        private static object _instanceLock;
 
-        private LiteDatabase m_Iterator;
+        private LiteDatabase _db;
         private static CSLiteTool AwakeSerializer;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -32,19 +32,19 @@ namespace alvonor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static CSLiteTool GetRef(string value = "default.ldb")
+        public static CSLiteTool GetRef(string fileName = "default.ldb")
         {
-            lock (_Mapper)
+            lock (_instanceLock)
             {
-                if (configuration == null) configuration = new CSLiteTool { m_Iterator = new LiteDatabase(value) };
+                if (_instance == null) _instance = new CSLiteTool { _db = new LiteDatabase(fileName) };
             }
-            return configuration;
+            return _instance;
         }
 
         /// <summary>集合名为空时取类型名</summary>
         private ILiteCollection<T> Collection<T>(string name)
         {
-            return m_Iterator.GetCollection<T>(string.IsNullOrEmpty(name) ? typeof(T).Name : name);
+            return _db.GetCollection<T>(string.IsNullOrEmpty(name) ? typeof(T).Name : name);
         }
 
 
@@ -52,58 +52,58 @@ namespace alvonor
         /// 插入记录
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="key"></param>
-        /// <param name="result"></param>
+        /// <param name="record"></param>
+        /// <param name="collectionName"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void InsertRecord<T>(T key, string result = "")
+        public void InsertRecord<T>(T record, string collectionName = "")
         {
-            Collection<T>(result).Insert(key);
+            Collection<T>(collectionName).Insert(record);
         }
 
         /// <summary>
         /// ldb列表查询
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="v"></param>
+        /// <param name="collectionName"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public List<T> GetAllRecordList<T>(string v = "")
+        public List<T> GetAllRecordList<T>(string collectionName = "")
         {
-            return Collection<T>(v).FindAll().ToList();
+            return Collection<T>(collectionName).FindAll().ToList();
         }
 
         /// <summary>
         /// 总数
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="setup"></param>
+        /// <param name="collectionName"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int GetRecordCount<T>(string setup = "")
+        public int GetRecordCount<T>(string collectionName = "")
         {
-            return Collection<T>(setup).Count();
+            return Collection<T>(collectionName).Count();
         }
 
         /// <summary>
         /// 应用删除
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="info"></param>
+        /// <param name="collectionName"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int RemoveAll<T>(string info = "")
+        public int RemoveAll<T>(string collectionName = "")
         {
-            return Collection<T>(info).DeleteAll();
+            return Collection<T>(collectionName).DeleteAll();
         }
 
         /// <summary>
         /// 一次查询
-        /// 取出集合中全部记录的 item 字段值。
+        /// 取出集合中全部记录的 propertyName 字段值。
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public HashSet<string> GetAllIdSet<T>(string item, string col = "")
+        public HashSet<string> GetAllIdSet<T>(string propertyName, string collectionName = "")
         {
-            return new HashSet<string>(Collection<T>(col).FindAll().Select(o => System.Convert.ToString(typeof(T).GetProperty(item).GetValue(o))));
+            return new HashSet<string>(Collection<T>(collectionName).FindAll().Select(o => System.Convert.ToString(typeof(T).GetProperty(propertyName).GetValue(o))));
         }
 
         /// <summary>
@@ -119,10 +119,10 @@ namespace alvonor
             CountSerializer();
             alvonor.Adapter.ExpressionAdapter.LogoutTokenizer();
             alvonor.Pools.CreatorRepositoryPool.FlushIdentifier();
-            configuration = null;
+            _instance = null;
             // A new object is made each time the type initializes, and it is never replaced after
             // that.
-            _Mapper = new object();
+            _instanceLock = new object();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -59,14 +59,14 @@ namespace alvonor
             }
         }
 
-        public static string GetSelectSql<T>(string info, string pred)
+        public static string GetSelectSql<T>(string keyValues, string where)
         {
-            if (info.Contains("delete") || info.Contains("update") || info.Contains("insert"))
-                return "非法操作：" + info;
+            if (keyValues.Contains("delete") || keyValues.Contains("update") || keyValues.Contains("insert"))
+                return "非法操作：" + keyValues;
 
             string errText = "";
             alvonor.TableStruct.TableNameKeyField tableNameKeyField;
-            if (ixnotia.Helper.PublicHelper.GetTablenameKeyfieldInfo<T>(info, out tableNameKeyField, out errText))
+            if (ixnotia.Helper.PublicHelper.GetTablenameKeyfieldInfo<T>(keyValues, out tableNameKeyField, out errText))
             {
                 var field = "";
 
@@ -90,7 +90,7 @@ namespace alvonor
                 }
                 field = field.TrimStart(',');
                 var sqlTemplate = @"select {1} from {2} {3}";
-                var sql = string.Format(sqlTemplate, tableNameKeyField.tableName, field, tableNameKeyField.tableName, pred + tableNameKeyField.extand);
+                var sql = string.Format(sqlTemplate, tableNameKeyField.tableName, field, tableNameKeyField.tableName, where + tableNameKeyField.extand);
                 if (tableNameKeyField.postfield != null)
                     sql = @" select {1},{0} from (" + sql + tableNameKeyField.postfield;
                 return sql;
@@ -106,15 +106,15 @@ namespace alvonor
         /// 获得插入记录的SQL
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="task"></param>
-        /// <param name="info"></param>
-        /// <param name="template"></param>
+        /// <param name="model"></param>
+        /// <param name="keyValues"></param>
+        /// <param name="eRetunType"></param>
         /// <returns></returns>
-        public static SqlModel GetInsertSqlModel<T>(T task, string info, ERetunType template = ERetunType.ReturnNormal)
+        public static SqlModel GetInsertSqlModel<T>(T model, string keyValues, ERetunType eRetunType = ERetunType.ReturnNormal)
         {
             string errText = "";
             alvonor.TableStruct.TableNameKeyField tableNameKeyField;
-            if (ixnotia.Helper.PublicHelper.GetTablenameKeyfieldInfo<T>(info, out tableNameKeyField, out errText))
+            if (ixnotia.Helper.PublicHelper.GetTablenameKeyfieldInfo<T>(keyValues, out tableNameKeyField, out errText))
             {
                 StringBuilder sbFileld = new StringBuilder();
                 StringBuilder sbValue = new StringBuilder();
@@ -161,7 +161,7 @@ namespace alvonor
                 List<SqlParameter> paramets = new List<SqlParameter>(propertys.Length * 2);
 #if not_lplus
                 var customer = typeof(T).GetField("CustomerDBnull", BindingFlags.NonPublic | BindingFlags.Instance);
-                var customerdic = customer?.GetValue(task);
+                var customerdic = customer?.GetValue(model);
 #endif
                 foreach (PropertyInfo item in propertys)
                 {
@@ -186,13 +186,13 @@ namespace alvonor
                             case "String":
                             case "Int32":
                             case "Int64":
-                                paramets.Add(new SqlParameter("@" + flag.dataFiled, item.GetValue(task, null)));
+                                paramets.Add(new SqlParameter("@" + flag.dataFiled, item.GetValue(model, null)));
                                 break;
                             case "DateTime":
-                                paramets.Add(new SqlParameter("@" + flag.dataFiled, DateTime.Parse(item.GetValue(task, null).ToString())));
+                                paramets.Add(new SqlParameter("@" + flag.dataFiled, DateTime.Parse(item.GetValue(model, null).ToString())));
                                 break;
                             default:
-                                paramets.Add(new SqlParameter("@" + flag.dataFiled, item.GetValue(task, null)));
+                                paramets.Add(new SqlParameter("@" + flag.dataFiled, item.GetValue(model, null)));
                                 break;
                         }
                     }
@@ -210,19 +210,18 @@ namespace alvonor
         /// 获得修改记录的SQL
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="asset"></param>
-        /// <param name="info"></param>
-        /// <param name="tag">不参与修改的字段，以英文逗号分隔</param>
+        /// <param name="model"></param>
+        /// <param name="keyValues"></param>
+        /// <param name="keyFields">不参与修改的字段，以英文逗号分隔</param>
         /// <returns></returns>
-        public static SqlModel GetUpdateSqlModel<T>(T asset, string info, string tag)
+        public static SqlModel GetUpdateSqlModel<T>(T model, string keyValues, string keyFields)
         {
             string errText = "";
 
             alvonor.TableStruct.TableNameKeyField tableNameKeyField;
-            if (ixnotia.Helper.PublicHelper.GetTablenameKeyfieldInfo<T>(info, out tableNameKeyField, out errText))
+            if (ixnotia.Helper.PublicHelper.GetTablenameKeyfieldInfo<T>(keyValues, out tableNameKeyField, out errText))
             {
                 string tableName = tableNameKeyField.tableName;
-                string keyFields = tag;
                 string keyField = tableNameKeyField.keyField;
                 string extand = tableNameKeyField.extand;
 
@@ -257,9 +256,9 @@ namespace alvonor
 
                 if (string.IsNullOrEmpty(priName))
                 {
-                    if (asset.GetType().Name == "RowData")
+                    if (model.GetType().Name == "RowData")
                     {
-                        var priObj = (asset as RowData)[0];
+                        var priObj = (model as RowData)[0];
                         if (priObj != null)
                             priName = priObj.ToString();
                     }
@@ -273,7 +272,7 @@ namespace alvonor
 
 
                 PropertyInfo priInfo = null;
-                if (asset.GetType().Name != "RowData")
+                if (model.GetType().Name != "RowData")
                     priInfo = typeof(T).GetProperty(priName, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance);
 
                 if (keyField != priName)
@@ -308,7 +307,7 @@ namespace alvonor
 
 #if not_lplus
                     var customer = typeof(T).GetField("CustomerDBnull", BindingFlags.NonPublic | BindingFlags.Instance);
-                    var customerdic = customer?.GetValue(asset);
+                    var customerdic = customer?.GetValue(model);
 #endif
                     foreach (PropertyInfo item in propertys)
                     {
@@ -336,26 +335,26 @@ namespace alvonor
                                         paramets.Add(new SqlParameter("@" + flag.dataFiled, DBNull.Value));
                                     else
 #endif
-                                    paramets.Add(new SqlParameter("@" + flag.dataFiled, item.GetValue(asset, null)));
+                                    paramets.Add(new SqlParameter("@" + flag.dataFiled, item.GetValue(model, null)));
                                     break;
                                 case "DateTime":
 #if not_lplus
-                                    if (customerdic != null && ((Dictionary<string, bool>)customerdic).ContainsKey(item.Name) && (bool)((Dictionary<string, bool>)customerdic)[item.Name])
+                                    if (customerdic != null && ((Dictionary<string, bool>)customerdic).ContainsKey(item.Name) && ((Dictionary<string, bool>)customerdic)[item.Name])
                                         paramets.Add(new SqlParameter("@" + flag.dataFiled, DBNull.Value));
                                     else
 #endif
-                                    paramets.Add(new SqlParameter("@" + flag.dataFiled, DateTime.Parse(item.GetValue(asset, null).ToString())));
+                                    paramets.Add(new SqlParameter("@" + flag.dataFiled, DateTime.Parse(item.GetValue(model, null).ToString())));
                                     break;
                                 default:
 #if not_lplus
                                     if (customerdic != null && ((Dictionary < string, bool >)customerdic).ContainsKey(item.Name)
-                                        && (bool)((Dictionary<string, bool>)customerdic)[item.Name])
+                                        && ((Dictionary<string, bool>)customerdic)[item.Name])
                                     {
                                         paramets.Add(new SqlParameter("@" + flag.dataFiled, DBNull.Value));
                                         break;
                                     }
 #endif
-                                    paramets.Add(new SqlParameter("@" + flag.dataFiled, item.GetValue(asset, null)));
+                                    paramets.Add(new SqlParameter("@" + flag.dataFiled, item.GetValue(model, null)));
                                     break;
                             }
                     }
@@ -398,14 +397,14 @@ namespace alvonor
         /// 获得批量删除记录的SQL
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="last">各字段以英文逗号分隔</param>
+        /// <param name="keyValues">各字段以英文逗号分隔</param>
         /// <returns></returns>
-        public static string GetDeleteSql<T>(string last)
+        public static string GetDeleteSql<T>(string keyValues)
         {
             string errText = "";
 
             alvonor.TableStruct.TableNameKeyField tableNameKeyField;
-            if (ixnotia.Helper.PublicHelper.GetTablenameKeyfieldInfo<T>(last, out tableNameKeyField, out errText))
+            if (ixnotia.Helper.PublicHelper.GetTablenameKeyfieldInfo<T>(keyValues, out tableNameKeyField, out errText))
             {
                 bool needKeyField = true;
                 string[] fieldValues = tableNameKeyField.fieldValues.Split(';');
@@ -487,12 +486,12 @@ namespace alvonor
             }
         }
 
-        public static SqlModel GetLogicDeleteSqlModel<T>(int setup_count, int visitor_min = 1)
+        public static SqlModel GetLogicDeleteSqlModel<T>(int keyValue, int visitor_min = 1)
         {
             string errText = "";
 
             alvonor.TableStruct.TableNameKeyField tableNameKeyField;
-            if (ixnotia.Helper.PublicHelper.GetTablenameKeyfieldInfo<T>(setup_count, out tableNameKeyField, out errText))
+            if (ixnotia.Helper.PublicHelper.GetTablenameKeyfieldInfo<T>(keyValue, out tableNameKeyField, out errText))
             {
                 var fieldValues = tableNameKeyField.fieldValues;
                 var cyid = Login.Last.Logon?.nCzyId ?? 0;       //操作员ID
@@ -508,7 +507,7 @@ namespace alvonor
                     object value = Int32.TryParse(values[i], out int num) ? (object)num : values[i];
                     parameters.Add(new SqlParameter(name, value));
                 }
-                var sql = $"update {tableNameKeyField.tableName} set DeleteOpt=1,DeleteTime=NOW(),modifier=@CyId where is_delete=0 and {(setup_count == visitor_min ? "" : tableNameKeyField.condition_field + " and ")}{tableNameKeyField.keyField} in ({string.Join(",", valueNames)})";
+                var sql = $"update {tableNameKeyField.tableName} set DeleteOpt=1,DeleteTime=NOW(),modifier=@CyId where is_delete=0 and {(keyValue == visitor_min ? "" : tableNameKeyField.condition_field + " and ")}{tableNameKeyField.keyField} in ({string.Join(",", valueNames)})";
                 if ("MySql".Equals(SysConfig.Instance.Setting.DbBaseType, StringComparison.CurrentCultureIgnoreCase))
                 {
                     if ("Linux".Equals(os, StringComparison.CurrentCultureIgnoreCase))
@@ -537,17 +536,17 @@ namespace alvonor
         /// 获取用于删除的手动批量获取行数据
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="value"></param>
+        /// <param name="keyValues"></param>
         /// <param name="selection"></param>
         /// <returns></returns>
-        public static string GetRowsSelectSql<T>(string value, string selection)
+        public static string GetRowsSelectSql<T>(string keyValues, string selection)
         {
-            if (value.Contains("delete") || value.Contains("update") || value.Contains("insert"))
-                return "非法操作：" + value;
+            if (keyValues.Contains("delete") || keyValues.Contains("update") || keyValues.Contains("insert"))
+                return "非法操作：" + keyValues;
 
             string errText = "";
             alvonor.TableStruct.TableNameKeyField tableNameKeyField;
-            if (ixnotia.Helper.PublicHelper.GetTablenameKeyfieldInfo<T>(value, out tableNameKeyField, out errText))
+            if (ixnotia.Helper.PublicHelper.GetTablenameKeyfieldInfo<T>(keyValues, out tableNameKeyField, out errText))
             {
                 var field = "";
 
@@ -600,8 +599,7 @@ namespace alvonor
                         sql = string.Format(sqlTemplate, "1", tableNameKeyField.tableName, tableNameKeyField.preposition ?? "", tableNameKeyField.extand);
                         break;
                     case "2field":  //根据配置字段
-                        var keyField = tableNameKeyField.keyField;
-                        sql = string.Format(sqlTemplate, keyField, tableNameKeyField.tableName, tableNameKeyField.preposition ?? "", tableNameKeyField.extand);
+                        sql = string.Format(sqlTemplate, tableNameKeyField.keyField, tableNameKeyField.tableName, tableNameKeyField.preposition ?? "", tableNameKeyField.extand);
                         break;
                     case "3notnull":    //宽字段
                         sql = string.Format(sqlTemplate, "*", tableNameKeyField.tableName, tableNameKeyField.preposition ?? "", tableNameKeyField.extand);
@@ -632,7 +630,7 @@ namespace alvonor
 
         #region 私有方法
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Potential Code Quality Issues", "RECS0165:Asynchronous methods should return a Task instead of void", Justification = "<挂起>")]
-        private static SqlParameter[] GetKeyParameters<T>(object key, T cfg)
+        private static SqlParameter[] GetKeyParameters<T>(object key, T typedEntity)
         {
             PropertyInfo[] propertys = typeof(T).GetProperties();   //用反射获取T的属性
 

@@ -19,11 +19,11 @@ namespace alvonor
         /// <summary>
         /// 数据库中的空
         /// </summary>
-        /// <param name="spec">字段值</param>
+        /// <param name="value">字段值</param>
         /// <returns></returns>
-        public static bool IsDBNull(object spec)
+        public static bool IsDBNull(object value)
         {
-            if (spec == DBNull.Value || null == spec)
+            if (value == DBNull.Value || null == value)
                 return true;
 
             return false;
@@ -31,11 +31,11 @@ namespace alvonor
         /// <summary>
         /// 数据库中不为空
         /// </summary>
-        /// <param name="v">字段值</param>
+        /// <param name="value">字段值</param>
         /// <returns></returns>
-        public static bool IsNotDBNull(object v)
+        public static bool IsNotDBNull(object value)
         {
-            if (DBNull.Value == v || null == v || string.IsNullOrEmpty(v.ToString().Trim()))
+            if (DBNull.Value == value || null == value || string.IsNullOrEmpty(value.ToString().Trim()))
                 return false;
 
             return true;
@@ -43,59 +43,57 @@ namespace alvonor
         /// <summary>
         /// 获取字符串类型的字段值
         /// </summary>
-        /// <param name="first">字段值</param>
+        /// <param name="value">字段值</param>
         /// <param name="caller">调用来源</param>
         /// <returns></returns>
-        public static string GetStringField(object first, string caller = "")
+        public static string GetStringField(object value, string caller = "")
         {
-            return Convert.ToString(first);
+            return Convert.ToString(value);
         }
         /// <summary>
         /// 获取Int32类型的字段值
         /// </summary>
-        /// <param name="key">字段值</param>
+        /// <param name="value">字段值</param>
         /// <param name="defaultValue">若数据库中为空</param>
         /// <returns></returns>
-        public static int GetInt32Field(object key, int defaultValue = 0)
+        public static int GetInt32Field(object value, int defaultValue = 0)
         {
-            if (null == key || DBNull.Value == key || string.IsNullOrEmpty(key.ToString()))
+            if (null == value || DBNull.Value == value || string.IsNullOrEmpty(value.ToString()))
                 return defaultValue;
 
-            return int.Parse(key.ToString());
+            return int.Parse(value.ToString());
         }
         /// <summary>
         /// 去注释信息,去头尾空格，统一换行，用于存储过程
         /// </summary>
-        /// <param name="setup"></param>
-        public static string GetPureProcedureText(string setup)
+        /// <param name="procedureText"></param>
+        public static string GetPureProcedureText(string procedureText)
         {
-            if (!string.IsNullOrEmpty(setup))
+            if (!string.IsNullOrEmpty(procedureText))
             {
-                return Regex.Replace(setup.Replace(@"    ", "").Trim(), @";*\s*go$", "", RegexOptions.Multiline | RegexOptions.IgnoreCase).Trim(';');
+                return Regex.Replace(procedureText.Replace(@"    ", "").Trim(), @";*\s*go$", "", RegexOptions.Multiline | RegexOptions.IgnoreCase).Trim(';');
             }
             return "";
         }
         /// <summary>
         /// 去注释信息,去头尾空格，统一换行，用于自定义函数
         /// </summary>
-        /// <param name="config"></param>
-        public static string GetPureFunctionText(string config)
+        /// <param name="functionText"></param>
+        public static string GetPureFunctionText(string functionText)
         {
-            if (!string.IsNullOrEmpty(config))
+            if (!string.IsNullOrEmpty(functionText))
             {
-                var txt = Regex.Replace(config.Replace(@"    ", "").Trim(), @";*\s*go$", "", RegexOptions.Multiline | RegexOptions.IgnoreCase).Trim(';');
-                txt = Regex.Replace(txt, @";", @"@;@", RegexOptions.Multiline | RegexOptions.IgnoreCase);
-                return txt;
+                var txt = Regex.Replace(functionText.Replace(@"    ", "").Trim(), @";*\s*go$", "", RegexOptions.Multiline | RegexOptions.IgnoreCase).Trim(';');
+                return Regex.Replace(txt, @";", @"@;@", RegexOptions.Multiline | RegexOptions.IgnoreCase);
             }
             return "";
         }
 
 
-        public static string GetContentMd5(string init, bool hasivk = true)
+        public static string GetContentMd5(string content, bool reverseBytes = true)
         {
-            byte[] Bytes = Encoding.UTF8.GetBytes(init);
-            byte[] res = new MD5CryptoServiceProvider().ComputeHash(Bytes);
-            if (hasivk)
+            byte[] res = new MD5CryptoServiceProvider().ComputeHash(Encoding.UTF8.GetBytes(content));
+            if (reverseBytes)
                 Array.Reverse(res);
             return Convert.ToBase64String(res);
         }

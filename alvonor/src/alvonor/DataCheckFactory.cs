@@ -19,92 +19,92 @@ namespace alvonor
         /// <summary>
         /// 检查id数据集
         /// </summary>
-        /// <param name="i"></param>
-        /// <param name="attr"></param>
+        /// <param name="dt"></param>
+        /// <param name="expectedIds"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [System.Diagnostics.Conditional("DEBUG")][System.Diagnostics.Conditional("TRACE")]
-        public static void DoIdFieldReceved(DataTable i, List<string> attr)
+        public static void DoIdFieldReceved(DataTable dt, List<string> expectedIds)
         {
             // Only column 0 of each row is read. A cell like "TableAdpdater:IdField:OrderId" loses
             // its 22-character prefix and yields "OrderId". The prefix match ignores case, but the
-            // id keeps its case. attr must hold at least one element, and only attr[0] is checked.
+            // id keeps its case. expectedIds must hold at least one element, and only expectedIds[0] is checked.
             List<string> ids = new List<string>();
-            string col = "TableAdpdater:IdField:";
-            foreach (DataRow item in i.Rows)
+            string prefix = "TableAdpdater:IdField:";
+            foreach (DataRow item in dt.Rows)
             {
                 // A DBNull cell gives an empty string, so that row is skipped and does not throw.
                 string cellText = item[0].ToString();
-                if (cellText.StartsWith(col, StringComparison.OrdinalIgnoreCase) )
+                if (cellText.StartsWith(prefix, StringComparison.OrdinalIgnoreCase) )
                 {
-                    string repositoryId = cellText.Substring(col.Length);
+                    string repositoryId = cellText.Substring(prefix.Length);
                     ids.Add(repositoryId);
                 }
             }
             // Contains compares ordinally and is case-sensitive. An empty table, or one with no
             // prefixed rows, always throws.
-            if (!ids.Contains(attr[0]))
+            if (!ids.Contains(expectedIds[0]))
             {
                 // The message shows the first id found, or nothing if none was found, followed by
-                // the expected attr[0].
-                throw new Exception("SQLite_DA_Base<T.GetListArray> Faild" + (ids.Count > 0 ? ids[0] : "") + ":" + attr[0]);
+                // expectedIds[0].
+                throw new Exception("SQLite_DA_Base<T.GetListArray> Faild" + (ids.Count > 0 ? ids[0] : "") + ":" + expectedIds[0]);
             }
         }
 
         /// <summary>
         /// 检查id数据集
         /// </summary>
-        /// <param name="v"></param>
-        /// <param name="attr"></param>
+        /// <param name="reader"></param>
+        /// <param name="expectedIds"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [System.Diagnostics.Conditional("TRACE")][System.Diagnostics.Conditional("DEBUG")]
-        public static void DoIdFieldReceved(SqlDataReader v, List<string> attr)
+        public static void DoIdFieldReceved(SqlDataReader reader, List<string> expectedIds)
         {
             // This reads the reader to its end, so the caller cannot read any of its rows
             // afterwards. Rows already read before the call are not checked.
             List<string> ids = new List<string>();
-            string col = "TableAdpdater:IdField:";
-            while (v.Read())
+            string prefix = "TableAdpdater:IdField:";
+            while (reader.Read())
             {
                 // Rows that match are read with GetString, so column 0 must hold a string there. A
                 // DBNull value turns into an empty string and is skipped.
-                if (v[0].ToString().StartsWith(col, StringComparison.OrdinalIgnoreCase))
+                if (reader[0].ToString().StartsWith(prefix, StringComparison.OrdinalIgnoreCase))
                 {
-                    string repositoryId = v.GetString(0).Substring(col.Length);
+                    string repositoryId = reader.GetString(0).Substring(prefix.Length);
                     ids.Add(repositoryId);
                 }
             }
-            if (!ids.Contains(attr[0]))
+            if (!ids.Contains(expectedIds[0]))
             {
-                throw new Exception("SQLite_DA_Base<T.GetListArray> Faild" + (ids.Count > 0 ? ids[0] : "") + ":" + attr[0]);
+                throw new Exception("SQLite_DA_Base<T.GetListArray> Faild" + (ids.Count > 0 ? ids[0] : "") + ":" + expectedIds[0]);
             }
         }
 
         /// <summary>
         /// 检查id数据集
         /// </summary>
-        /// <param name="param"></param>
-        /// <param name="attr"></param>
+        /// <param name="values"></param>
+        /// <param name="expectedIds"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [System.Diagnostics.Conditional("DEBUG")][System.Diagnostics.Conditional("TRACE")]
-        public static void DoIdFieldReceved(List<string> param, List<string> attr)
+        public static void DoIdFieldReceved(List<string> values, List<string> expectedIds)
         {
             // Same rule as the DataTable overload, applied to plain strings. A null element throws
             // NullReferenceException at StartsWith.
             List<string> ids = new List<string>();
-            string col = "TableAdpdater:IdField:";
-            foreach (string item in param)
+            string prefix = "TableAdpdater:IdField:";
+            foreach (string item in values)
             {
-                if (item.StartsWith(col, StringComparison.OrdinalIgnoreCase))
+                if (item.StartsWith(prefix, StringComparison.OrdinalIgnoreCase))
                 {
-                    string repositoryId = item.Substring(col.Length);
+                    string repositoryId = item.Substring(prefix.Length);
                     ids.Add(repositoryId);
                 }
             }
-            // Ordinal, case-sensitive match against attr[0] only. An empty param list always
+            // Ordinal, case-sensitive match against expectedIds[0] only. An empty values list always
             // throws.
-            if (!ids.Contains(attr[0]))
+            if (!ids.Contains(expectedIds[0]))
             {
-                throw new Exception("SQLite_DA_Base<T.GetListArray> Faild" + (ids.Count > 0 ? ids[0] : "") + ":" + attr[0]);
+                throw new Exception("SQLite_DA_Base<T.GetListArray> Faild" + (ids.Count > 0 ? ids[0] : "") + ":" + expectedIds[0]);
             }
         }
 

@@ -25,10 +25,10 @@ namespace alvonor
         /// Serializable 可查看原始字段名是什么
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="asset"></param>
+        /// <param name="dt"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<T> DataTableToList<T>(DataTable asset, string result, string res = "")
+        public static List<T> DataTableToList<T>(DataTable dt, string result, string res = "")
         {
             return null;
         }
@@ -37,11 +37,11 @@ namespace alvonor
         /// DataRow转换对象
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="info"></param>
+        /// <param name="row"></param>
         /// <param name="cfg"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T DataRowToModel<T>(DataRow info, string cfg, string tag = "")
+        public static T DataRowToModel<T>(DataRow row, string cfg, string tag = "")
         {
             return default(T);
         }

@@ -16,11 +16,11 @@ namespace alvonor
         /// DataRow转换对象
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="item"></param>
+        /// <param name="row"></param>
         /// <param name="ivk"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T DataRowToModel<T>(DataRow item, string ivk)
+        public static T DataRowToModel<T>(DataRow row, string ivk)
         {
             return default(T);
         }
@@ -29,11 +29,11 @@ namespace alvonor
         /// DataTable数据 转换成强类型T的泛型集合
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="init"></param>
+        /// <param name="dt"></param>
         /// <param name="reg"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<T> DataTableToList<T>(DataTable init, string reg)
+        public static List<T> DataTableToList<T>(DataTable dt, string reg)
         {
             return null;
         }
@@ -42,11 +42,11 @@ namespace alvonor
         /// MySqlDataReader 转换成 强类型T
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="last"></param>
+        /// <param name="reader"></param>
         /// <param name="map"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T MySqlDataReaderToModel<T>(MySqlDataReader last, string map)
+        public static T MySqlDataReaderToModel<T>(MySqlDataReader reader, string map)
         {
             return default(T);
         }
@@ -55,11 +55,11 @@ namespace alvonor
         /// MySqlDataReader 转换成 强类型T的泛型集合
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="spec"></param>
+        /// <param name="reader"></param>
         /// <param name="counter"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<T> MySqlDataReaderToList<T>(MySqlDataReader spec, string counter)
+        public static List<T> MySqlDataReaderToList<T>(MySqlDataReader reader, string counter)
         {
             return null;
         }

@@ -67,7 +67,7 @@ namespace alvonor
                             cmdType = CommandType.Text;
                         }
 
-                        MySqlCommand cmd = SortCustomer(conn, trans, cmdType, info.CommandText, info.Paras);
+                        MySqlCommand cmd = PrepareCommand(conn, trans, cmdType, info.CommandText, info.Paras);
 
                         cmd.ExecuteNonQuery();
                         cmd.Parameters.Clear();
@@ -113,11 +113,11 @@ namespace alvonor
 
                         return oResult;
                     }
-                    catch (MySqlException sex)
+                    catch (MySqlException ex)
                     {
                         transaction.Rollback();
 
-                        throw new MySql_Exception(sex);
+                        throw new MySql_Exception(ex);
                     }
                 }
             }
@@ -132,7 +132,7 @@ namespace alvonor
         ///    cmd.Parameters.AddRange(dtModel.ParameterArray);
         /// });
         /// </summary>
-        public static bool ExecuteTransSimple(Action<IDbCommand, MySql_SqlModel> info, string sqlText = "")
+        public static bool ExecuteTransSimple(Action<IDbCommand, MySql_SqlModel> action, string sqlText = "")
         {
             using (MySqlConnection conn = new MySqlConnection(MySqlHelperEx.ConnectStr))
             {
@@ -149,17 +149,17 @@ namespace alvonor
                         MySql_SqlModel dtModel = new MySql_SqlModel();
                         dtModel.Setting(sqlText, CommandType.Text);
 
-                        info(cmd, dtModel);
+                        action(cmd, dtModel);
 
                         transaction.Commit();
 
                         return true;
                     }
-                    catch (MySqlException sex)
+                    catch (MySqlException ex)
                     {
                         transaction.Rollback();
 
-                        throw new MySql_Exception(sex);
+                        throw new MySql_Exception(ex);
                     }
                 }
             }
@@ -202,7 +202,7 @@ namespace alvonor
 
                     sql_mo.CommandText = "SELECT EXISTS (SELECT 1 FROM information_schema.TABLES WHERE table_schema = 'brarilix') as TableIsExist";
 
-                    var num = SortCustomer(conn, null, CommandType.Text, sql_mo.CommandText).ExecuteScalar();
+                    var num = PrepareCommand(conn, null, CommandType.Text, sql_mo.CommandText).ExecuteScalar();
 
                     if (Convert.ToInt32(num) == 0)
                     {
@@ -236,7 +236,7 @@ namespace alvonor
         {
             using (MySqlConnection conn = new MySqlConnection(connStr))
             {
-                MySqlCommand cmd = SortCustomer(conn, null, cmdType, sql, vparams);
+                MySqlCommand cmd = PrepareCommand(conn, null, cmdType, sql, vparams);
 
                 int val = cmd.ExecuteNonQuery();
                 cmd.Parameters.Clear();
@@ -260,7 +260,7 @@ namespace alvonor
         {
             using (MySqlConnection conn = new MySqlConnection(connStr))
             {
-                MySqlCommand cmd = SortCustomer(conn, null, cmdType, sql, vparams);
+                MySqlCommand cmd = PrepareCommand(conn, null, cmdType, sql, vparams);
 
                 object val = cmd.ExecuteScalar();
                 cmd.Parameters.Clear();
@@ -286,7 +286,7 @@ namespace alvonor
 
             try
             {
-                MySqlCommand cmd = SortCustomer(conn, null, cmdType, sql, vparams);
+                MySqlCommand cmd = PrepareCommand(conn, null, cmdType, sql, vparams);
 
                 MySqlDataReader val = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 cmd.Parameters.Clear();
@@ -315,7 +315,7 @@ namespace alvonor
         {
             using (MySqlConnection conn = new MySqlConnection(connStr))
             {
-                MySqlCommand cmd = SortCustomer(conn, null, cmdType, sql, vparams);
+                MySqlCommand cmd = PrepareCommand(conn, null, cmdType, sql, vparams);
 
                 MySqlDataAdapter sda = new MySqlDataAdapter(cmd);
 
@@ -343,7 +343,7 @@ namespace alvonor
         {
             using (MySqlConnection conn = new MySqlConnection(MySqlHelperEx.ConnectStr))
             {
-                MySqlCommand cmd = SortCustomer(conn, null, cmdType, sql, vParams);
+                MySqlCommand cmd = PrepareCommand(conn, null, cmdType, sql, vParams);
 
                 MySqlDataAdapter sda = new MySqlDataAdapter(cmd);
                 DataSet ds = new DataSet();
@@ -362,7 +362,7 @@ namespace alvonor
         /// <summary>
         /// 逻辑组件： MySql类型Sql命令 of MySqlCommand命令
         /// </summary>
-        private static MySqlCommand SortCustomer(object conn, object trans, CommandType cmdType, object cmdText, params MySqlParameter[] vParams)
+        private static MySqlCommand PrepareCommand(object conn, object trans, CommandType cmdType, object cmdText, params MySqlParameter[] vParams)
         {
             MySqlConnection connection = conn as MySqlConnection;
 

@@ -160,12 +160,12 @@ namespace alvonor
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return _Record;
+				return _headerCookies;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-				_Record = value;
+				_headerCookies = value;
 			}
 		}
 
@@ -315,7 +315,7 @@ namespace alvonor
 			return null;
 		}
 
-		private SHeaderCookies _Record;
+		private SHeaderCookies _headerCookies;
 		/// <summary>
 		/// Static, so each T gets its own value, not one shared across entity types.
 		/// </summary>

@@ -13,7 +13,7 @@ namespace alvonor
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool Add(T model, string strCols)
 		{
-			return _Merchant.Add(model, strCols) > 0;
+			return _dal.Add(model, strCols) > 0;
 		}
 
 		/// <summary>
@@ -22,19 +22,19 @@ namespace alvonor
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public int Add<M>(M model, string strCols, ERetunType eRetunType = ERetunType.ReturnNormal)
 		{
-			return _Merchant.Add(model, strCols, eRetunType);
+			return _dal.Add(model, strCols, eRetunType);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public int AddReturnId(T model, string strCols)
 		{
-			return _Merchant.Add(model, strCols, ERetunType.ReturnLastId);
+			return _dal.Add(model, strCols, ERetunType.ReturnLastId);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool AddList(List<T> list, string strCols)
 		{
-			return _Merchant.AddList(list, strCols);
+			return _dal.AddList(list, strCols);
 		}
 		#endregion
 
@@ -43,19 +43,19 @@ namespace alvonor
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool Update(T model, string strCols)
 		{
-			return _Merchant.Update(model, strCols);
+			return _dal.Update(model, strCols);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool Update<M>(M model, string strCols)
 		{
-			return _Merchant.Update(model, strCols);
+			return _dal.Update(model, strCols);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool UpdateList(List<T> list, string strCols)
 		{
-			return _Merchant.UpdateList(list, strCols);
+			return _dal.UpdateList(list, strCols);
 		}
 
 		#endregion
@@ -69,7 +69,7 @@ namespace alvonor
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool Delete(int nId)
 		{
-			return _Merchant.Delete(nId);
+			return _dal.Delete(nId);
 		}
 
 		#endregion
@@ -88,7 +88,7 @@ namespace alvonor
 		/// Static, so each closed type holds its own value.
 		/// </summary>
 		private static object CountSingleton;
-		private MySql_BaseDAL<T> _Merchant = new MySql_BaseDAL<T>();
+		private MySql_BaseDAL<T> _dal = new MySql_BaseDAL<T>();
 		#endregion
 	}
 }

@@ -24,7 +24,7 @@ namespace alvonor
         /// <summary>
         /// 查询：取得SQL语句
         /// </summary>
-        public static string GetSelectSql<T>(string param, string ord)
+        public static string GetSelectSql<T>(string where, string order)
         {
             CustomerAttribute custAttr = AttributeManage.CustomerAttribute(typeof(T));
             if (custAttr == null)
@@ -35,17 +35,17 @@ namespace alvonor
             List<PropertyInfo> lstProperty = AttributeManage.GetCustomerProperties(typeof(T));
             string fieldsStr = lstProperty.Select(p => SQLAttribute.PropertyToQuerySql(p)).Aggregate((current, next) => current + "," + next);
 
-            if (!string.IsNullOrEmpty(param))
+            if (!string.IsNullOrEmpty(where))
             {
-                param = "WHERE (" + param + ")";
+                where = "WHERE (" + where + ")";
             }
 
-            if (!string.IsNullOrEmpty(ord))
+            if (!string.IsNullOrEmpty(order))
             {
-                ord = " ORDER BY " + ord;
+                order = " ORDER BY " + order;
             }
 
-            return string.Format("SELECT {0} FROM `{1}` {2} {3}", fieldsStr, custAttr.TableName, param, ord);
+            return string.Format("SELECT {0} FROM `{1}` {2} {3}", fieldsStr, custAttr.TableName, where, order);
         }
 
         #endregion
@@ -55,7 +55,7 @@ namespace alvonor
         /// <summary>
         /// SQL增加：取得SQL模块
         /// </summary>
-        public static MySql_SqlModel GetInsertSqlModel<T>(T v, string counter, ERetunType control = ERetunType.ReturnNormal)
+        public static MySql_SqlModel GetInsertSqlModel<T>(T model, string cols, ERetunType eRetunType = ERetunType.ReturnNormal)
         {
             CustomerAttribute custAttr = AttributeManage.CustomerAttribute(typeof(T));
             if (custAttr == null)
@@ -65,9 +65,9 @@ namespace alvonor
 
             List<PropertyInfo> lstProperty = AttributeManage.GetCustomerProperties(typeof(T));
 
-            MySqlParameter[] logModel = CheckCustomer(v, v);
+            MySqlParameter[] entityParas = GetPropertyParameters(model, model);
 
-            if (lstProperty == null || logModel == null)
+            if (lstProperty == null || entityParas == null)
             {
                 throw new Exception("没有设置表格与属性字段！");
             }
@@ -76,7 +76,7 @@ namespace alvonor
             StringBuilder s2 = new StringBuilder();
             List<MySqlParameter> lstParas = new List<MySqlParameter>();
 
-            foreach (MySqlParameter ps1 in logModel)
+            foreach (MySqlParameter ps1 in entityParas)
             {
                 string priName = ps1.ParameterName.Replace("@", "");
 
@@ -92,14 +92,14 @@ namespace alvonor
 
             string sqlText = string.Format("INSERT INTO `{0}` ({1}) VALUES ({2})", custAttr.TableName, s1.ToString().Substring(1), s2.ToString().Substring(1));
 
-            if (control == ERetunType.ReturnSQLText)
+            if (eRetunType == ERetunType.ReturnSQLText)
             {
                 MySql_SqlModel textModel = new MySql_SqlModel();
                 textModel.Setting(sqlText, CommandType.Text);
 
                 return textModel;
             }
-            if (control == ERetunType.ReturnSQLParas)
+            if (eRetunType == ERetunType.ReturnSQLParas)
             {
                 MySql_SqlModel parasModel = new MySql_SqlModel();
                 parasModel.Setting(sqlText, CommandType.Text, lstParas.ToArray());
@@ -107,12 +107,12 @@ namespace alvonor
                 return parasModel;
             }
 
-            if (control == ERetunType.ReturnNormal)
+            if (eRetunType == ERetunType.ReturnNormal)
             {
                 return null;
             }
 
-            throw new NotSupportedException("GetInsertSqlModel传入未知的方法参数" + control.ToString());
+            throw new NotSupportedException("GetInsertSqlModel传入未知的方法参数" + eRetunType.ToString());
         }
 
         #endregion
@@ -122,7 +122,7 @@ namespace alvonor
         /// <summary>
         /// SQL修改：取得SQL模块
         /// </summary>
-        public static MySql_SqlModel GetUpdateSqlModel<T>(T entity, string counter, string consumer)
+        public static MySql_SqlModel GetUpdateSqlModel<T>(T entity, string cols, string where)
         {
             CustomerAttribute custAttr = AttributeManage.CustomerAttribute(typeof(T));
             if (custAttr == null)
@@ -132,9 +132,9 @@ namespace alvonor
 
             List<PropertyInfo> lstProperty = AttributeManage.GetCustomerProperties(typeof(T));
 
-            MySqlParameter[] logModel = CheckCustomer(entity, entity);
+            MySqlParameter[] entityParas = GetPropertyParameters(entity, entity);
 
-            if (lstProperty == null || logModel == null)
+            if (lstProperty == null || entityParas == null)
             {
                 throw new Exception("没有设置表格与属性字段！");
             }
@@ -146,7 +146,7 @@ namespace alvonor
             List<MySqlParameter> lstParas = new List<MySqlParameter>();
             MySqlParameter primary = null;
 
-            foreach (MySqlParameter ps1 in logModel)
+            foreach (MySqlParameter ps1 in entityParas)
             {
                 string priName = ps1.ParameterName.Replace("@", "");
 
@@ -213,7 +213,7 @@ namespace alvonor
         /// <summary>
         /// SQL删除：逻辑删除 of 取得SQL模块
         /// </summary>
-        public static MySql_SqlModel GetLogicDeleteSqlModel<T>(int def_start, int counter_Low = 1)
+        public static MySql_SqlModel GetLogicDeleteSqlModel<T>(int dtsValue, int maxTsLow = 1)
         {
             CustomerAttribute custAttr = AttributeManage.CustomerAttribute(typeof(T));
 
@@ -227,13 +227,13 @@ namespace alvonor
             switch (custAttr.SQLType)
             {
                 case ESQLType.Histroy_Day:
-                    whereSql = string.Format(whereSql, EnumAttribute.GetDescription(ESQLConditionType.Histroy_Day_All_Delete), "AND _dts = '" + def_start + "' AND CAST(_ts_Low as SIGNED) <= " + counter_Low.ToString());
+                    whereSql = string.Format(whereSql, EnumAttribute.GetDescription(ESQLConditionType.Histroy_Day_All_Delete), "AND _dts = '" + dtsValue + "' AND CAST(_ts_Low as SIGNED) <= " + maxTsLow.ToString());
                     break;
                 case ESQLType.Histroy_Month:
-                    whereSql = string.Format(whereSql, EnumAttribute.GetDescription(ESQLConditionType.Histroy_Month_All_Delete), "AND _dts = '" + def_start + "' AND CAST(_ts_Low as SIGNED) <= " + counter_Low.ToString());
+                    whereSql = string.Format(whereSql, EnumAttribute.GetDescription(ESQLConditionType.Histroy_Month_All_Delete), "AND _dts = '" + dtsValue + "' AND CAST(_ts_Low as SIGNED) <= " + maxTsLow.ToString());
                     break;
                 case ESQLType.Histroy_Year:
-                    whereSql = string.Format(whereSql, EnumAttribute.GetDescription(ESQLConditionType.Histroy_Year_All_Delete), "AND _dts_High = '" + def_start + "' AND CAST(_dts_Low as SIGNED) <= " + counter_Low.ToString());
+                    whereSql = string.Format(whereSql, EnumAttribute.GetDescription(ESQLConditionType.Histroy_Year_All_Delete), "AND _dts_High = '" + dtsValue + "' AND CAST(_dts_Low as SIGNED) <= " + maxTsLow.ToString());
                     break;
                 default:
                     whereSql = "";
@@ -253,7 +253,7 @@ namespace alvonor
         /// <summary>
         /// SQL查询：取得行SQL语句
         /// </summary>
-        public static string GetRowsSelectSql<T>(string param, string ord)
+        public static string GetRowsSelectSql<T>(string where, string order)
         {
             CustomerAttribute custAttr = AttributeManage.CustomerAttribute(typeof(T));
             if (custAttr == null)
@@ -265,54 +265,52 @@ namespace alvonor
             string ext = "";
 
             // 不支持多条语句，仅过滤。
-            if (string.IsNullOrWhiteSpace(param) == true || param.Contains(";") == true)
+            if (string.IsNullOrWhiteSpace(where) == true || where.Contains(";") == true)
             {
                 whereSql = "";
             }
             else
             {
-                whereSql = string.Format(whereSql, param, "");
+                whereSql = string.Format(whereSql, where, "");
             }
 
-            if (!string.IsNullOrEmpty(ord))
+            if (!string.IsNullOrEmpty(order))
             {
-                ext = " ORDER BY " + ord;
+                ext = " ORDER BY " + order;
             }
 
-            string fieldsStr = "*";
-
-            return string.Format("SELECT {0} FROM `{1}` {2} {3}", fieldsStr, custAttr.TableName, whereSql, ext);
+            return string.Format("SELECT {0} FROM `{1}` {2} {3}", "*", custAttr.TableName, whereSql, ext);
         }
 
         #region MySql 私有 取得参数
         /// <summary>
         /// 取得实体属性对应的参数集合
         /// </summary>
-        private static MySqlParameter[] CheckCustomer<T>(object entity, T cont)
+        private static MySqlParameter[] GetPropertyParameters<T>(object entity, T typedEntity)
         {
             if (entity == null)
             {
                 return null;
             }
 
-            PropertyInfo[] pi = entity.GetType().GetProperties();
-            MySqlParameter[] SqlParameter = new MySqlParameter[pi.Length];
+            PropertyInfo[] props = entity.GetType().GetProperties();
+            MySqlParameter[] paras = new MySqlParameter[props.Length];
 
-            for (int j = 0; j < pi.Length; j++)
+            for (int j = 0; j < props.Length; j++)
             {
-                object pinfo = pi[j].GetValue(entity, null);
+                object value = props[j].GetValue(entity, null);
 
-                if (pinfo == null)
+                if (value == null)
                 {
-                    SqlParameter[j] = new MySqlParameter("@" + pi[j].Name, DBNull.Value);
+                    paras[j] = new MySqlParameter("@" + props[j].Name, DBNull.Value);
                 }
                 else
                 {
-                    SqlParameter[j] = new MySqlParameter("@" + pi[j].Name, pinfo);
+                    paras[j] = new MySqlParameter("@" + props[j].Name, value);
                 }
             }
 
-            return SqlParameter;
+            return paras;
         }
         #endregion
 

@@ -17,11 +17,11 @@ namespace alvonor
         /// DataRow转化Model 
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="item"></param>
+        /// <param name="row"></param>
         /// <param name="col"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T DataRowToModel<T>(DataRow item, string col)
+        public static T DataRowToModel<T>(DataRow row, string col)
         {
             return default(T);
         }
@@ -32,11 +32,11 @@ namespace alvonor
         /// 没有容错，提高效率
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="reference"></param>
+        /// <param name="dt"></param>
         /// <param name="cfg"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<T> DataTableToList<T>(DataTable reference, string cfg)
+        public static List<T> DataTableToList<T>(DataTable dt, string cfg)
         {
             return null;
         }
@@ -45,11 +45,11 @@ namespace alvonor
         /// SQLiteDataReader 转 Model 类
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="task"></param>
+        /// <param name="reader"></param>
         /// <param name="ivk"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T SQLiteDataReaderToModel<T>(SQLiteDataReader task, string ivk)
+        public static T SQLiteDataReaderToModel<T>(SQLiteDataReader reader, string ivk)
         {
             return default(T);
         }
@@ -58,11 +58,11 @@ namespace alvonor
         /// SQLiteDataReader 转 Model 类
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="res"></param>
+        /// <param name="reader"></param>
         /// <param name="ord"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<T> SQLiteDataReaderToList<T>(SQLiteDataReader res, string ord)
+        public static List<T> SQLiteDataReaderToList<T>(SQLiteDataReader reader, string ord)
         {
             return null;
         }

@@ -17,7 +17,7 @@ namespace alvonor
 
     public partial class SQLite_BQuery<T>
     {
-        private SHeaderCookies _Singleton;
+        private SHeaderCookies _headerCookies;
 
         internal static object PushMock;
 
@@ -26,11 +26,11 @@ namespace alvonor
         {
             get
             {
-                return _Singleton;
+                return _headerCookies;
             }
             set
             {
-                _Singleton = value;
+                _headerCookies = value;
             }
         }
 

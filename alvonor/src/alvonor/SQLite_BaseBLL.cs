@@ -13,67 +13,67 @@ namespace alvonor
     public class SQLite_BaseBLL<T> : SQLite_BQuery<T>
                where T : class
     {
-        private SQLite_BaseDAL<T> _Property = new SQLite_BaseDAL<T>();
+        private SQLite_BaseDAL<T> _dal = new SQLite_BaseDAL<T>();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Add(T v, string cfg)
+        public bool Add(T model, string strCols)
         {
-            return this._Property.Add(v,cfg) > 0;
+            return this._dal.Add(model,strCols) > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int Add<M>(M spec, string pol,ERetunType consumer = ERetunType.ReturnNormal)
+        public int Add<M>(M model, string strCols,ERetunType eRetunType = ERetunType.ReturnNormal)
         {
-            return this._Property.Add(spec, pol, consumer);
+            return this._dal.Add(model, strCols, eRetunType);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int AddReturnId(T var1, string counter)
+        public int AddReturnId(T model, string strCols)
         {
-            return this._Property.Add(var1, counter);
+            return this._dal.Add(model, strCols);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool AddList(List<T> first, string vis)
+        public bool AddList(List<T> list, string strCols)
         {
-            return this._Property.AddList(first, vis);
+            return this._dal.AddList(list, strCols);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Update(T param, string pred)
+        public bool Update(T model, string strCols)
         {
-            return this._Property.Update(param, pred);
+            return this._dal.Update(model, strCols);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Update<M>(M v, string cfg)
+        public bool Update<M>(M model, string strCols)
         {
-            return this._Property.Update(v, cfg);
+            return this._dal.Update(model, strCols);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Update(T var1, string reg, string util, params SQLiteParameter[] paras)
+        public bool Update(T model, string strCols, string strWhere, params SQLiteParameter[] paras)
         {
-            return this._Property.Update(var1, reg, util, paras);
+            return this._dal.Update(model, strCols, strWhere, paras);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Update<M>(M def, string caller, string dir, params SQLiteParameter[] paras)
+        public bool Update<M>(M model, string strCols, string strWhere, params SQLiteParameter[] paras)
         {
-            return this._Property.Update(def, caller, dir, paras);
+            return this._dal.Update(model, strCols, strWhere, paras);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool UpdateList(List<T> asset, string counter, string role = "")
+        public bool UpdateList(List<T> list, string strCols, string strWhere = "")
         {
-            return this._Property.UpdateList(asset, counter, role);
+            return this._dal.UpdateList(list, strCols, strWhere);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Delete(int flagsitem)
+        public bool Delete(int nId)
         {
-            return this._Property.Delete(flagsitem);
+            return this._dal.Delete(nId);
         }
     }
 }

@@ -19,56 +19,56 @@ namespace alvonor
                where T : class
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int Add(T init, string visitor, ERetunType tag = ERetunType.ReturnNormal)
+        public int Add(T model, string strCols, ERetunType eRetunType = ERetunType.ReturnNormal)
         {
-            return this.SyncAddIdentity(init, visitor,tag);
+            return this.SyncAddIdentity(model, strCols,eRetunType);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int Add<M>(M spec, string counter, ERetunType pool = ERetunType.ReturnNormal)
+        public int Add<M>(M model, string strCols, ERetunType eRetunType = ERetunType.ReturnNormal)
         {
-            return this.SyncAddIdentity(spec, counter, pool);
+            return this.SyncAddIdentity(model, strCols, eRetunType);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool AddList(List<T> setup, string result)
+        public bool AddList(List<T> list, string strCols)
         {
-            return this.SyncAddList(setup, result);
+            return this.SyncAddList(list, strCols);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Update(T ident, string map)
+        public bool Update(T model, string strCols)
         {
-            return this.ExecuteSQL(SQLite_CreateSql.GetUpdateSqlModel(ident, map, "")) > 0;
+            return this.ExecuteSQL(SQLite_CreateSql.GetUpdateSqlModel(model, strCols, "")) > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Update<M>(M task, string selection)
+        public bool Update<M>(M model, string strCols)
         {
-            return this.ExecuteSQL(SQLite_CreateSql.GetUpdateSqlModel(task, selection, "")) > 0;
+            return this.ExecuteSQL(SQLite_CreateSql.GetUpdateSqlModel(model, strCols, "")) > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Update(T task, string col, string dic, params SQLiteParameter[] paras)
+        public bool Update(T model, string strCols, string strWhere, params SQLiteParameter[] paras)
         {
-            return this.ExecuteSQL(SQLite_CreateSql.GetUpdateSqlModel(task, col, dic, paras)) > 0;
+            return this.ExecuteSQL(SQLite_CreateSql.GetUpdateSqlModel(model, strCols, strWhere, paras)) > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Update<M>(M item, string map, string helper, params SQLiteParameter[] paras)
+        public bool Update<M>(M model, string strCols, string strWhere, params SQLiteParameter[] paras)
         {
-            return this.ExecuteSQL(SQLite_CreateSql.GetUpdateSqlModel(item, map, helper, paras)) > 0;
+            return this.ExecuteSQL(SQLite_CreateSql.GetUpdateSqlModel(model, strCols, strWhere, paras)) > 0;
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool UpdateList(List<T> var1, string cont, string temp = "")
+        public bool UpdateList(List<T> list, string strCols, string strWhere = "")
         {
             using (var builder = MemoryObjectRepositoryBuilder<SQLiteParameter>.ConstructBuilder())
             {
-                var1.DicForeach((m) =>
+                list.DicForeach((m) =>
                 {
-                    builder.Element.Add(SQLite_CreateSql.GetUpdateSqlModel(m, cont, temp,
+                    builder.Element.Add(SQLite_CreateSql.GetUpdateSqlModel(m, strCols, strWhere,
                           builder.PackageResource.Resource));
                 });
 
@@ -77,22 +77,21 @@ namespace alvonor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Delete(int key_amount, EDeleteType ivk = EDeleteType.LogicalDelete)
+        public bool Delete(int nId, EDeleteType eDeleteType = EDeleteType.LogicalDelete)
         {
-            switch (ivk)
+            switch (eDeleteType)
             {
                 case EDeleteType.LogicalDelete:
-                    MySql_SqlModel model = MySql_CreateSql.GetLogicDeleteSqlModel<T>(key_amount);
+                    MySql_SqlModel model = MySql_CreateSql.GetLogicDeleteSqlModel<T>(nId);
 
-                    SQLiteParameter[] collections = new SQLiteParameter[model.ParameterArray.Length];
+                    SQLiteParameter[] paras = new SQLiteParameter[model.ParameterArray.Length];
 
                     for (int index = 0; index < model.ParameterArray.Length; index++)
                     {
-                        collections[index] = new SQLiteParameter(model.ParameterArray[index].ParameterName.Replace("@", ""), model.ParameterArray[index].Value);
+                        paras[index] = new SQLiteParameter(model.ParameterArray[index].ParameterName.Replace("@", ""), model.ParameterArray[index].Value);
                     }
 
-                    int result = this.ExecuteSQL(model.CommandText, collections);
-                    return result > 0;
+                    return this.ExecuteSQL(model.CommandText, paras) > 0;
                 case EDeleteType.PhysicalDelete:
                     return false;
                 default:
@@ -102,26 +101,26 @@ namespace alvonor
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Delete(string spec, SQLiteParameter[] ivk, EDeleteType pool = EDeleteType.LogicalDelete)
+        public bool Delete(string strWhere, SQLiteParameter[] paras, EDeleteType eDeleteType = EDeleteType.LogicalDelete)
         {
-            if (pool == EDeleteType.LogicalDelete)
+            if (eDeleteType == EDeleteType.LogicalDelete)
             {
-                spec = MySql_CreateSql.GetDeleteSql<T>(spec);
+                strWhere = MySql_CreateSql.GetDeleteSql<T>(strWhere);
             }
-            else if (pool == EDeleteType.PhysicalDelete)
+            else if (eDeleteType == EDeleteType.PhysicalDelete)
             {
-                spec = "Delete from " + typeof(T).Name + " where (" + spec + ")";
+                strWhere = "Delete from " + typeof(T).Name + " where (" + strWhere + ")";
             }
 
-            return ExecuteSQL(spec, ivk) > 0;
+            return ExecuteSQL(strWhere, paras) > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool DeleteList(List<int> ident, EDeleteType connection)
+        public bool DeleteList(List<int> lstId, EDeleteType eDeleteType)
         {
             using (var builder = MemoryObjectRepositoryBuilder<SQLiteParameter>.ConstructBuilder())
             {
-                 ident.DicForeach((p) =>
+                 lstId.DicForeach((p) =>
                 {
                     builder.Element.Add(MySql_CreateSql.GetLogicDeleteSqlModel<T>( p, builder.PackageResource.GetInvokeCount()));
                     builder.PackageResource.AddPara(new SQLiteParameter("@"+ Reflectionconvert.PrimaryKeyIdElictSafeWorker, p));
@@ -134,12 +133,12 @@ namespace alvonor
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool SetRecordActive(T asset, int connection_High)
+        public bool SetRecordActive(T model, int recordState)
         {
             using (var builder = MemoryObjectRepositoryBuilder<SQLiteParameter>.ConstructBuilder())
             {
-                var recordKey = typeof(T).GetProperty(Reflectionconvert.PrimaryKeyIdElictSafeWorker).GetValue(asset);
-                builder.Element.Add(SQLite_CreateSql.GetUpdateSqlModel(new SBaseObject() { Record_High = connection_High }, Reflectionconvert.PrimaryKeyIdElictSafeWorker + " In (" + recordKey + ")", " Update " + typeof(T).Name + "  Set Record_High ='" + connection_High + "' Where " + Reflectionconvert.PrimaryKeyIdElictSafeWorker + "=" + recordKey, new SQLiteParameter()));
+                var recordKey = typeof(T).GetProperty(Reflectionconvert.PrimaryKeyIdElictSafeWorker).GetValue(model);
+                builder.Element.Add(SQLite_CreateSql.GetUpdateSqlModel(new SBaseObject() { Record_High = recordState }, Reflectionconvert.PrimaryKeyIdElictSafeWorker + " In (" + recordKey + ")", " Update " + typeof(T).Name + "  Set Record_High ='" + recordState + "' Where " + Reflectionconvert.PrimaryKeyIdElictSafeWorker + "=" + recordKey, new SQLiteParameter()));
                 return this.ExecutesSQL(builder.Element);
             };
         }

@@ -55,34 +55,34 @@ namespace alvonor
         /// 示例： SELECT _ZoomNode,PathType FROM pic
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="col"></param>
+        /// <param name="cols"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetSelectSql<T>(string param, string col) {
-            // type is only assigned here; the select text is built from param, col and the type.
+        public static string GetSelectSql<T>(string where, string cols) {
+            // type is only assigned here; the select text is built from where, cols and the type.
             Type type = typeof(T);
 
-            return StubRefListener.AwaitCS_SelectWhereSql(param, type, col);
+            return StubRefListener.AwaitCS_SelectWhereSql(where, type, cols);
         }
 
         /// <summary>
         /// 获取插入Sql
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static SQLite_SqlModel GetInsertSqlModel<T>(T setup, string result, ERetunType state = ERetunType.ReturnNormal) {
+        public static SQLite_SqlModel GetInsertSqlModel<T>(T model, string cols, ERetunType eRetunType = ERetunType.ReturnNormal) {
             SQLite_SqlModel csSqlModel = new SQLite_SqlModel();
             Type type = typeof(T);
             // Any value other than ReturnReplace, including unknown ones, falls through to the
             // plain insert.
-            switch (state) {
+            switch (eRetunType) {
                 case ERetunType.ReturnNormal:
                 default:
                     // Insert and replace share the same parameter array and differ only in the
                     // statement text.
-                    csSqlModel.Setting(StubRefListener.AwaitCS_InsertSQL(type), CommandType.Text, SelectCustomer(setup, setup));
+                    csSqlModel.Setting(StubRefListener.AwaitCS_InsertSQL(type), CommandType.Text, GetFieldParameters(model, model));
                     break;
                 case ERetunType.ReturnReplace:
-                    csSqlModel.Setting(StubRefListener.AwaitCS_ReplaceSQL(type), CommandType.Text, SelectCustomer(setup, setup));
+                    csSqlModel.Setting(StubRefListener.AwaitCS_ReplaceSQL(type), CommandType.Text, GetFieldParameters(model, model));
                     break;
             }
             return csSqlModel;
@@ -92,7 +92,7 @@ namespace alvonor
         /// 获取更新版本
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static SQLite_SqlModel GetUpdateSqlModel<T>(T key, string ivk, string control) {
+        public static SQLite_SqlModel GetUpdateSqlModel<T>(T model, string cols, string where) {
             SQLite_SqlModel csSqlModel = new SQLite_SqlModel();
             Type type = typeof(T);
             PropertyInfo priName = StubRefListener.AwaitCS_PrimaryProperty(type);
@@ -100,9 +100,9 @@ namespace alvonor
             // property name; the key value goes last, for the WHERE on priName.
             SQLiteParameter[] paras = new List<PropertyInfo>(type.GetProperties())
                 .FindAll(prop => (StubRefListener.AwaitCS_IsNotPrimaryProperty(prop) && StubRefListener.AwaitCS_IsNotIgnoreDatabaseProperty(prop)))
-                .ConvertAll(p => new SQLiteParameter("@" + p.Name, p.GetValue(key)))
-                .Concat(new[] { new SQLiteParameter("@" + priName.Name, priName.GetValue(key)) }).ToArray();
-            csSqlModel.Setting(StubRefListener.AwaitCS_UpdateSql<T>(priName, ivk, control), CommandType.Text, paras);
+                .ConvertAll(p => new SQLiteParameter("@" + p.Name, p.GetValue(model)))
+                .Concat(new[] { new SQLiteParameter("@" + priName.Name, priName.GetValue(model)) }).ToArray();
+            csSqlModel.Setting(StubRefListener.AwaitCS_UpdateSql<T>(priName, cols, where), CommandType.Text, paras);
 
             return csSqlModel;
         }
@@ -110,8 +110,8 @@ namespace alvonor
         /// <summary>
         /// 获取更新版本（附加条件参数）
         /// </summary>
-        public static SQLite_SqlModel GetUpdateSqlModel<T>(T key, string ivk, string control, params SQLiteParameter[] paras) {
-            SQLite_SqlModel csSqlModel = GetUpdateSqlModel(key, ivk, control);
+        public static SQLite_SqlModel GetUpdateSqlModel<T>(T model, string cols, string where, params SQLiteParameter[] paras) {
+            SQLite_SqlModel csSqlModel = GetUpdateSqlModel(model, cols, where);
             csSqlModel.ParameterArray = csSqlModel.ParameterArray.Concat(paras ?? new SQLiteParameter[0]).ToArray();
             return csSqlModel;
         }
@@ -122,27 +122,27 @@ namespace alvonor
         /// <typeparam name="T"></typeparam>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetDeleteSql<T>(string first) {
+        public static string GetDeleteSql<T>(string where) {
             Type t = typeof(T);
             // The literal "PRIMARYKEY" selects deletion by the primary key column. Any other value
             // is passed through as the delete condition against the table named after T.
-            if (first == "PRIMARYKEY")
+            if (where == "PRIMARYKEY")
                 return StubRefListener.AwaitCS_DeleteByIDSql(StubRefListener.AwaitCS_PrimaryProperty(t).Name, t.Name);
             else
-                return StubRefListener.AwaitCS_DeleteSql(t.Name, first);
+                return StubRefListener.AwaitCS_DeleteSql(t.Name, where);
         }
 
         /// <summary>
         /// 获取逻辑删除sql
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static SQLite_SqlModel GetLogicDeleteSqlModel<T>(int idxspec, int nextpol = 1) {
+        public static SQLite_SqlModel GetLogicDeleteSqlModel<T>(int id, int isDeleted = 1) {
             SQLite_SqlModel csSqlModel = new SQLite_SqlModel();
             Type type = typeof(T);
             PropertyInfo priName = StubRefListener.AwaitCS_PrimaryProperty(type);
             // The key value is always bound as "@D_ID", so the statement built by
-            // AwaitCS_LogicDelSql has to use that placeholder. nextpol defaults to 1.
-            csSqlModel.Setting(StubRefListener.AwaitCS_LogicDelSql<T>(priName, nextpol), CommandType.Text, new SQLiteParameter("@D_ID", idxspec));
+            // AwaitCS_LogicDelSql has to use that placeholder. isDeleted defaults to 1.
+            csSqlModel.Setting(StubRefListener.AwaitCS_LogicDelSql<T>(priName, isDeleted), CommandType.Text, new SQLiteParameter("@D_ID", id));
             return csSqlModel;
         }
 
@@ -150,29 +150,29 @@ namespace alvonor
         /// 获取Sqlight查询Sql
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetRowsSelectSql<T>(string value, string cfg) {
+        public static string GetRowsSelectSql<T>(string where, string order) {
             // type is not used; the statement is built from T directly.
             Type type = typeof(T);
 
-            return StubRefListener.AwaitCS_SelectRowsSql<T>(value, cfg);
+            return StubRefListener.AwaitCS_SelectRowsSql<T>(where, order);
         }
 
         /// <summary>
         /// 由于Excel中有可能数据不完整，所以不能直接赋值，读取Excel中有的字段即可。
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static SQLiteParameter[] SelectCustomer<T>(object asset, T cfg) {
-            List<PropertyInfo> ls = new List<PropertyInfo>(typeof(T).GetProperties());
-            // The array has one slot per public property, in the same order as ls. Ignored
+        private static SQLiteParameter[] GetFieldParameters<T>(object source, T typedEntity) {
+            List<PropertyInfo> props = new List<PropertyInfo>(typeof(T).GetProperties());
+            // The array has one slot per public property, in the same order as props. Ignored
             // properties still fill their slot with DBNull, so the parameter count always equals
             // the property count.
-            SQLiteParameter[] para = new SQLiteParameter[typeof(T).GetProperties().Length];
-            for (int b = 0; b < ls.Count; b++) {
-                if (StubRefListener.AwaitCS_IsNotIgnoreDatabaseProperty(ls[b])) {
+            SQLiteParameter[] paras = new SQLiteParameter[typeof(T).GetProperties().Length];
+            for (int i = 0; i < props.Count; i++) {
+                if (StubRefListener.AwaitCS_IsNotIgnoreDatabaseProperty(props[i])) {
                     // Timestamp columns always take the current time string, whatever the source
                     // object holds.
-                    if (ls[b].Name == "_CreateTime" || ls[b].Name == "_UpdateTime") {
-                        para[b] = new SQLiteParameter("@" + ls[b].Name, StubRefListener.AwaitCurrentDateTimeNowString());
+                    if (props[i].Name == "_CreateTime" || props[i].Name == "_UpdateTime") {
+                        paras[i] = new SQLiteParameter("@" + props[i].Name, StubRefListener.AwaitCurrentDateTimeNowString());
                         continue;
                     }
 
@@ -180,46 +180,46 @@ namespace alvonor
                     // source object. If that field does not exist, GetField returns null and this
                     // line throws. A null field value also throws here through ToString, so an
                     // absent value has to reach this point as an empty string.
-                    string gname = asset.GetType().GetField("_" + ls[b].Name).GetValue(asset).ToString();
+                    string fieldText = source.GetType().GetField("_" + props[i].Name).GetValue(source).ToString();
 
 
                     // An empty string becomes DBNull for every column type. Because of this check,
                     // the inner IsNullOrEmpty tests for int? and sbyte? never see an empty value.
-                    if (!string.IsNullOrEmpty(gname)) {
-                        if (ls[b].PropertyType == typeof(int?)) {
-                            if (string.IsNullOrEmpty(gname)) {
-                                para[b] = new SQLiteParameter("@" + ls[b].Name, DBNull.Value);
+                    if (!string.IsNullOrEmpty(fieldText)) {
+                        if (props[i].PropertyType == typeof(int?)) {
+                            if (string.IsNullOrEmpty(fieldText)) {
+                                paras[i] = new SQLiteParameter("@" + props[i].Name, DBNull.Value);
                                 continue;
                             }
                             // int.Parse throws FormatException on text such as "1.5" or "abc", and
                             // OverflowException past the Int32 range. Nothing here catches either
                             // one.
-                            para[b] = new SQLiteParameter("@" + ls[b].Name, int.Parse(gname));
-                        } else if (ls[b].PropertyType == typeof(bool?)) {
+                            paras[i] = new SQLiteParameter("@" + props[i].Name, int.Parse(fieldText));
+                        } else if (props[i].PropertyType == typeof(bool?)) {
                             // Only the exact text "False" maps to 0. Any other non-empty text maps
                             // to 1, including "false" and "0".
-                            if (gname.Equals("") || gname.Equals("False")) {
-                                para[b] = new SQLiteParameter("@" + ls[b].Name, 0);
+                            if (fieldText.Equals("") || fieldText.Equals("False")) {
+                                paras[i] = new SQLiteParameter("@" + props[i].Name, 0);
                                 continue;
                             }
-                            para[b] = new SQLiteParameter("@" + ls[b].Name, 1);
-                        } else if (ls[b].PropertyType == typeof(SByte?)) {
-                            if (string.IsNullOrEmpty(gname)) {
-                                para[b] = new SQLiteParameter("@" + ls[b].Name, DBNull.Value);
+                            paras[i] = new SQLiteParameter("@" + props[i].Name, 1);
+                        } else if (props[i].PropertyType == typeof(SByte?)) {
+                            if (string.IsNullOrEmpty(fieldText)) {
+                                paras[i] = new SQLiteParameter("@" + props[i].Name, DBNull.Value);
                                 continue;
                             }
                             // SByte.Parse accepts only -128 to 127. For example, "200" throws
                             // OverflowException.
-                            para[b] = new SQLiteParameter("@" + ls[b].Name, SByte.Parse(gname));
+                            paras[i] = new SQLiteParameter("@" + props[i].Name, SByte.Parse(fieldText));
                         } else
-                            para[b] = new SQLiteParameter("@" + ls[b].Name, gname);
+                            paras[i] = new SQLiteParameter("@" + props[i].Name, fieldText);
                     } else
-                        para[b] = new SQLiteParameter("@" + ls[b].Name, DBNull.Value);
+                        paras[i] = new SQLiteParameter("@" + props[i].Name, DBNull.Value);
                 }
                 else
-                    para[b] = new SQLiteParameter("@" + ls[b].Name, DBNull.Value);
+                    paras[i] = new SQLiteParameter("@" + props[i].Name, DBNull.Value);
             }
-            return para;
+            return paras;
         }
     }
 
@@ -283,12 +283,12 @@ namespace alvonor
         /// 获取表的字段数据
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<FieldMetaModel> GetTableFieldMetaList(string key) {
+        public static List<FieldMetaModel> GetTableFieldMetaList(string tableName) {
             SQLite_SqlModel csSqlModel = new SQLite_SqlModel();
             List<SQLiteParameter> sqLiteParameterList = new List<SQLiteParameter>();
             // The table name is bound as a parameter rather than spliced into the text, so
             // SelectTableFiled has to reference "@TABLE_NAME".
-            sqLiteParameterList.Add(new SQLiteParameter("@TABLE_NAME", key));
+            sqLiteParameterList.Add(new SQLiteParameter("@TABLE_NAME", tableName));
             csSqlModel.Setting(SQLite_CreateSql_Core.SelectTableFiled, CommandType.Text, sqLiteParameterList.ToArray());
             List<FieldMetaModel> list = new List<FieldMetaModel>();
             using (SQLiteDataReader sqLiteDataReader = SQLiteTool.GetRef().ExecuteReader(csSqlModel.ToMethod())) {
@@ -355,10 +355,10 @@ namespace alvonor
         /// 由数据库类型转化到类型
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string ChangeToCSharpType(string reference) {
+        public static string ChangeToCSharpType(string dbType) {
             // Matching is exact and case-sensitive, so "INT" or "varchar(50)" reach the default
             // and throw.
-            switch (reference) {
+            switch (dbType) {
                 case "int":
                     return typeof(int).FullName;
                 case "sbyte":
@@ -393,11 +393,11 @@ namespace alvonor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SQLite_CommandInfo(string v, bool extractord) {
+        public SQLite_CommandInfo(string commandText, bool isProc) {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SQLite_CommandInfo(string i, bool setselection, SQLiteParameter[] filter) {
+        public SQLite_CommandInfo(string commandText, bool isProc, SQLiteParameter[] paras) {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

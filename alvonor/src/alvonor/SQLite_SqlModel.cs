@@ -13,7 +13,7 @@ namespace alvonor
         /// <summary>
         /// Command text. Only Setting and the CommandText setter write it, and Print reads it.
         /// </summary>
-        string worker;                                    //sql命令
+        string _CommandText;                                    //sql命令
         CommandType _CommandType;           //sql命令的种类
         SQLiteParameter[] _ParmArray;   //sql命令参数          
         internal static SQLite_SqlModel ViewSingleton;
@@ -25,10 +25,10 @@ namespace alvonor
         /// null.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Setting(string key, CommandType selection, params SQLiteParameter[] vParams)
+        public void Setting(string text, CommandType type, params SQLiteParameter[] vParams)
         {
-            worker = key;
-            _CommandType = selection;
+            _CommandText = text;
+            _CommandType = type;
             _ParmArray = vParams;
         }
 
@@ -41,7 +41,7 @@ namespace alvonor
         [System.Diagnostics.Conditional("DEBUG")][System.Diagnostics.Conditional("TRACE")]
         public void Print()
         {
-            Console.WriteLine("Setting:" + this.worker + "->" + this._CommandType.ToString());
+            Console.WriteLine("Setting:" + this._CommandText + "->" + this._CommandType.ToString());
             Console.WriteLine("Parameter:");
             foreach (SQLiteParameter item in _ParmArray)
             {
@@ -56,12 +56,12 @@ namespace alvonor
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.worker;
+                return this._CommandText;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.worker = value;
+                this._CommandText = value;
             }
         }
         public CommandType CommandType
@@ -100,7 +100,7 @@ namespace alvonor
         /// </summary>
         public SQLiteCommand ToMethod()
         {
-            var cmd = new SQLiteCommand(this.worker) { CommandType = this._CommandType };
+            var cmd = new SQLiteCommand(this._CommandText) { CommandType = this._CommandType };
             if (this._ParmArray != null) cmd.Parameters.AddRange(this._ParmArray);
             return cmd;
         }

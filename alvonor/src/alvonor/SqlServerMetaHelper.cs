@@ -197,10 +197,10 @@ namespace alvonor
         #endregion
 
         #region ExistProcedureName 判断数据中是否存在指定的Procedure
-        public static bool ExistProcedureName(string value, string connectionString)
+        public static bool ExistProcedureName(string procName, string connectionString)
         {
 
-            return GetProcedureList(connectionString).Contains(value);
+            return GetProcedureList(connectionString).Contains(procName);
         }
         #endregion
 

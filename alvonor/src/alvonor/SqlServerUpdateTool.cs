@@ -35,14 +35,14 @@ namespace alvonor
         public static bool ExeScriptListInTrans(string connectionString, List<string> scripts, List<string> executeLog, ref List<string> errorLog)
         {
             List<SqlModel> list = new List<SqlModel>();
-            int index_sq = 1;
+            int index = 1;
             // Each index is the script's 1-based position in the input, given before blank lines
             // are removed, so log indexes match the caller's list.
             foreach (var line in scripts)
             {
                 // A null entry in scripts throws NullReferenceException on Trim here.
-                list.Add(new SqlModel() { Index = index_sq, Sql = line.Trim() });
-                ++index_sq;
+                list.Add(new SqlModel() { Index = index, Sql = line.Trim() });
+                ++index;
             }
 
             list.RemoveAll(item =>
@@ -56,44 +56,44 @@ namespace alvonor
                 {
                     return true;
                 }
-                string remoteString = item.Sql.Trim();
-                string upini = remoteString.ToUpper();
+                string trimmedSql = item.Sql.Trim();
+                string upperSql = trimmedSql.ToUpper();
                 // "GO" is a client batch separator and not valid T-SQL, and USE would change the
                 // database inside the transaction, so both are dropped.
-                return upini == "GO" || upini.StartsWith("USE ");
+                return upperSql == "GO" || upperSql.StartsWith("USE ");
             });
 
-            var _bridge = new List<string>();//日志
-            var _visitor = new List<string>();//错误日志
-            var _reponse = new List<string>();
+            var executeMessages = new List<string>();//日志
+            var errorMessages = new List<string>();//错误日志
+            var allMessages = new List<string>();
             // Each message goes to three lists at once, so the run log and the error log hold the
             // same text.
-            Action<string> _thread = strInfo =>
+            Action<string> log = strInfo =>
             {
-                _bridge.Add(strInfo);
-                _visitor.Add(strInfo);
-                _reponse.Add(strInfo);
+                executeMessages.Add(strInfo);
+                errorMessages.Add(strInfo);
+                allMessages.Add(strInfo);
             };
 
             //****** 执行一组基于事务的更新Sql语句;
             var is_success = alvonor.SqlHelper.ExecuteSqlInTransaction(connectionString, list,
-                _thread,
+                log,
                 (cmd, sqlModel) =>
                 {
                     // Callback for each statement; it logs the command text, the statement index
                     // and the current time.
                     if (cmd != null)
                     {
-                        string occupied = cmd.CommandText;
-                        occupied = String.IsNullOrEmpty(occupied) ? string.Empty : occupied;
-                        _thread("执行成功" + occupied);
+                        string commandText = cmd.CommandText;
+                        commandText = String.IsNullOrEmpty(commandText) ? string.Empty : commandText;
+                        log("执行成功" + commandText);
                     }
 
                     if (sqlModel != null)
-                        _thread("     StatementIndex:" + sqlModel.Index);
+                        log("     StatementIndex:" + sqlModel.Index);
 
                     if (cmd != null)
-                        _thread(" BeginExeSqlTime:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                        log(" BeginExeSqlTime:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 });
 
             if (is_success)
@@ -101,14 +101,14 @@ namespace alvonor
                 // On success the messages are appended to the caller's list; a null executeLog is
                 // skipped.
                 if (executeLog != null)
-                    executeLog.AddRange(_bridge);
+                    executeLog.AddRange(executeMessages);
 
             }
             else
             {
                 // On failure errorLog is replaced with a new list, not added to, so the caller's
                 // earlier entries are not in it.
-                errorLog = _visitor;
+                errorLog = errorMessages;
             }
 
             return is_success;

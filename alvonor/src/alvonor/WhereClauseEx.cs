@@ -16,15 +16,15 @@ namespace alvonor
         }
         #region "" WHERE 子语句获取 " ""
 
-        public static string GetWhereClause<T>(string i, EDataQueryType cfg)
+        public static string GetWhereClause<T>(string keyValues, EDataQueryType eQueryType)
         {
             string errText;
             TableStruct.TableNameKeyField tableNameKeyField;
-            if (!PublicHelper.GetTablenameKeyfieldInfo<T>(i, out tableNameKeyField, out errText)) return null;
+            if (!PublicHelper.GetTablenameKeyfieldInfo<T>(keyValues, out tableNameKeyField, out errText)) return null;
             string fieldValues = tableNameKeyField.fieldValues;
 
             //组装where语句
-            string where_clause = GetDataRangeClause(cfg);
+            string where_clause = GetDataRangeClause(eQueryType);
             if (null == where_clause) return "";
 
             //根据实际情况来获取key
@@ -51,11 +51,11 @@ namespace alvonor
         /// <summary>
         /// 不同的数据方位情景，实现对数据范围的截取
         /// </summary>
-        private static string GetDataRangeClause(EDataQueryType item)
+        private static string GetDataRangeClause(EDataQueryType eQueryType)
         {
             //根据数据方位，给出相关查询条件。类似于：where creator!='Null'
             //主要来源于菜单属性->查询菜单属性->查询数据方位
-            switch (item)
+            switch (eQueryType)
             {
                 case EDataQueryType.STATION_UNLIMITED: // ""数据不受限制"",
                     break;
