@@ -12,7 +12,7 @@ namespace DataCollect.BLL
 
         public string GetTryUserCountLastXDays(int nLastDays)
         {
-            List<JObject> addMonthData = alvonor.MySqlHelperEx.GetDataTable($@"
+            List<JObject> dailyCountList = alvonor.MySqlHelperEx.GetDataTable($@"
 SELECT
 	DATE_FORMAT(sInsertTime, '%Y-%m-%d') AS sDate,
 	CAST(DAY(sInsertTime) AS CHAR) AS sDay,
@@ -30,23 +30,23 @@ LIMIT {nLastDays}
             {
                 DateTime curDate = DateTime.Now.AddDays(i);
                 string strCurDate = curDate.ToString("yyyy-MM-dd");
-                if (addMonthData.Where(o => o.GetStringValue("sDate", "") == strCurDate).Count() == 0)
+                if (dailyCountList.Where(o => o.GetStringValue("sDate", "") == strCurDate).Count() == 0)
                 {
                     JObject emptyObj = new JObject();
                     emptyObj["sDate"] = strCurDate;
                     emptyObj["sDay"] = string.Format("{0:d}", curDate.Day);
                     emptyObj["nCount"] = 0;
-                    addMonthData.Add(emptyObj);
+                    dailyCountList.Add(emptyObj);
                 }
             }
-            addMonthData = addMonthData.OrderBy(o => o["sDate"]).ToList();
-            return JsonHelper.JArraytoStr(addMonthData.ToJArray());
+            dailyCountList = dailyCountList.OrderBy(o => o["sDate"]).ToList();
+            return JsonHelper.JArraytoStr(dailyCountList.ToJArray());
 
         }
 
         public string GetVipLoginCountLastXDays(int nLastDays)
         {
-            List<JObject> addMonthData = alvonor.MySqlHelperEx.GetDataTable($@"
+            List<JObject> dailyCountList = alvonor.MySqlHelperEx.GetDataTable($@"
 SELECT
 	DATE_FORMAT(sInsertTime, '%Y-%m-%d') AS sDate,
 	CAST(DAY(sInsertTime) AS CHAR) AS sDay,
@@ -66,17 +66,17 @@ LIMIT {nLastDays}
             {
                 DateTime curDate = DateTime.Now.AddDays(i);
                 string strCurDate = curDate.ToString("yyyy-MM-dd");
-                if (addMonthData.Where(o => o.GetStringValue("sDate", "") == strCurDate).Count() == 0)
+                if (dailyCountList.Where(o => o.GetStringValue("sDate", "") == strCurDate).Count() == 0)
                 {
                     JObject emptyObj = new JObject();
                     emptyObj["sDate"] = strCurDate;
                     emptyObj["sDay"] = string.Format("{0:d}", curDate.Day);
                     emptyObj["nCount"] = 0;
-                    addMonthData.Add(emptyObj);
+                    dailyCountList.Add(emptyObj);
                 }
             }
-            addMonthData = addMonthData.OrderBy(o => o["sDate"]).ToList();
-            return JsonHelper.JArraytoStr(addMonthData.ToJArray());
+            dailyCountList = dailyCountList.OrderBy(o => o["sDate"]).ToList();
+            return JsonHelper.JArraytoStr(dailyCountList.ToJArray());
 
         }
     }

@@ -141,8 +141,7 @@ namespace DataCollect.BLL
                 string version = refProductObj.sCurVer;
                 string relPath = $@"{strSoftId}_{appName}/{appName}_{version}.zip";
                 string oss_bucket = @"http://downloads.example/";
-                string fullDownUrl = $@"{oss_bucket}{relPath}";
-                refProductObj.sDownUrl = fullDownUrl;
+                refProductObj.sDownUrl = $@"{oss_bucket}{relPath}";
             }
 
             // Runs after the download link is set, because the setup link is derived from it.
@@ -153,8 +152,7 @@ namespace DataCollect.BLL
                 // The app name is used as a regex pattern, so every match in the link is replaced,
                 // including the folder part.
                 string strSetupUrl_1 = string.IsNullOrEmpty(strAppName) ? refProductObj.sDownUrl : refProductObj.sDownUrl.ReplaceByRegex($"{strAppName}", $"{strAppName}Setup");
-                string strSetupUrl_2 = strSetupUrl_1.Replace(".zip", ".exe");
-                refProductObj.sSetupUrl = strSetupUrl_2;
+                refProductObj.sSetupUrl = strSetupUrl_1.Replace(".zip", ".exe");
             }
         }
 
@@ -167,8 +165,7 @@ namespace DataCollect.BLL
                 string version = refProductObj.sCurVer;
                 string relPath = $@"{strSoftId}_{appName}/{appName}_{version}.zip";
                 string oss_bucket = @"http://downloads.example/";
-                string fullDownUrl = $@"{oss_bucket}{relPath}";
-                refProductObj.sDownUrl = fullDownUrl;
+                refProductObj.sDownUrl = $@"{oss_bucket}{relPath}";
             }
         }
     }

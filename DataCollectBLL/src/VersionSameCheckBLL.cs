@@ -46,8 +46,7 @@ namespace DataCollect.BLL
 
             foreach (var pubModelObj in pubModelList)
             {
-                var currModel = Check(pubModelObj);
-                retList.Add(currModel);
+                retList.Add(Check(pubModelObj));
             }
             return retList;
         }
@@ -78,7 +77,7 @@ namespace DataCollect.BLL
             {
                 // Caches the parsed version per URL for the lifetime of this instance, so
                 // CheckList fetches each shared link once.
-                this._dct[strDownloadUrl] = strFJPVersion;
+                this._versionCache[strDownloadUrl] = strFJPVersion;
             }
 
             string strWebDetailVersion = this._parseVersionWebsite(pubModel.sWebDetail);
@@ -106,7 +105,7 @@ namespace DataCollect.BLL
             return pubModel;
         }
 
-        private Dictionary<string, string> _dct = new Dictionary<string, string>();
+        private Dictionary<string, string> _versionCache = new Dictionary<string, string>();
 
 
         /// <summary>
@@ -116,9 +115,9 @@ namespace DataCollect.BLL
         /// <returns></returns>
         public string _parseVersionFJP(string strReqUrl)
         {
-            if (this._dct.ContainsKey(strReqUrl))
+            if (this._versionCache.ContainsKey(strReqUrl))
             {
-                return this._dct[strReqUrl];
+                return this._versionCache[strReqUrl];
             }
 
             // The page is fetched through a local service that returns rendered HTML as JSON.
@@ -130,7 +129,7 @@ namespace DataCollect.BLL
             string strPostData = Newtonsoft.Json.JsonConvert.SerializeObject(reqArgObj); //序列化
 
             //防止过程中断，所以发起2次
-            string xmlStr = string.Empty;
+            string strResponse = string.Empty;
             // Tries at most twice; an empty body or the timeout text triggers the second attempt,
             // and the last reply is used either way.
             for (int reqCnt = 0; reqCnt < 2; reqCnt++)
@@ -146,18 +145,18 @@ namespace DataCollect.BLL
                     PostDataType = PostDataType.String,
                     ContentType = "application/json", //可选 "application/json", "application/x-www-form-urlencoded; charset=UTF-8"
                 };
-                xmlStr = RequestEx.DoCommReq(httpItem.URL, httpItem).Html.Trim();
+                strResponse = RequestEx.DoCommReq(httpItem.URL, httpItem).Html.Trim();
                 ReleaseInfo.WriteGreen($"====(来自HtmlGetter的响应 begin)================================================================");
-                ReleaseInfo.WriteGreen($"{xmlStr}");
+                ReleaseInfo.WriteGreen($"{strResponse}");
                 ReleaseInfo.WriteGreen($"====(来自HtmlGetter的响应 end)==================================================================");
-                if (xmlStr == "" || xmlStr == "操作超时") { continue; }
+                if (strResponse == "" || strResponse == "操作超时") { continue; }
 
                 else { break; }
             }
             // The reply wraps a second JSON document as a string in GetHtmlResult, so it is parsed
             // twice.
             var retJobj = JsonHelper.StrToJObject(
-                JsonHelper.StrToJObject(xmlStr)
+                JsonHelper.StrToJObject(strResponse)
                 .GetStringValue("GetHtmlResult"))
                 ;
 
@@ -187,14 +186,14 @@ namespace DataCollect.BLL
             // leave the link empty.
             if (strDetailUrl.ExistSubStr("talvevexsoft").IsTrue())
             {
-                var vvv = htmlNode.css_single(".info_sprite.sprite-cloud_download>a");
-                downUrl = vvv.GetAttribute("href");
+                var downLinkNode = htmlNode.css_single(".info_sprite.sprite-cloud_download>a");
+                downUrl = downLinkNode.GetAttribute("href");
             }
             else if (strDetailUrl.ExistSubStr("syrivosoft").IsTrue()
                 || strDetailUrl.ExistSubStr("velnezo").IsTrue())
             {
-                var vvv = htmlNode.css_single(".download");
-                downUrl = vvv.GetAttribute("href");
+                var downLinkNode = htmlNode.css_single(".download");
+                downUrl = downLinkNode.GetAttribute("href");
             }
             // Share links need rendering to reveal the file name; direct links carry the version
             // in the URL.

@@ -27,17 +27,17 @@ namespace DataCollect.BLL
             List<MySqlParameter> parList = new List<MySqlParameter>();
             parList.Add(new MySqlParameter("sVideoCat", nSoftId.ToString()));
             string cols = ColListHelper.GetSelectCols<VideoModel>();
-            var vedioObj = this.GetModel(cols, strWhere, parList.ToArray());
-            if (vedioObj != null)
+            var videoObj = this.GetModel(cols, strWhere, parList.ToArray());
+            if (videoObj != null)
             {
-                if (vedioObj.sVideoUrl.IsTrue())
+                if (videoObj.sVideoUrl.IsTrue())
                 {
-                    return vedioObj.sVideoUrl;
+                    return videoObj.sVideoUrl;
                 }
                 else
                 {
                     // Falls back to the custom field when the video URL is empty.
-                    return vedioObj.sCustom5;
+                    return videoObj.sCustom5;
                 }
             }
             // Default help page when no video row exists for the product.

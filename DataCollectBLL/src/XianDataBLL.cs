@@ -30,8 +30,7 @@ namespace DataCollect.BLL
                 new MySqlParameter("@strCityName", strCityName),
             };
             string cols = ColListHelper.GetSelectCols<XianDataModel>();
-            var dataList = this.GetModelList(cols, strWhere, "nId asc", parList);
-            return dataList;
+            return this.GetModelList(cols, strWhere, "nId asc", parList);
         }
 
     } //class
