@@ -31,8 +31,7 @@ namespace BestOfficeSDK
             // range and start 0, rows 0 to 10 are read.
             for (int nRowIndex = bounds.nStartRowIndex; nRowIndex <= WantChckRowCount + bounds.nStartRowIndex; nRowIndex++)
             {
-                RowFeatureModel MyFeatureModel = GetFeatureModel(curSheet, nRowIndex, bounds);
-                lstFeature.Add(MyFeatureModel);
+                lstFeature.Add(GetFeatureModel(curSheet, nRowIndex, bounds));
             }
 
             // Each feature adds a flat 10 points on top of the 10 per common title word already
@@ -59,20 +58,20 @@ namespace BestOfficeSDK
             int nTabHeadRowIndex = -1;
 
             // 优先考虑顶行标题
-            RowFeatureModel model1 = lstFeature.OrderByDescending(o => o.nScore).First();
+            RowFeatureModel bestFeature = lstFeature.OrderByDescending(o => o.nScore).First();
             // The top row wins only when it is the best scorer and every cell holds text content.
-            if (model1.bIsTopLine.IsTrue() && model1.nNoContentCellCount == 0 && model1.nNotTextCellTypeCount == 0)
+            if (bestFeature.bIsTopLine.IsTrue() && bestFeature.nNoContentCellCount == 0 && bestFeature.nNotTextCellTypeCount == 0)
             {
-                nTabHeadRowIndex = model1.nRowIndex;
+                nTabHeadRowIndex = bestFeature.nRowIndex;
             }
 
             // Step 1. 根据 总分 排序后，找出第一个非顶栏，且满足条件 [行内必须都有文本] 的行。
             if (nTabHeadRowIndex == -1)
             {
-                var o2 = lstFeature.Where(o => o.bIsTopLine.IsFalse()).OrderByDescending(o => o.nScore).ThenBy(o => o.nRowIndex).First();
-                if (o2.nNoContentCellCount == 0 && o2.nNotTextCellTypeCount == 0)
+                var bestNonTopFeature = lstFeature.Where(o => o.bIsTopLine.IsFalse()).OrderByDescending(o => o.nScore).ThenBy(o => o.nRowIndex).First();
+                if (bestNonTopFeature.nNoContentCellCount == 0 && bestNonTopFeature.nNotTextCellTypeCount == 0)
                 {
-                    nTabHeadRowIndex = o2.nRowIndex;
+                    nTabHeadRowIndex = bestNonTopFeature.nRowIndex;
                 }
             }
 
@@ -89,12 +88,12 @@ namespace BestOfficeSDK
                     // 1. 最大字体大小
                     // 2. 优先 行内必须都有文本，且 非行内都是文本
                     // 3. 并且字体大小最大的那个行.
-                    var o3 = lstFeature.Where(o => o.dAvgFontSize == dMaxFontSize).OrderBy(o => o.nNoContentCellCount).First();
+                    var largestFontFeature = lstFeature.Where(o => o.dAvgFontSize == dMaxFontSize).OrderBy(o => o.nNoContentCellCount).First();
                     // Needs at least 60% of cells filled, e.g. 6 of 10, and no numeric or date
                     // values.
-                    if (o3.dFillRate >= 0.6 && o3.nNotTextCellTypeCount == 0)
+                    if (largestFontFeature.dFillRate >= 0.6 && largestFontFeature.nNotTextCellTypeCount == 0)
                     {
-                        nTabHeadRowIndex = o3.nRowIndex;
+                        nTabHeadRowIndex = largestFontFeature.nRowIndex;
                     }
                 }
             }
@@ -105,9 +104,9 @@ namespace BestOfficeSDK
                 // Fallback: the first examined row is accepted when no row has more filled cells
                 // and it has no non-text values.
                 RowFeatureModel first = lstFeature[0];
-                var lstNo = lstFeature.Select(o => o.nHasContentCellCount).ToList();
-                var nMax = lstNo.Max();
-                if (lstNo[0] == nMax && first.nNotTextCellTypeCount == 0)
+                var lstHasContentCount = lstFeature.Select(o => o.nHasContentCellCount).ToList();
+                var nMax = lstHasContentCount.Max();
+                if (lstHasContentCount[0] == nMax && first.nNotTextCellTypeCount == 0)
                 {
                     // 第一行就是目标行
                     nTabHeadRowIndex = first.nRowIndex;
@@ -128,7 +127,7 @@ namespace BestOfficeSDK
             featureModel.nRowIndex = nRowIndex;
 
             // 当前行所有列数据
-            List<Cell> lst1 = curSheet.GetCellObjList_OneRow(nRowIndex, bounds);
+            List<Cell> rowCells = curSheet.GetCellObjList_OneRow(nRowIndex, bounds);
 
             // Only the first row of the used range is marked as the top line.
             if (nRowIndex == bounds.nStartRowIndex)
@@ -137,28 +136,28 @@ namespace BestOfficeSDK
             }
 
             // 行内是否都有值
-            int nHasContentCellCount = lst1.Select(o => o.Value.ToString()).Where(o => o.IsTrue()).Count();
+            int nHasContentCellCount = rowCells.Select(o => o.Value.ToString()).Where(o => o.IsTrue()).Count();
             featureModel.nHasContentCellCount = nHasContentCellCount;
-            featureModel.nNoContentCellCount = lst1.Count - nHasContentCellCount;
-            featureModel.bAllHasContent = nHasContentCellCount == lst1.Count;
+            featureModel.nNoContentCellCount = rowCells.Count - nHasContentCellCount;
+            featureModel.bAllHasContent = nHasContentCellCount == rowCells.Count;
 
             // 计算填充率
-            featureModel.dFillRate = nHasContentCellCount * 1.0 / lst1.Count;
+            featureModel.dFillRate = nHasContentCellCount * 1.0 / rowCells.Count;
 
             // 行内是否都有字体加粗
-            featureModel.bAllHasBold = lst1.Where(o => o.Value.ToString().IsTrue() && o.Font.Bold.IsTrue()).Count() == lst1.Count;
+            featureModel.bAllHasBold = rowCells.Where(o => o.Value.ToString().IsTrue() && o.Font.Bold.IsTrue()).Count() == rowCells.Count;
 
             // 行内是否都有文字颜色
-            featureModel.bAllHasForeColor = lst1.Where(o => o.HasForeColor()).Count() == lst1.Count;
+            featureModel.bAllHasForeColor = rowCells.Where(o => o.HasForeColor()).Count() == rowCells.Count;
 
             // 行内是否都有颜色
-            featureModel.bAllHasBackColor = lst1.Where(o => o.HasBackColor().IsTrue()).Count() == lst1.Count;
+            featureModel.bAllHasBackColor = rowCells.Where(o => o.HasBackColor().IsTrue()).Count() == rowCells.Count;
 
             // 检查行内数据，是否有非文本格式的.
-            featureModel.nNotTextCellTypeCount = lst1.Where(o => o.Value.ToString().IsTrue() && o.Value.IsText.IsFalse()).Count();
+            featureModel.nNotTextCellTypeCount = rowCells.Where(o => o.Value.ToString().IsTrue() && o.Value.IsText.IsFalse()).Count();
 
             // 行内是否都是文本
-            featureModel.bAllTextType = lst1.Where(o => o.Value.IsText.IsTrue()).Count() == lst1.Count;
+            featureModel.bAllTextType = rowCells.Where(o => o.Value.IsText.IsTrue()).Count() == rowCells.Count;
 
             // 是否为常用标题
             List<string> lstCommonTitle = ListEx.GetList(new string[] { "序号", "规格", "单位", "数量", "单价", "备注", "代码", "ID", "编号", "金额", "摘要", "金额" });
@@ -167,7 +166,7 @@ namespace BestOfficeSDK
             {
                 // Each word counts once per row, however many cells contain it; the duplicated
                 // word in the list adds a second 10 points.
-                bIsCommonTitle = lst1.Select(o => o.Value.ToString()).ToList().Select(o => o.ExistSubStr(strWord)).Where(o => o).Count() > 0;
+                bIsCommonTitle = rowCells.Select(o => o.Value.ToString()).ToList().Select(o => o.ExistSubStr(strWord)).Where(o => o).Count() > 0;
                 if (bIsCommonTitle.IsTrue())
                 {
                     featureModel.nScore += 10;
@@ -176,11 +175,10 @@ namespace BestOfficeSDK
             }
 
             // 计算平均字体大小
-            int nTextCount = lst1.Where(o => o.Value.ToString().IsTrue()).Count();
+            int nTextCount = rowCells.Where(o => o.Value.ToString().IsTrue()).Count();
             // Average font size over filled cells only; a row with no filled cells divides by
             // zero.
-            double dSumFontSize = lst1.Where(o => o.Value.ToString().IsTrue()).Select(o => o.Font.Size).Sum() / nTextCount;
-            featureModel.dAvgFontSize = dSumFontSize;
+            featureModel.dAvgFontSize = rowCells.Where(o => o.Value.ToString().IsTrue()).Select(o => o.Font.Size).Sum() / nTextCount;
 
             return featureModel;
         }

@@ -13,8 +13,7 @@ namespace BestOfficeSDK
         public static string GetCellPosName(int nRowIndex, int nColumnIndex)
         {
             // Adds 1 to the zero-based row, so (0, 0) gives A1 and (4, 27) gives AB5.
-            string strSheetName = $"{GetColumnNatureNo(nColumnIndex)}{(nRowIndex + 1)}"; // 列的自然名称
-            return strSheetName;
+            return $"{GetColumnNatureNo(nColumnIndex)}{(nRowIndex + 1)}"; // 列的自然名称
         }
 
         /// <summary>
@@ -30,10 +29,10 @@ namespace BestOfficeSDK
             while (nColumnIndex > 0)
             {
                 // 获取字母
-                int tag = (nColumnIndex - 1) % 26;
-                columnName = Convert.ToChar(tag + 65) + columnName;
+                int letterIndex = (nColumnIndex - 1) % 26;
+                columnName = Convert.ToChar(letterIndex + 65) + columnName;
                 //  获取剩下的数字
-                nColumnIndex = (nColumnIndex - tag) / 26;
+                nColumnIndex = (nColumnIndex - letterIndex) / 26;
             }
 
             return columnName;
@@ -47,8 +46,8 @@ namespace BestOfficeSDK
         public static int GetColumnIndex(string strColumnNatureNo)
         {
             int nSum = 0;
-            char[] strArray = strColumnNatureNo.ToCharArray();
-            foreach (char c in strArray)
+            char[] letters = strColumnNatureNo.ToCharArray();
+            foreach (char c in letters)
             {
                 // Expects upper-case letters only; "AB" gives 1*26 + 2 = 28, then 27 after the
                 // final decrement.

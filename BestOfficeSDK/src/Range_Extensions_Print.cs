@@ -17,8 +17,8 @@ namespace BestOfficeSDK
             int nStartRowIndex = range.TopRowIndex;
             int nEndRowIndex = range.BottomRowIndex;
             // Indices are zero-based. The column labels come from NatureNoHelper for display.
-            int nStartColIndex = (int)range.LeftColumnIndex;
-            int nEndColIndex = (int)range.RightColumnIndex;
+            int nStartColIndex = range.LeftColumnIndex;
+            int nEndColIndex = range.RightColumnIndex;
 
             string sStartColumnNatureNo = NatureNoHelper.GetColumnNatureNo(nStartColIndex);
             string sEndColumnNatureNo = NatureNoHelper.GetColumnNatureNo(nEndColIndex);
@@ -36,8 +36,8 @@ namespace BestOfficeSDK
         {
             int nStartRowIndex = range.TopRowIndex;
             int nEndRowIndex = range.BottomRowIndex;
-            int nStartColIndex = (int)range.LeftColumnIndex;
-            int nEndColIndex = (int)range.RightColumnIndex;
+            int nStartColIndex = range.LeftColumnIndex;
+            int nEndColIndex = range.RightColumnIndex;
 
             // Raw zero-based indices, with no display conversion.
             DebugInfo.WriteYellow($"nStartRowIndex: {nStartRowIndex}");

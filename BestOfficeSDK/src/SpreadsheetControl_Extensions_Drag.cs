@@ -85,10 +85,10 @@ namespace BestOfficeSDK
                 if (e.Data.GetDataPresent(DataFormats.FileDrop))
                 {
                     // All dropped paths are passed on, in the order the drop data gives them.
-                    string[] strFilePath = (string[])e.Data.GetData(DataFormats.FileDrop);
+                    string[] strFilePaths = (string[])e.Data.GetData(DataFormats.FileDrop);
 
                     // 调用者判定后，返回true时允许拖入
-                    bool bResult = actDragIn(strFilePath.ToList());
+                    bool bResult = actDragIn(strFilePaths.ToList());
 
                     if (bResult.IsTrue())
                     {
@@ -103,9 +103,9 @@ namespace BestOfficeSDK
 
                 if (e.Data.GetDataPresent(DataFormats.FileDrop))
                 {
-                    string[] strFilePath = (string[])e.Data.GetData(DataFormats.FileDrop);
+                    string[] strFilePaths = (string[])e.Data.GetData(DataFormats.FileDrop);
 
-                    actFinish(strFilePath.ToList());
+                    actFinish(strFilePaths.ToList());
                 }
             };
         }

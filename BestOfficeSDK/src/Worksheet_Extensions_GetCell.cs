@@ -39,9 +39,7 @@ namespace BestOfficeSDK
         {
             Range area = curSheet.SelectedCell;
             // Only the top-left cell of the selected area is returned.
-            Cell currentCell = area[0, 0];
-
-            return currentCell;
+            return area[0, 0];
         }
     }
 }

@@ -23,8 +23,7 @@ namespace BestOfficeSDK
 
         public static object GetCellValueObjectEx(this Worksheet curSheet, int nRowIndex, int nColumnIndex)
         {
-            var o1 = curSheet.GetCellValueEx(nRowIndex, nColumnIndex);
-            return o1.ToObject();
+            return curSheet.GetCellValueEx(nRowIndex, nColumnIndex).ToObject();
         }
     }
 }

@@ -25,8 +25,7 @@ namespace BestOfficeSDK
             nLeftColTabInt = nLeftColTabInt_tmp;
             nRightColTabInt = nRightColTabInt_tmp;
 
-            var r1 = curSheet.Range.FromLTRB(left: nLeftColTabInt,top: 0,right: nRightColTabInt, bottom: 0);
-            return r1;
+            return curSheet.Range.FromLTRB(left: nLeftColTabInt,top: 0,right: nRightColTabInt, bottom: 0);
         }
 
         /// <summary>
@@ -90,8 +89,7 @@ namespace BestOfficeSDK
         public static Range GetSelectedFirstRangeEx(this Worksheet curSheet)
         {
             // Returns the first of the selected ranges in the order GetSelectedRanges gives them.
-            var c1 = curSheet.GetSelectedRanges()[0];
-            return c1;
+            return curSheet.GetSelectedRanges()[0];
         }
     }
 }

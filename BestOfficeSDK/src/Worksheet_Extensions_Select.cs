@@ -19,8 +19,8 @@ namespace BestOfficeSDK
         public static void SelectCell(this Worksheet curSheet, int nRowIndex, int nColumnIndex)
         {
             string strColumnNatureNo = NatureNoHelper.GetColumnNatureNo(nColumnIndex); // 列的自然名称
-            var t1 = curSheet.Range[$"{strColumnNatureNo}{nRowIndex + 1}:{strColumnNatureNo}{nRowIndex + 1}"];
-            List<Range> lst = new List<Range>() { t1 };
+            var cellRange = curSheet.Range[$"{strColumnNatureNo}{nRowIndex + 1}:{strColumnNatureNo}{nRowIndex + 1}"];
+            List<Range> lst = new List<Range>() { cellRange };
             curSheet.SetSelectedRanges(lst);
         }
 
