@@ -7,8 +7,7 @@ namespace dalmetia
         public static System.Reflection.BindingFlags GetAllBindingFlags()
         {
             // Instance and static members, public and non-public.
-            BindingFlags res = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-            return res;
+            return BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         }
     }
 }

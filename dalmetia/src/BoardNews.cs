@@ -86,10 +86,10 @@ namespace dalmetia
 
         private void BtnBoard_Click(object sender, EventArgs e)
         {
-            this.ExpenseExpression();
+            this.RaiseBtnClick();
         }
 
-        private void ExpenseExpression()
+        private void RaiseBtnClick()
         {
             BtnClick?.Invoke(this, EventArgs.Empty);
         }
@@ -185,17 +185,17 @@ namespace dalmetia
 
                 var jtoken = BoardMsgLst[_Order];
                 // Returns null when the message lacks the key.
-                object tag(string i) => jtoken[i];
+                object valueOf(string key) => jtoken[key];
 
                 // Each message needs a numeric infoType. A missing or non-numeric value throws.
                 // Type 1 is treated as a deadline notice that needs the user's answer.
-                if (int.Parse(tag("infoType").ToString()) == 1)
+                if (int.Parse(valueOf("infoType").ToString()) == 1)
                 {
                     // Forms timers keep ticking while a modal box pumps messages, so rotation is
                     // stopped to keep the message from changing under the dialog.
                     timerSwitch.Stop();
 
-                    DialogResult ds = XtraMessageBox.Show($"您有一个截止到当天的截止通知\r\n事件：{tag("infoTitle")}\r\n您根据您的情况，选择是否需要忽略此条消息"
+                    DialogResult ds = XtraMessageBox.Show($"您有一个截止到当天的截止通知\r\n事件：{valueOf("infoTitle")}\r\n您根据您的情况，选择是否需要忽略此条消息"
                         , "截止到当天通知消息", MessageBoxButtons.YesNo);
 
                     // Yes resumes rotation on the same message.

@@ -69,10 +69,10 @@ namespace dalmetia
             set => lblOfficeUrl.Text = value;
         }
 
-        public void SetLog(string res, Color caller)
+        public void SetLog(string message, Color color)
         {
-            LogMsg = res;
-            lblLog.ForeColor = caller;
+            LogMsg = message;
+            lblLog.ForeColor = color;
         }
 
         private void TimerClock_Tick(object sender, EventArgs e)

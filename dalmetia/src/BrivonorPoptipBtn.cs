@@ -59,13 +59,13 @@ namespace dalmetia
         /// </summary>
         public Control OwnerControl { get => flyoutPanel1.OwnerControl; set => flyoutPanel1.OwnerControl = value; }
 
-        protected override void Dispose(bool isvalue)
+        protected override void Dispose(bool disposing)
         {
-            if (isvalue && components != null)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
-            base.Dispose(isvalue);
+            base.Dispose(disposing);
         }
 
 

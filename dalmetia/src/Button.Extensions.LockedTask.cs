@@ -17,24 +17,24 @@ namespace dalmetia
             UpdateTest();
         }
 
-        public static void DoLockedTask(this ButtonEdit def, Action col) { }
+        public static void DoLockedTask(this ButtonEdit buttonEdit, Action action) { }
 
         /// <summary>
         /// Disables the button while the task runs, then restores its earlier Enabled state rather
         /// than forcing it on. A button that was already disabled stays disabled.
         /// </summary>
-        public static async Task DoLockedTaskAsync(this ButtonEdit i, Func<Task> cont)
+        public static async Task DoLockedTaskAsync(this ButtonEdit buttonEdit, Func<Task> task)
         {
             // Read before disabling, or the restore would always write false.
-            var b = i.Enabled;
+            var wasEnabled = buttonEdit.Enabled;
 
             try
             {
-                i.Enabled = false;
+                buttonEdit.Enabled = false;
 
                 // No ConfigureAwait(false), so when called on the UI thread the rest of the
                 // method, including the finally block, resumes on the UI thread.
-                await cont.Invoke();
+                await task.Invoke();
 
             }
             catch (Exception ex)
@@ -45,7 +45,7 @@ namespace dalmetia
             {
                 // Runs whether the task completes or throws. The exception still reaches the
                 // caller after the button is restored.
-                i.Enabled = b;
+                buttonEdit.Enabled = wasEnabled;
             }
         }
 

@@ -122,16 +122,16 @@ namespace dalmetia
         /// <summary>
         ///     以小数位数为标准,对齐控件显示文本高度
         /// </summary>
-        /// <param name="indexlast"></param>
-        public void BeUsedAsDecimal(int indexlast = 3)
+        /// <param name="decimalPlaces"></param>
+        public void BeUsedAsDecimal(int decimalPlaces = 3)
         {
             //因为目前默认字体是9号字体,如果更大字体,需要做相应调整
-            var h = $"1:{0.00000000000.ToString($"f{indexlast}").Length}";
+            var h = $"1:{0.00000000000.ToString($"f{decimalPlaces}").Length}";
             //如果有修改高度的, 需要在这里修改
             switch (h)
             {
-                // The key is "1:" plus the length of zero formatted with indexlast decimals. That
-                // length is indexlast + 2 for indexlast of 1 or more. For example, 3 gives
+                // The key is "1:" plus the length of zero formatted with decimalPlaces decimals. That
+                // length is decimalPlaces + 2 for decimalPlaces of 1 or more. For example, 3 gives
                 // "0.000", which is "1:5" and a height of 30; 5, 6 and 7 give 26, 35 and 38.
                 case "1:7":
                     Height = 26;

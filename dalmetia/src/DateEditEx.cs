@@ -116,8 +116,7 @@ namespace dalmetia
             {
                 // Only year, month and day are passed on, so the editor's time of day does not
                 // reach the result.
-                DateTime result = ixnotia.DateTimeHelper.ToDateTime(this.dateEdit.DateTime.Year, this.dateEdit.DateTime.Month, this.dateEdit.DateTime.Day);
-                return result;
+                return ixnotia.DateTimeHelper.ToDateTime(this.dateEdit.DateTime.Year, this.dateEdit.DateTime.Month, this.dateEdit.DateTime.Day);
             }
             set
             {

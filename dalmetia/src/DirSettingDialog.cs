@@ -78,17 +78,17 @@ namespace dalmetia
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetPathName(string i, string reg, string proc, bool ismap2 = true)
+        public static string GetPathName(string title, string tipText, string pathName, bool prefillPath = true)
         {
-            DirSettingDialog id = new DirSettingDialog();
-            id.Text = i;
-            id.label1.Text = reg;
-            if(ismap2)
+            DirSettingDialog dialog = new DirSettingDialog();
+            dialog.Text = title;
+            dialog.label1.Text = tipText;
+            if(prefillPath)
             {
-                id.textEdit1.Text = proc;
+                dialog.textEdit1.Text = pathName;
             }
-            id.ShowDialog();
-            return id.PathName;
+            dialog.ShowDialog();
+            return dialog.PathName;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -146,10 +146,10 @@ namespace dalmetia
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void Dispose(bool setident)
+        protected override void Dispose(bool disposing)
         {
             components?.Dispose();
-            base.Dispose(setident);
+            base.Dispose(disposing);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -16,165 +16,165 @@ namespace dalmetia
         /// <summary>
         /// 支持回车改为Tab的效果
         /// </summary>
-        /// <param name="key"></param>
-        /// <param name="visitor"></param>
+        /// <param name="form"></param>
+        /// <param name="action"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SettingEnterAction(this Form key, Action visitor)
+        public static void SettingEnterAction(this Form form, Action action)
         {
             // Each call builds a new handler, so the -= below matches no earlier subscription.
             // Calling this twice on one form attaches two handlers, and Enter then runs both
             // actions and sends two Tabs. Form.KeyDown sees keys pressed in child controls only
             // when the form's KeyPreview is true.
-            EnterKeyHandler system_RateCustomer = new EnterKeyHandler();
-            system_RateCustomer.m_ManagerRequest = visitor;
-            key.KeyDown -= system_RateCustomer.OrderMethod;
-            key.KeyDown += system_RateCustomer.OrderMethod;
+            EnterKeyHandler handler = new EnterKeyHandler();
+            handler.m_ManagerRequest = action;
+            form.KeyDown -= handler.OrderMethod;
+            form.KeyDown += handler.OrderMethod;
         }
 
         /// <summary>
         /// 当窗口激活的时候
         /// </summary>
-        /// <param name="item"></param>
-        /// <param name="cust"></param>
+        /// <param name="form"></param>
+        /// <param name="action"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void ActivatedAction(this Form item, Action cust)
+        public static void ActivatedAction(this Form form, Action action)
         {
             // Same pattern as above: a fresh handler per call, so repeated calls add more
             // subscriptions. The action runs on every activation, including each return from
             // another window or dialog.
-            ActivatedHandler system_VerifyCustomer = new ActivatedHandler();
-            system_VerifyCustomer._PrototypeRequest = cust;
-            item.Activated -= system_VerifyCustomer.ValidateMethod;
-            item.Activated += system_VerifyCustomer.ValidateMethod;
+            ActivatedHandler handler = new ActivatedHandler();
+            handler._PrototypeRequest = action;
+            form.Activated -= handler.ValidateMethod;
+            form.Activated += handler.ValidateMethod;
         }
 
         /// <summary>
         /// 窗体第一次显示
         /// </summary>
-        /// <param name="key"></param>
-        /// <param name="vis"></param>
+        /// <param name="form"></param>
+        /// <param name="action"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void FirstShownAction(this Form key, Action vis)
+        public static void FirstShownAction(this Form form, Action action)
         {
             // Shown is raised only the first time a form is displayed, so the action runs once per
             // form instance. Repeated calls still add one subscription each.
-            ShownHandler system_ResolveCustomer = new ShownHandler();
-            system_ResolveCustomer._WorkerRequest = vis;
-            key.Shown -= system_ResolveCustomer.ViewMethod;
-            key.Shown += system_ResolveCustomer.ViewMethod;
+            ShownHandler handler = new ShownHandler();
+            handler._WorkerRequest = action;
+            form.Shown -= handler.ViewMethod;
+            form.Shown += handler.ViewMethod;
         }
 
         /// <summary>
         /// 设置窗体大小（参考大小）
         /// </summary>
-        /// <param name="task"></param>
-        /// <param name="start_cust">设置占屏幕百分之多少</param>
-        /// <param name="start_field">缩放时的矫正</param>
+        /// <param name="form"></param>
+        /// <param name="percent">设置占屏幕百分之多少</param>
+        /// <param name="correction">缩放时的矫正</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetFormSize(this Form task, int start_cust = 50, int start_field = 50)
+        public static void SetFormSize(this Form form, int percent = 50, int correction = 50)
         {
-            // start_cust is a percentage of the primary working area, and start_field is a pixel
+            // percent is a percentage of the primary working area, and correction is a pixel
             // amount added to both sides after clamping. Example: a 1920×1040 area with the
             // defaults gives 960×520, then 1010×570.
-            task.StartPosition = FormStartPosition.CenterScreen;
+            form.StartPosition = FormStartPosition.CenterScreen;
             int h = Screen.PrimaryScreen.WorkingArea.Height;
             int w = Screen.PrimaryScreen.WorkingArea.Width;
             // Multiplying before dividing keeps integer precision: 1040 * 50 / 100 = 520.
-            int hh = h * start_cust / 100;
-            int ww = w * start_cust / 100;
+            int hh = h * percent / 100;
+            int ww = w * percent / 100;
             // A MaximumSize or MinimumSize dimension of 0 means unlimited, hence the > 0 guards.
-            if (hh > task.MaximumSize.Height && task.MaximumSize.Height > 0)
-                hh = task.MaximumSize.Height;
-            if (ww > task.MaximumSize.Width && task.MaximumSize.Width > 0)
-                ww = task.MaximumSize.Width;
+            if (hh > form.MaximumSize.Height && form.MaximumSize.Height > 0)
+                hh = form.MaximumSize.Height;
+            if (ww > form.MaximumSize.Width && form.MaximumSize.Width > 0)
+                ww = form.MaximumSize.Width;
 
             // The minimum is applied after the maximum, so if the minimum is larger it wins.
-            if (hh < task.MinimumSize.Height && task.MinimumSize.Height > 0)
-                hh = task.MinimumSize.Height;
-            if (ww < task.MinimumSize.Width && task.MinimumSize.Width > 0)
-                ww = task.MinimumSize.Width;
-            // start_field is added after the clamps, so the requested size can exceed MaximumSize
+            if (hh < form.MinimumSize.Height && form.MinimumSize.Height > 0)
+                hh = form.MinimumSize.Height;
+            if (ww < form.MinimumSize.Width && form.MinimumSize.Width > 0)
+                ww = form.MinimumSize.Width;
+            // correction is added after the clamps, so the requested size can exceed MaximumSize
             // by that amount.
-            task.Size = new System.Drawing.Size(ww + start_field, hh + start_field);
+            form.Size = new System.Drawing.Size(ww + correction, hh + correction);
         }
 
         /// <summary>
         /// 设置窗体大小（优先尝试加载上次窗体大小，如果没有数据，则由系统设置大小）
         /// </summary>
-        /// <param name="config"></param>
-        /// <param name="pred"></param>
-        /// <param name="helper"></param>
-        /// <param name="pol2"></param>
+        /// <param name="form"></param>
+        /// <param name="formId"></param>
+        /// <param name="ratio"></param>
+        /// <param name="minRatio"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetRecommendSize(this Form config, string pred, double helper = 0.8, double pol2 = 0.88)
+        public static void SetRecommendSize(this Form form, string formId, double ratio = 0.8, double minRatio = 0.88)
         {
 
-            // The default size is helper times the working area, raised to at least pol2 times
+            // The default size is ratio times the working area, raised to at least minRatio times
             // MaximumSize and capped at MaximumSize when that is set. Example: width 1920 with
-            // helper 0.8 gives 1536; with MaximumSize.Width 1400 the floor is 1232 and the cap
+            // ratio 0.8 gives 1536; with MaximumSize.Width 1400 the floor is 1232 and the cap
             // makes it 1400.
-            config.StartPosition = FormStartPosition.CenterScreen;
-            int action_ = Screen.PrimaryScreen.WorkingArea.Height;
-            int token_ = Screen.PrimaryScreen.WorkingArea.Width;
-            var w = helper * token_;
-            // With MaximumSize 0 the floor is 0, so only the helper fraction applies.
-            if (w < pol2 * config.MaximumSize.Width)
-                w = pol2 * config.MaximumSize.Width;
-            else if (w > config.MaximumSize.Width && config.MaximumSize.Width > 0)
-                w = config.MaximumSize.Width;
+            form.StartPosition = FormStartPosition.CenterScreen;
+            int areaHeight = Screen.PrimaryScreen.WorkingArea.Height;
+            int areaWidth = Screen.PrimaryScreen.WorkingArea.Width;
+            var w = ratio * areaWidth;
+            // With MaximumSize 0 the floor is 0, so only the ratio fraction applies.
+            if (w < minRatio * form.MaximumSize.Width)
+                w = minRatio * form.MaximumSize.Width;
+            else if (w > form.MaximumSize.Width && form.MaximumSize.Width > 0)
+                w = form.MaximumSize.Width;
 
-            var h = helper * action_;
-            if (h < pol2 * config.MaximumSize.Height)
-                h = pol2 * config.MaximumSize.Height;
-            else if (h > config.MaximumSize.Height && config.MaximumSize.Height > 0)
-                h = config.MaximumSize.Height;
+            var h = ratio * areaHeight;
+            if (h < minRatio * form.MaximumSize.Height)
+                h = minRatio * form.MaximumSize.Height;
+            else if (h > form.MaximumSize.Height && form.MaximumSize.Height > 0)
+                h = form.MaximumSize.Height;
 
             // Any exception in the lookup or scaling is swallowed, leaving the default size
             // computed above.
             try
             {
-                if (!string.IsNullOrEmpty(pred))
+                if (!string.IsNullOrEmpty(formId))
                 {
                     // An int serializes to its decimal text, so this skips the server lookup only
                     // when MaximumSize.Width is 0.
-                    string roto = Newtonsoft.Json.JsonConvert.SerializeObject(config.MaximumSize.Width);
-                    if (roto != "0")
+                    string maxWidthJson = Newtonsoft.Json.JsonConvert.SerializeObject(form.MaximumSize.Width);
+                    if (maxWidthJson != "0")
                     {
                         // Sends the default size as a percentage of the working area, each value
                         // raised to at least 100. For example, 832 of 1040 is 80 and is sent as
                         // 100. The call is waited on with .Result on the calling thread, and the
                         // returned int is used as a percentage for both sides.
-                        int hh = ixnotia.CustomerAgent.Instance.GetWebApi<int>("cust-system-sys-resolution-ratio-conv", new
+                        int percent = ixnotia.CustomerAgent.Instance.GetWebApi<int>("cust-system-sys-resolution-ratio-conv", new
                         {
-                            id = pred,
+                            id = formId,
                             height = new[] {
                                 100,
-                                (int)(h / action_ *100)
+                                (int)(h / areaHeight *100)
 
                         }.Max(),
                             width = new[] {
                                 100,
-                                (int)(w / token_*100)
+                                (int)(w / areaWidth*100)
                         }.Max()
                         }).Result;
 
 
                         // Height and width are scaled by the same returned percentage: h of 832
                         // with a result of 90 becomes 748.8.
-                        h = h * hh / 100.0;
-                        w = w * hh / 100.0;
+                        h = h * percent / 100.0;
+                        w = w * percent / 100.0;
 
                         // The minimum check has no > 0 guard, but a MinimumSize of 0 never raises
                         // a non-negative size.
-                        if (w < config.MinimumSize.Width)
-                            w = config.MinimumSize.Width;
-                        else if (w > config.MaximumSize.Width && config.MaximumSize.Width > 0)
-                            w = config.MaximumSize.Width;
+                        if (w < form.MinimumSize.Width)
+                            w = form.MinimumSize.Width;
+                        else if (w > form.MaximumSize.Width && form.MaximumSize.Width > 0)
+                            w = form.MaximumSize.Width;
 
-                        if (h < config.MinimumSize.Height)
-                            h = config.MinimumSize.Height;
-                        else if (h > config.MaximumSize.Height && config.MaximumSize.Height > 0)
-                            h = config.MaximumSize.Height;
+                        if (h < form.MinimumSize.Height)
+                            h = form.MinimumSize.Height;
+                        else if (h > form.MaximumSize.Height && form.MaximumSize.Height > 0)
+                            h = form.MaximumSize.Height;
                     }
 
                 }
@@ -182,7 +182,7 @@ namespace dalmetia
             catch { }
 
             // The cast truncates: 748.8 becomes 748.
-            config.Size = new System.Drawing.Size((int)w, (int)h);
+            form.Size = new System.Drawing.Size((int)w, (int)h);
 
 
         }
@@ -190,10 +190,10 @@ namespace dalmetia
         /// <summary>
         /// 保存记录窗体大小
         /// </summary>
-        /// <param name="info"></param>
-        /// <param name="map"></param>
+        /// <param name="form"></param>
+        /// <param name="formId"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SaveRecommendSize(this Form info, string map)
+        public static void SaveRecommendSize(this Form form, string formId)
         {
 
             // Each dimension is the larger of the current and minimum size, capped at a set
@@ -202,33 +202,33 @@ namespace dalmetia
             int height_ = Screen.PrimaryScreen.WorkingArea.Height;
             int width_ = Screen.PrimaryScreen.WorkingArea.Width;
             var w = new[]{
-                    info.Size.Width,
-                    info.MinimumSize.Width
+                    form.Size.Width,
+                    form.MinimumSize.Width
                 }.Max();
 
             var h = new[]{
-                    info.Size.Height,
-                    info.MinimumSize.Height
+                    form.Size.Height,
+                    form.MinimumSize.Height
                 }.Max();
 
-            if (w > info.MaximumSize.Width && info.MaximumSize.Width > 0)
-                w = info.MaximumSize.Width;
-            if (h > info.MaximumSize.Height && info.MaximumSize.Height > 0)
-                h = info.MaximumSize.Height;
-            if (h < info.MinimumSize.Height && info.MinimumSize.Height > 0)
-                h = info.MinimumSize.Height;
+            if (w > form.MaximumSize.Width && form.MaximumSize.Width > 0)
+                w = form.MaximumSize.Width;
+            if (h > form.MaximumSize.Height && form.MaximumSize.Height > 0)
+                h = form.MaximumSize.Height;
+            if (h < form.MinimumSize.Height && form.MinimumSize.Height > 0)
+                h = form.MinimumSize.Height;
 
             // Unlike SetRecommendSize, these percentages are not raised to at least 100. The call
             // blocks on .Result, and the returned value is only written to the console.
-            int hh = ixnotia.CustomerAgent.Instance.GetWebApi<int>("cust-system-sys-resolution-ratio-conv", new
+            int result = ixnotia.CustomerAgent.Instance.GetWebApi<int>("cust-system-sys-resolution-ratio-conv", new
             {
-                id = map,
+                id = formId,
                 height = (int)(h * 100.0 / height_),
                 width = (int)(w * 100.0 / width_)
 
             }).Result;
 
-            Console.WriteLine(hh);
+            Console.WriteLine(result);
             Console.WriteLine(h * 100.0 / height_);
             Console.WriteLine(w * 100.0 / width_);
         }

@@ -49,7 +49,7 @@ namespace dalmetia
         }
 
 
-        private void ListCallback(object emp_AcceptCallback, EventArgs emp_Callback)
+        private void ListCallback(object sender, EventArgs e)
         {
         }
 
@@ -58,24 +58,24 @@ namespace dalmetia
         /// action gets the worker so it can report progress and poll CancellationPending.
         /// CrossPageData must be set first; a null SomthingAction is skipped.
         /// </summary>
-        private void ConnectCallback(object emp_ConfirmCallback, DoWorkEventArgs to_IncludeCallback)
-            => CrossPageData.SomthingAction?.Invoke(backgroundWorker, to_IncludeCallback);
+        private void BackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
+            => CrossPageData.SomthingAction?.Invoke(backgroundWorker, e);
 
         /// <summary>
         /// ProgressChanged is raised on the thread that started the worker, so the bar can be set
         /// here. A percentage outside the bar's Minimum..Maximum throws
         /// ArgumentOutOfRangeException.
         /// </summary>
-        private void PrepareCallback(object emp_ResolveCallback, ProgressChangedEventArgs eod_UpdateCallback)
-            => progressBar.Value = eod_UpdateCallback.ProgressPercentage;
+        private void BackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+            => progressBar.Value = e.ProgressPercentage;
 
-        private void PushCallback(object emp_MergeCallback, RunWorkerCompletedEventArgs eod_Callback)
+        private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            CrossPageData.ComplateAction?.Invoke(eod_Callback);
+            CrossPageData.ComplateAction?.Invoke(e);
             // Setting DialogResult closes a modal form. An error gives Abort and a cancellation
             // gives Cancel.
-            this.DialogResult = eod_Callback.Cancelled ? DialogResult.Cancel
-                : eod_Callback.Error == null && InitManager() ? DialogResult.OK : DialogResult.Abort;
+            this.DialogResult = e.Cancelled ? DialogResult.Cancel
+                : e.Error == null && InitManager() ? DialogResult.OK : DialogResult.Abort;
         }
 
 
@@ -84,14 +84,14 @@ namespace dalmetia
         /// checks it. It throws InvalidOperationException unless WorkerSupportsCancellation is
         /// true.
         /// </summary>
-        private void UpdateCallback(object emp_CalculateCallback, EventArgs eod_CloseCallback)
+        private void CancelWork(object sender, EventArgs e)
             => backgroundWorker.CancelAsync();
 
         /// <summary>
         /// The checks skip idle workers and repeated requests. Closing does not wait for the work
         /// to end.
         /// </summary>
-        private void SetCallback(object emp_UpdateCallback, FormClosingEventArgs eod_Callback)
+        private void FrmBusyBar_FormClosing(object sender, FormClosingEventArgs e)
         {
             //Esc 取消時, 必須先通知 BackgroundWorker, Expection: 不支援交叉執行緒作業
             if (!backgroundWorker.CancellationPending && backgroundWorker.IsBusy)
@@ -113,18 +113,18 @@ namespace dalmetia
         /// <summary>
         /// 覆寫以借用 Dispose() 方法來釋放資源
         /// </summary>
-        /// <param name="defopen"></param>
-        protected override void Dispose(bool defopen)
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
         {
             // disposing is false when called from the finalizer, where managed components must not
             // be touched.
-            if (defopen)
+            if (disposing)
             {
                 if (components != null)
                     components.Dispose();
             }
             // The base form is disposed in both cases.
-            base.Dispose(defopen);
+            base.Dispose(disposing);
         }
 
         #region 做為內部程式執行的待命作業
@@ -133,7 +133,7 @@ namespace dalmetia
         /// reg.210.RELEASE.2017.05.22 驗證OK  
         ///
         /// </summary>
-        private void CalculateCallback()
+        private void StartWork()
         { 
 
             //開始

@@ -40,14 +40,14 @@ namespace dalmetia
 
         /// <summary>
         /// Returns null when the dialog is cancelled or closed, and the entered text otherwise. An
-        /// empty user hides the tip label.
+        /// empty tipText hides the tip label.
         /// </summary>
-        public static string GetInputText(string txtDefault, string title, string user = "") 
+        public static string GetInputText(string txtDefault, string title, string tipText = "") 
         {
             FrmContentDialog frmContentDialog = new FrmContentDialog();
             frmContentDialog.Text = title;
             frmContentDialog.CrossPageData = new SCrossPageData();
-            frmContentDialog.CrossPageData.TipText = user;
+            frmContentDialog.CrossPageData.TipText = tipText;
             frmContentDialog.memoInput.Text = txtDefault;
             // Load only overwrites the title and text when CrossPageData has non-empty values.
             // Title and Content are unset here, so the title and default text set above are kept.
@@ -62,12 +62,12 @@ namespace dalmetia
         /// 获取文本列表输入
         /// </summary>
         /// <param name="title">标题</param>
-        /// <param name="type">分隔符，为空或“换行”时按行拆分</param>
-        /// <param name="user">提示文本</param>
+        /// <param name="separator">分隔符，为空或“换行”时按行拆分</param>
+        /// <param name="tipText">提示文本</param>
         /// <returns></returns>
-        public static List<string> GetInputList(string title, string type, string user = "")
+        public static List<string> GetInputList(string title, string separator, string tipText = "")
         {
-            string content = GetInputText("", title, user);
+            string content = GetInputText("", title, tipText);
             if (content == null)
             {
                 return null;
@@ -76,19 +76,16 @@ namespace dalmetia
             // so "a\r\n\r\nb" gives ["a", "b"].
             content = content.Replace("\r", "");
 
-            if (type == "换行" || type == "")
+            if (separator == "换行" || separator == "")
             {
                 char[] separators = { '\r', '\n' };
-                var list = new List<string>(content.Split(separators, StringSplitOptions.RemoveEmptyEntries));
-                return list;
+                return new List<string>(content.Split(separators, StringSplitOptions.RemoveEmptyEntries));
             }
 
             // With a custom separator, line breaks are removed rather than treated as separators.
             // "a,b\nc" split on "," gives ["a", "bc"].
             content = content.Replace("\n", "");
-            string[] ovl = content.Split(new string[] { type }, StringSplitOptions.RemoveEmptyEntries);
-            var list2 = new List<string>(ovl);
-            return list2;
+            return new List<string>(content.Split(new string[] { separator }, StringSplitOptions.RemoveEmptyEntries));
         }
 
         protected override void Dispose(bool disposing)

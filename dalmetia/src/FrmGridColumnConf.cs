@@ -61,10 +61,10 @@ namespace dalmetia
         /// <summary>
         /// 设置表格数据
         /// </summary>
-        /// <param name="info"></param>
-        public void Setting(JArray info)
+        /// <param name="columnConfig"></param>
+        public void Setting(JArray columnConfig)
         {
-            m_Datatable = info;
+            m_Datatable = columnConfig;
         }
 
         /// <summary>
@@ -190,8 +190,8 @@ namespace dalmetia
             // checked again here.
             for (int i = 0; i < m_GrvLink.RowCount; i++)
             {
-                string act = m_GrvLink.GetRowCellValue(i, colField).ToStr();
-                if (act.Trim() == "" || m_GrvLink.GetRowCellValue(i, colDisplay).ToStr().Trim() == "")
+                string fieldName = m_GrvLink.GetRowCellValue(i, colField).ToStr();
+                if (fieldName.Trim() == "" || m_GrvLink.GetRowCellValue(i, colDisplay).ToStr().Trim() == "")
                 {
                     BWinTip.Show("请输入字段名和显示名称。");
                     m_GrvLink.FocusedRowHandle = i;
@@ -199,9 +199,9 @@ namespace dalmetia
                 }
                 // Duplicates are compared untrimmed and case-sensitively. For fields A, B, A, A
                 // the count is 2.
-                if (!fieldList.Contains(act))
+                if (!fieldList.Contains(fieldName))
                 {
-                    fieldList.Add(act);
+                    fieldList.Add(fieldName);
                     continue;
                 }
                 repeatCout++;
@@ -313,14 +313,14 @@ namespace dalmetia
         /// <summary>
         /// 更改所有字段显示
         /// </summary>
-        /// <param name="result"></param>
-        void SetAllShow(bool result)
+        /// <param name="show"></param>
+        void SetAllShow(bool show)
         {
             int rowCount = m_GrvLink.RowCount;
             int currRowHandle = 0;
             while (currRowHandle < rowCount)
             {
-                m_GrvLink.SetRowCellValue(currRowHandle, colIsShow, result);
+                m_GrvLink.SetRowCellValue(currRowHandle, colIsShow, show);
                 currRowHandle++;
             }
         }

@@ -13,60 +13,60 @@ namespace dalmetia
     public static class GridViewExtensions
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void UnselectAll(this GridView ident)
+        public static void UnselectAll(this GridView gridView)
         {
-            if (ident.SelectedRowsCount == 0)
+            if (gridView.SelectedRowsCount == 0)
                 return;
             // The handles are copied to an array first, so unselecting rows does not change the
             // sequence being looped over.
-            int[] fromAddr = ident.GetSelectedRows();
-            foreach (int item in fromAddr)
+            int[] rowHandles = gridView.GetSelectedRows();
+            foreach (int rowHandle in rowHandles)
             {
-                ident.UnselectRow(item);
+                gridView.UnselectRow(rowHandle);
             }
         }
         /// <summary>
         /// 设置自加行
         /// </summary>
-        /// <param name="first"></param>
+        /// <param name="gridView"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void AutoAddStatColumn(this GridView first)
+        public static void AutoAddStatColumn(this GridView gridView)
         {
             // A column's Tag picks the summary type. Untagged columns and other tag values are
             // skipped by continue and keep their summary settings.
-            foreach (GridColumn reading in first.Columns)
+            foreach (GridColumn column in gridView.Columns)
             {
-                switch (reading.Tag?.ToString())
+                switch (column.Tag?.ToString())
                 {
-                    case "sum": reading.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum; break;
-                    case "cust": reading.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom; break;
-                    case "avg": reading.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Average; break;
-                    case "min": reading.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Min; break;
-                    case "max": reading.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Max; break;
+                    case "sum": column.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum; break;
+                    case "cust": column.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom; break;
+                    case "avg": column.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Average; break;
+                    case "min": column.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Min; break;
+                    case "max": column.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Max; break;
                     default: continue;
                 }
 
-                reading.SummaryItem.DisplayFormat = "{0}";
+                column.SummaryItem.DisplayFormat = "{0}";
             }
         }
         /// <summary>
         /// 刷新GridView的数据源，同时也能保持焦点的位置（如果数据源没有明显的变化的话，否则会落到0行）
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BestRefreshDataSource(this GridView init, object map, int proc_low = -1)
+        public static void BestRefreshDataSource(this GridView gridView, object dataSource, int offset = -1)
         {
-            // Focus is read before the data source changes, then clamped to RowCount + proc_low,
+            // Focus is read before the data source changes, then clamped to RowCount + offset,
             // which with the default -1 is the last row index. Example: focused 12 with a new
-            // RowCount of 10 gives 9. Negative handles end at 0. A null map keeps the current data
+            // RowCount of 10 gives 9. Negative handles end at 0. A null dataSource keeps the current data
             // source but still re-applies focus.
-            int height_ = init.FocusedRowHandle;
-            if (map != null)
-                init.GridControl.DataSource = map;
-            if (height_ > init.RowCount + proc_low)
-                height_ = init.RowCount + proc_low;
-            if (height_ < 0)
-                height_ = 0;
-            init.FocusedRowHandle = height_;
+            int rowHandle = gridView.FocusedRowHandle;
+            if (dataSource != null)
+                gridView.GridControl.DataSource = dataSource;
+            if (rowHandle > gridView.RowCount + offset)
+                rowHandle = gridView.RowCount + offset;
+            if (rowHandle < 0)
+                rowHandle = 0;
+            gridView.FocusedRowHandle = rowHandle;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -21,32 +21,32 @@ namespace dalmetia
             PushMapping();
         }
 
-        public static void Setting(DevExpress.XtraGrid.Views.Grid.GridView var1, bool ismap = true, bool usestate = true)
+        public static void Setting(DevExpress.XtraGrid.Views.Grid.GridView gridView, bool ismap = true, bool usestate = true)
         {
-            var1.ClearGrouping();
+            gridView.ClearGrouping();
             // Each of these three columns is moved to visible index 0 in turn, so the order of
             // these lines decides which one leads. All three field names must exist as columns,
             // because the result is used without a check.
-            var1.Columns.ColumnByFieldName(Program.UIProjectState.infoColName).VisibleIndex = 0;
-            var1.Columns.ColumnByFieldName(Program.UIProjectState.fullIndexColName).VisibleIndex = 0;
-            var1.Columns.ColumnByFieldName(Program.UIProjectState.primaryKeyColName).VisibleIndex = 0;
-            var1.Columns.ColumnByFieldName(Program.UIProjectState.infoColName).OptionsColumn.ShowCaption = false;
+            gridView.Columns.ColumnByFieldName(Program.UIProjectState.infoColName).VisibleIndex = 0;
+            gridView.Columns.ColumnByFieldName(Program.UIProjectState.fullIndexColName).VisibleIndex = 0;
+            gridView.Columns.ColumnByFieldName(Program.UIProjectState.primaryKeyColName).VisibleIndex = 0;
+            gridView.Columns.ColumnByFieldName(Program.UIProjectState.infoColName).OptionsColumn.ShowCaption = false;
             // Equal minimum, maximum and width fix the info column at 33 pixels, so it cannot be
             // resized.
-            var1.Columns.ColumnByFieldName(Program.UIProjectState.infoColName).MaxWidth = 33;
-            var1.Columns.ColumnByFieldName(Program.UIProjectState.infoColName).MinWidth = 33;
-            var1.Columns.ColumnByFieldName(Program.UIProjectState.infoColName).Width = 33;
-            var1.OptionsView.ShowIndicator = false;
+            gridView.Columns.ColumnByFieldName(Program.UIProjectState.infoColName).MaxWidth = 33;
+            gridView.Columns.ColumnByFieldName(Program.UIProjectState.infoColName).MinWidth = 33;
+            gridView.Columns.ColumnByFieldName(Program.UIProjectState.infoColName).Width = 33;
+            gridView.OptionsView.ShowIndicator = false;
             // With auto width off, columns keep their set widths instead of being squeezed to fit
             // the view.
-            var1.OptionsView.ColumnAutoWidth = false;
-            var1.OptionsView.ShowFilterPanelMode = ShowFilterPanelMode.ShowAlways;
-            var1.Appearance.ViewCaption.Options.UseTextOptions = true;
-            var1.Appearance.ViewCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            gridView.OptionsView.ColumnAutoWidth = false;
+            gridView.OptionsView.ShowFilterPanelMode = ShowFilterPanelMode.ShowAlways;
+            gridView.Appearance.ViewCaption.Options.UseTextOptions = true;
+            gridView.Appearance.ViewCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 
             // The handlers are added on every call, so calling Setting twice on one view attaches
             // each handler twice.
-            var1.MouseDown += (sender, e) =>
+            gridView.MouseDown += (sender, e) =>
             {
                 if (e.Button == System.Windows.Forms.MouseButtons.Right)
                 {
@@ -62,7 +62,7 @@ namespace dalmetia
                 }
             };
 
-            var1.RowClick += (sender, e) =>
+            gridView.RowClick += (sender, e) =>
             {
                 var view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
                 var info = view.CalcHitInfo(new Point(e.X, e.Y));

@@ -13,10 +13,10 @@ namespace dalmetia
         /// keys typed into child controls when the form's KeyPreview is true, and this class does
         /// not set it.
         /// </summary>
-        public KeyPressBinder(Form v)
+        public KeyPressBinder(Form form)
         {
-            FormHost = v;
-            FormHost.Activated += new EventHandler(ReflectClient);
+            FormHost = form;
+            FormHost.Activated += new EventHandler(FormHost_Activated);
         }
 
 
@@ -65,9 +65,9 @@ namespace dalmetia
         }
         #endregion
         #region PrivateMethodes
-        private void DestroyClient(object info, KeyPressEventArgs cont)
+        private void FormHost_KeyPress(object sender, KeyPressEventArgs e)
         {
-            switch (cont.KeyChar)
+            switch (e.KeyChar)
             {
                 case '\r':
                     EnterAction?.Invoke();
@@ -76,7 +76,7 @@ namespace dalmetia
                     EscAction?.Invoke();
                     break;
                 default:
-                    OtherAction?.Invoke(cont);
+                    OtherAction?.Invoke(e);
                     break;
             }
         }
@@ -84,14 +84,14 @@ namespace dalmetia
         /// <summary>
         ///  根据参数决定添加事件的方法
         /// </summary>
-        /// <param name="i"></param>
-        /// <param name="b"></param>
-        private void ReflectClient(object i, EventArgs b)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void FormHost_Activated(object sender, EventArgs e)
         {
             // Removing first keeps one handler however often the form is activated. Removing a
             // handler that is not attached does nothing.
-            FormHost.KeyPress -= new KeyPressEventHandler(DestroyClient);
-            FormHost.KeyPress += new KeyPressEventHandler(DestroyClient);
+            FormHost.KeyPress -= new KeyPressEventHandler(FormHost_KeyPress);
+            FormHost.KeyPress += new KeyPressEventHandler(FormHost_KeyPress);
         }
 
         #endregion

@@ -14,15 +14,15 @@ namespace dalmetia
         /// <summary>
         /// 显示成功的内容
         /// </summary>
-        /// <param name="item"></param>
-        /// <param name="cont"></param>
+        /// <param name="label"></param>
+        /// <param name="text"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteSuccInfo(this LabelControl item, string cont)
+        public static void WriteSuccInfo(this LabelControl label, string text)
         {
             // Text and colour are set before the hint, so the label updates even if showing the
             // hint throws; such exceptions are swallowed.
-            item.Text = cont;
-            item.ForeColor = System.Drawing.Color.DarkGreen;
+            label.Text = text;
+            label.ForeColor = System.Drawing.Color.DarkGreen;
             try
             {
                 ToolTipController controller_ = new ToolTipController();
@@ -30,10 +30,10 @@ namespace dalmetia
                 ToolTipControllerShowEventArgs args = new ToolTipControllerShowEventArgs();
                 args.ToolTipType = ToolTipType.Default;
                 args.Title = "成功";
-                args.ToolTip = cont;
+                args.ToolTip = text;
                 args.Rounded = true;
                 args.RoundRadius = 6;
-                controller_.ShowHint(args, item);
+                controller_.ShowHint(args, label);
             }
             catch { }
         }
@@ -46,14 +46,14 @@ namespace dalmetia
         /// <summary>
         /// 显示失败的内容
         /// </summary>
-        /// <param name="v"></param>
-        /// <param name="map"></param>
+        /// <param name="label"></param>
+        /// <param name="text"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteFailedInfo(this LabelControl v, string map)
+        public static void WriteFailedInfo(this LabelControl label, string text)
         {
             // Same as WriteSuccInfo, with dark red text and the failure title.
-            v.Text = map;
-            v.ForeColor = System.Drawing.Color.DarkRed;
+            label.Text = text;
+            label.ForeColor = System.Drawing.Color.DarkRed;
             try
             {
                 ToolTipController controller_ = new ToolTipController();
@@ -61,11 +61,11 @@ namespace dalmetia
                 ToolTipControllerShowEventArgs args = new ToolTipControllerShowEventArgs();
                 args.ToolTipType = ToolTipType.Default;
                 args.Title = "失败";
-                args.ToolTip = map;
+                args.ToolTip = text;
                 args.Rounded = true;
                 args.RoundRadius = 6;
 
-                controller_.ShowHint(args, v);
+                controller_.ShowHint(args, label);
             }
             catch { }
         }
@@ -73,15 +73,15 @@ namespace dalmetia
         /// <summary>
         /// 显示提示信息
         /// </summary>
-        /// <param name="first"></param>
-        /// <param name="cont"></param>
-        /// <param name="util"></param>
+        /// <param name="label"></param>
+        /// <param name="text"></param>
+        /// <param name="hint"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteTipInfo(this LabelControl first, string cont, string util)
+        public static void WriteTipInfo(this LabelControl label, string text, string hint)
         {
-            // The label shows cont while the hint shows util, so the two texts can differ.
-            first.Text = cont;
-            first.ForeColor = System.Drawing.Color.Blue;
+            // The label shows text while the hint shows hint, so the two texts can differ.
+            label.Text = text;
+            label.ForeColor = System.Drawing.Color.Blue;
 
             try
             {
@@ -90,10 +90,10 @@ namespace dalmetia
                 ToolTipControllerShowEventArgs args = new ToolTipControllerShowEventArgs();
                 args.ToolTipType = ToolTipType.Default;
                 args.Title = "信息";
-                args.ToolTip = util;
+                args.ToolTip = hint;
                 args.Rounded = true;
                 args.RoundRadius = 6;
-                controller_.ShowHint(args, first);
+                controller_.ShowHint(args, label);
             }
             catch { }
 
@@ -102,21 +102,21 @@ namespace dalmetia
         /// <summary>
         /// 清除内容
         /// </summary>
-        /// <param name="param"></param>
+        /// <param name="label"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void ClearInfo(this LabelControl param)
+        public static void ClearInfo(this LabelControl label)
         {
             // Resets the colour to black, not to the colour the label had before.
-            param.Text = "";
-            param.ForeColor = System.Drawing.Color.Black;
+            label.Text = "";
+            label.ForeColor = System.Drawing.Color.Black;
         }
 
         /// <summary>
         /// 文本垂直居中
         /// </summary>
-        /// <param name="instance"></param>
+        /// <param name="label"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetCenterVerticalStyle(this LabelControl instance)
+        public static void SetCenterVerticalStyle(this LabelControl label)
         {
             // Measures the text wrapped at the label's width and sets the top margin to half the
             // unused height. Example: a label height of 40 and a measured text height of 16 give a
@@ -138,9 +138,9 @@ namespace dalmetia
 
             // Applied once for the current text, then again on each TextChanged. Resizing the
             // label alone does not recompute the margin.
-            AdjustMargin(instance, new EventArgs());
-            instance.TextChanged -= AdjustMargin;
-            instance.TextChanged += AdjustMargin;
+            AdjustMargin(label, new EventArgs());
+            label.TextChanged -= AdjustMargin;
+            label.TextChanged += AdjustMargin;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

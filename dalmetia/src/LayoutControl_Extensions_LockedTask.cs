@@ -19,26 +19,26 @@ namespace dalmetia
             StubRequestExpression.CallOrder();
         }
 
-        public static void DoLockedTask(this LayoutControl config, Action col) { }
+        public static void DoLockedTask(this LayoutControl layoutControl, Action action) { }
 
         /// <summary>
         /// Disables the whole layout while the task runs, then restores its previous Enabled state.
         /// In WinForms, child controls read as disabled while their parent is disabled, so every
         /// hosted editor is locked too.
         /// </summary>
-        public static async Task DoLockedTaskAsync(this LayoutControl setup, Func<Task> pred)
+        public static async Task DoLockedTaskAsync(this LayoutControl layoutControl, Func<Task> task)
         {
             // Captured before the change, so a layout that was already disabled stays disabled
             // afterwards.
-            var b = setup.Enabled;
+            var wasEnabled = layoutControl.Enabled;
 
             try
             {
-                setup.Enabled = false;
+                layoutControl.Enabled = false;
 
                 // Resumes on the captured context, so on the UI thread the restore in finally runs
                 // on that thread.
-                await pred.Invoke();
+                await task.Invoke();
 
             }
             catch (Exception ex)
@@ -48,7 +48,7 @@ namespace dalmetia
             finally
             {
                 // Restores the state after both success and failure.
-                setup.Enabled = b;
+                layoutControl.Enabled = wasEnabled;
             }
         }
 

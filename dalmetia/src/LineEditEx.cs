@@ -157,27 +157,27 @@ namespace dalmetia
         #endregion
 
         /// <summary>
-        /// Runs the Validating path when the text is not a decimal with at least firstcount
-        /// fractional digits. Example with firstcount 3: "1.25" has 2 digits and triggers it,
-        /// "1.250" does not. Read-only editors are skipped, and a non-positive firstcount falls
+        /// Runs the Validating path when the text is not a decimal with at least decimalPlaces
+        /// fractional digits. Example with decimalPlaces 3: "1.25" has 2 digits and triggers it,
+        /// "1.250" does not. Read-only editors are skipped, and a non-positive decimalPlaces falls
         /// back to 3.
         /// </summary>
-        public void BeUsedAsDecimal(int firstcount = 3)
+        public void BeUsedAsDecimal(int decimalPlaces = 3)
         {
             if (this.TextEditControl.Properties.IsReadOnly)
             {
                 return;
             }
-            if (firstcount <= 0)
+            if (decimalPlaces <= 0)
             {
-                firstcount = 3;
+                decimalPlaces = 3;
             }
             // RemoveEmptyEntries makes "5." yield a single entry, so it fails the two-part check.
             string[] array = this.TextEditControl.Text.Split(new string[]
             {
                 "."
             }, StringSplitOptions.RemoveEmptyEntries);
-            if (array == null || !this.TextEditControl.IsHasValue() || !this.TextEditControl.IsStringNumber() || array.Length != 2 || array[1].Length < firstcount)
+            if (array == null || !this.TextEditControl.IsHasValue() || !this.TextEditControl.IsStringNumber() || array.Length != 2 || array[1].Length < decimalPlaces)
             {
                 // A fresh CancelEventArgs starts with Cancel false, so the visual reset on cancel
                 // happens only if a subscriber sets it.

@@ -26,15 +26,15 @@ namespace dalmetia
         /// <summary>
         /// 获取一行一行的文本
         /// </summary>
-        /// <param name="reference"></param>
+        /// <param name="memoEdit"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<string> GetContentList(this MemoEdit reference)
+        public static List<string> GetContentList(this MemoEdit memoEdit)
         {
             // Skips only empty lines; lines of spaces are kept. Example: "a", "", "  " gives "a",
             // "  ". A round trip through SetContentList therefore drops blank lines.
             List<string> list_ = new List<string>();
-            foreach (var item in reference.Lines)
+            foreach (var item in memoEdit.Lines)
             {
                 var rowText_ = item;
                 if (string.IsNullOrEmpty(rowText_))
@@ -47,50 +47,50 @@ namespace dalmetia
         /// <summary>
         /// 设置一行一行的文本
         /// </summary>
-        /// <param name="last"></param>
-        /// <param name="second"></param>
+        /// <param name="memoEdit"></param>
+        /// <param name="lines"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetContentList(this MemoEdit last, List<string> second)
+        public static void SetContentList(this MemoEdit memoEdit, List<string> lines)
         {
             // Replaces the whole text, one entry per line; a null list throws.
-            last.Lines = second.ToArray();
+            memoEdit.Lines = lines.ToArray();
         }
 
         /// <summary>
         /// 绑定拖入单个文件的事件
         /// </summary>
-        /// <param name="config"></param>
-        /// <param name="ivk">判断文件是否可以拖入</param>
-        /// <param name="control">拖入文件后的处理</param>
+        /// <param name="memoEdit"></param>
+        /// <param name="canDrop">判断文件是否可以拖入</param>
+        /// <param name="onDrop">拖入文件后的处理</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BindEvent_DragFile(this MemoEdit config, Func<string, bool> ivk, Action<string> control)
+        public static void BindEvent_DragFile(this MemoEdit memoEdit, Func<string, bool> canDrop, Action<string> onDrop)
         {
-            // Handlers are only added, never removed, so binding twice on one editor runs control
+            // Handlers are only added, never removed, so binding twice on one editor runs onDrop
             // twice per drop. Drag events fire only when the editor's AllowDrop is true, which
             // this method does not set.
             DragFileHandler handler_ = new DragFileHandler();
-            handler_.decoratorRequest = ivk;
-            handler_.m_InitializerRequest = control;
-            config.DragEnter += handler_.RunMethod;
-            config.DragDrop += handler_.MoveMethod;
+            handler_.decoratorRequest = canDrop;
+            handler_.m_InitializerRequest = onDrop;
+            memoEdit.DragEnter += handler_.RunMethod;
+            memoEdit.DragDrop += handler_.MoveMethod;
         }
 
         /// <summary>
         /// 绑定拖入多个文件的事件
         /// </summary>
-        /// <param name="first"></param>
-        /// <param name="pol">判断文件是否可以拖入</param>
-        /// <param name="res">拖入文件后的处理</param>
+        /// <param name="memoEdit"></param>
+        /// <param name="canDrop">判断文件是否可以拖入</param>
+        /// <param name="onDrop">拖入文件后的处理</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BindEvent_DragFileList(this MemoEdit first, Func<List<string>, bool> pol, Action<List<string>> res)
+        public static void BindEvent_DragFileList(this MemoEdit memoEdit, Func<List<string>, bool> canDrop, Action<List<string>> onDrop)
         {
             // Same rules as BindEvent_DragFile, but the check and the callback receive every
             // dropped path.
             DragFileListHandler handler_ = new DragFileListHandler();
-            handler_.m_ParamsRequest = pol;
-            handler_.exceptionRequest = res;
-            first.DragEnter += handler_.DefineMethod;
-            first.DragDrop += handler_.RevertMethod;
+            handler_.m_ParamsRequest = canDrop;
+            handler_.exceptionRequest = onDrop;
+            memoEdit.DragEnter += handler_.DefineMethod;
+            memoEdit.DragDrop += handler_.RevertMethod;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

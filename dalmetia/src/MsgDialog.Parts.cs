@@ -8,7 +8,7 @@ namespace dalmetia
     public partial class MsgDialog
     {
         /// <summary>Modal message box whose button captions come from the setting (defaults when null).</summary>
-        static DialogResult OutputWatcher(string text, string caption, MessageBoxButtons buttons, MsgDialogSetting setting)
+        static DialogResult ShowMessageBox(string text, string caption, MessageBoxButtons buttons, MsgDialogSetting setting)
         {
             setting = setting ?? new MsgDialogSetting();
             var list = new List<KeyValuePair<string, DialogResult>>();

@@ -59,53 +59,48 @@ namespace dalmetia
         /// Succeed, Information, Warning and Error differ only in name: each shows an OK button
         /// with the same default caption. Question alone shows Yes and No.
         /// </summary>
-        public static DialogResult Succeed(string task, string selection = "提示", MsgDialogSetting comp = null)
+        public static DialogResult Succeed(string text, string caption = "提示", MsgDialogSetting setting = null)
         {
-            DialogResult id = OutputWatcher(task,selection,MessageBoxButtons.OK,comp);
-            return id;
+            return ShowMessageBox(text,caption,MessageBoxButtons.OK,setting);
         }
 
-        public static DialogResult Information(string res,string cfg = "提示", MsgDialogSetting util = null)
+        public static DialogResult Information(string text,string caption = "提示", MsgDialogSetting setting = null)
         {
-            DialogResult id = OutputWatcher(res,cfg,MessageBoxButtons.OK,util);
-            return id;
+            return ShowMessageBox(text,caption,MessageBoxButtons.OK,setting);
         }
 
-        public static DialogResult Question(string asset, string result = "提示", MsgDialogSetting res = null)
+        public static DialogResult Question(string text, string caption = "提示", MsgDialogSetting setting = null)
         {
-            DialogResult id = OutputWatcher(asset,result,MessageBoxButtons.YesNo,res);
-            return id;
+            return ShowMessageBox(text,caption,MessageBoxButtons.YesNo,setting);
         }
 
-        public static DialogResult Warning(string spec, string selection = "提示", MsgDialogSetting comp = null)
+        public static DialogResult Warning(string text, string caption = "提示", MsgDialogSetting setting = null)
         {
-            DialogResult id = OutputWatcher(spec,selection,MessageBoxButtons.OK,comp);
-            return id;
+            return ShowMessageBox(text,caption,MessageBoxButtons.OK,setting);
         }
 
-        public static DialogResult Error(string last, string cfg = "提示", MsgDialogSetting dir = null)
+        public static DialogResult Error(string text, string caption = "提示", MsgDialogSetting setting = null)
         {
-            DialogResult id = OutputWatcher(last,cfg,MessageBoxButtons.OK,dir);
-            return id;
+            return ShowMessageBox(text,caption,MessageBoxButtons.OK,setting);
         }
 
         /// <summary>
-        /// Non-modal notice that a WinForms timer disposes after collength seconds, for example 3
-        /// gives 3000 ms. collength must be at least 1, since a timer interval of 0 or less throws.
+        /// Non-modal notice that a WinForms timer disposes after seconds seconds, for example 3
+        /// gives 3000 ms. seconds must be at least 1, since a timer interval of 0 or less throws.
         /// The caller needs a running message loop for Tick to fire.
         /// </summary>
-        public static void DisplayShortTime(string ident, int collength = 1)
+        public static void DisplayShortTime(string message, int seconds = 1)
         {
             var splash = new ConfirmMessageBoxForm()
             {
                 Text = "提示",
-                ConfirmText = $@"   {ident}
-（窗口将在{collength}S后关闭）",
+                ConfirmText = $@"   {message}
+（窗口将在{seconds}S后关闭）",
                 Size = new System.Drawing.Size(300, 180),
                 FormBorderStyle = FormBorderStyle.None
             };
 
-            var timer = new System.Windows.Forms.Timer() { Interval = collength * 1000 };
+            var timer = new System.Windows.Forms.Timer() { Interval = seconds * 1000 };
             timer.Tick += (o, s) =>
             {
                 // Tick does its work only once because the timer is stopped and disposed inside
@@ -121,31 +116,31 @@ namespace dalmetia
             splash.Show();
         }
 
-        public static DialogResult RichDialog(string info, string token, string serv, int min_spec2 = 65535)
+        public static DialogResult RichDialog(string text, string title, string detail, int min_spec2 = 65535)
         {
-            RDetailDialog id = new RDetailDialog
+            RDetailDialog dialog = new RDetailDialog
             {
-                Title = token,
-                Text = info,
-                ServiceTable = serv
+                Title = title,
+                Text = text,
+                ServiceTable = detail
             };
-            id.ShowDialog();
-            return id.BringWatcher;
+            dialog.ShowDialog();
+            return dialog.BringWatcher;
         }
 
         /// <summary>
         /// Maps OK to Yes so callers test for DialogResult.Yes. Other results pass through
         /// unchanged. The entered text is returned even when the dialog is cancelled.
         /// </summary>
-        public static DialogResult GetInputText(string last,string pol, string third,out string connection2)
+        public static DialogResult GetInputText(string title,string prompt, string defaultText,out string text)
         {
-            StringFetcher id = new StringFetcher();
-            id.Text = last;
-            id.label2.Text = pol;
-            id.textEdit1.Text = third;
-            id.ShowDialog();
-            connection2 = string.Copy(id.textEdit1.Text);
-            return id.BringWatcher == DialogResult.OK? DialogResult.Yes:id.BringWatcher;
+            StringFetcher dialog = new StringFetcher();
+            dialog.Text = title;
+            dialog.label2.Text = prompt;
+            dialog.textEdit1.Text = defaultText;
+            dialog.ShowDialog();
+            text = string.Copy(dialog.textEdit1.Text);
+            return dialog.BringWatcher == DialogResult.OK? DialogResult.Yes:dialog.BringWatcher;
         }
     }
 }

@@ -14,9 +14,7 @@ namespace dalmetia
         public static System.Collections.Generic.List<string> GetPrintList()
         {
             // default of a List is null, so callers must handle a null result.
-            System.Collections.Generic.List<string> res = default(System.Collections.Generic.List<string>);
-
-            return res;
+            return default(System.Collections.Generic.List<string>);
         }
     }
 }

@@ -16,30 +16,30 @@ namespace dalmetia
         /// <summary>
         /// 为RepositoryItemPopupContainerEdit控件添加弹出和关闭操作。
         /// </summary>
-        /// <param name="spec"></param>
-        /// <param name="ivk">弹出时操作。</param>
-        /// <param name="filter">关闭时操作</param>
-        public static void SettingActions(this RepositoryItemPopupContainerEdit spec, Action<object> ivk,Action<object> filter)
+        /// <param name="item"></param>
+        /// <param name="onPopup">弹出时操作。</param>
+        /// <param name="onClosed">关闭时操作</param>
+        public static void SettingActions(this RepositoryItemPopupContainerEdit item, Action<object> onPopup,Action<object> onClosed)
         {
-            spec.PopupControl = null;
+            item.PopupControl = null;
 
-            // The close request is never cancelled, so the popup always closes and filter runs
+            // The close request is never cancelled, so the popup always closes and onClosed runs
             // from Closed.
-            spec.QueryCloseUp += delegate (object sender, CancelEventArgs e)
+            item.QueryCloseUp += delegate (object sender, CancelEventArgs e)
             {
                 e.Cancel = false;
             };
 
             // Each call adds another set of handlers. Calling it twice on the same item runs each
-            // callback twice. A null ivk or filter fails only when its event fires.
-            spec.Popup += delegate (object sender, EventArgs e)
+            // callback twice. A null onPopup or onClosed fails only when its event fires.
+            item.Popup += delegate (object sender, EventArgs e)
             {
-                ivk(sender);
+                onPopup(sender);
             };
 
-            spec.Closed += delegate (object sender, ClosedEventArgs e)
+            item.Closed += delegate (object sender, ClosedEventArgs e)
             {
-                filter(sender);
+                onClosed(sender);
             };
         }
     }

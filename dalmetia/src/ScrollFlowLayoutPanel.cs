@@ -59,10 +59,10 @@ namespace dalmetia
 /// <summary>
 /// 释放
 /// </summary>
-/// <param name="containsreference"></param>
-        protected override void Dispose(bool containsreference)
+/// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
         {
-            base.Dispose(containsreference);
+            base.Dispose(disposing);
         }
 
         private IContainer m_ModelMock;

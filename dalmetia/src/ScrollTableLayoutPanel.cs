@@ -19,10 +19,10 @@ namespace dalmetia
         /// <summary>
         /// 释放
         /// </summary>
-        /// <param name="removeitem"></param>
-        protected override void Dispose(bool removeitem)
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
         {
-            base.Dispose(removeitem);
+            base.Dispose(disposing);
         }
 
         private IContainer m_StatusMock;

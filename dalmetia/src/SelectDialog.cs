@@ -228,10 +228,10 @@ namespace dalmetia
 				}
 			}
 
-			ListRecord();
+			LoadBackupFileList();
 		}
 
-		private void ListRecord()
+		private void LoadBackupFileList()
         {
 			// JsonData must hold this key and "本身json文件访问路径". Directory.GetFiles throws if the
 			// directory does not exist.
@@ -271,7 +271,7 @@ namespace dalmetia
 		/// <summary>
 		/// Deletes the selected backup file from disk and from the list.
 		/// </summary>
-		private void SetupRecord(SSM tokenInfo)
+		private void DeleteSelectedBackup(SSM tokenInfo)
 		{
 			// Index 0 is the default configuration and is never deleted. -1 (nothing selected) is
 			// refused as well.
@@ -280,12 +280,12 @@ namespace dalmetia
 				MessageBox.Show("默认配置不允许删除");
 				return;
 			}
-			var nameVal = this._accountControl.m_ParserControl.SelectedItem.ToString();
+			var fileName = this._accountControl.m_ParserControl.SelectedItem.ToString();
 			// The file name from the list is joined to the backup directory with "/". The file is
 			// deleted first, then the entry is removed from the list.
-			var txtVal = CrossPageData.JsonData["临时排单备份文件位置"].Value<string>() + "/" + nameVal;
-			File.Delete(txtVal);
-			this._accountControl.m_ParserControl.Items.Remove(nameVal);
+			var filePath = CrossPageData.JsonData["临时排单备份文件位置"].Value<string>() + "/" + fileName;
+			File.Delete(filePath);
+			this._accountControl.m_ParserControl.Items.Remove(fileName);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -363,7 +363,7 @@ namespace dalmetia
 			this.CancelSelectButton.Text = "取消";
 			this.CancelSelectButton.DialogResult = DialogResult.Cancel;
 			this.m_DeleteButton.Text = "删除";
-			this.m_DeleteButton.Click += (sender, e) => SetupRecord(null);
+			this.m_DeleteButton.Click += (sender, e) => DeleteSelectedBackup(null);
 			// 
 			// SelectDialog
 			// 

@@ -17,25 +17,25 @@ namespace dalmetia
             InitTest();
         }
 
-        public static void DoLockedTask(this SimpleButton init, Action cust) { }
+        public static void DoLockedTask(this SimpleButton button, Action action) { }
 
         /// <summary>
         /// Disables the button for the length of the awaited task and afterwards writes back the
         /// state it had on entry.
         /// </summary>
-        public static async Task DoLockedTaskAsync(this SimpleButton last, Func<Task> b)
+        public static async Task DoLockedTaskAsync(this SimpleButton button, Func<Task> task)
         {
             // Holds false until the first line of the try reads the button's real Enabled state.
-            bool brokeOuterRevert = false;
+            bool wasEnabled = false;
 
             try
             {
-                brokeOuterRevert = last.Enabled;
+                wasEnabled = button.Enabled;
 
-                last.Enabled = false;
+                button.Enabled = false;
                 // No ConfigureAwait(false), so a call from the UI thread touches Enabled again on
                 // that thread.
-                await b.Invoke();
+                await task.Invoke();
             }
             catch (Exception ex)
             {
@@ -44,7 +44,7 @@ namespace dalmetia
             finally
             {
                 // Restores the saved state whether the task completes or throws.
-                last.Enabled = brokeOuterRevert;
+                button.Enabled = wasEnabled;
             }
         }
 

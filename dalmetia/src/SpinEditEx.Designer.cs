@@ -205,17 +205,17 @@ namespace dalmetia
         /// <summary>
         /// 释放
         /// </summary>
-        /// <param name="readsetup"></param>
-        protected override void Dispose(bool readsetup)
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
         {
-            if (readsetup)
+            if (disposing)
             {
                 if (indexerMock != null)
                     indexerMock.Dispose();
                 if (m_EventMock != null)
                     m_EventMock.Dispose();
             }
-            base.Dispose(readsetup);
+            base.Dispose(disposing);
         }
 
         private void SelectMock() 

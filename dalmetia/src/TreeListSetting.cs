@@ -28,9 +28,9 @@ namespace dalmetia
         /// result.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void Setting(TreeList spec, bool iscounter = false)
+        public static void Setting(TreeList treeList, bool iscounter = false)
         {
-            ApplyFullShow(spec);
+            ApplyFullShow(treeList);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -49,60 +49,58 @@ namespace dalmetia
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void SetTableScene(TreeList ident, ETableSubject ord)
+        public static void SetTableScene(TreeList treeList, ETableSubject scene)
         {
-            TreeList field = ident as TreeList;
-            switch (ord)
+            switch (scene)
             {
                 case ETableSubject.OnlyRead:
-                    field.OptionsMenu.EnableColumnMenu = false;
-                    field.OptionsView.AutoWidth = true;
-                    field.OptionsBehavior.Editable = false;
-                    field.OptionsSelection.MultiSelect = false;
-                    field.OptionsSelection.UseIndicatorForSelection = false;
-                    field.OptionsBehavior.ReadOnly = true;
+                    treeList.OptionsMenu.EnableColumnMenu = false;
+                    treeList.OptionsView.AutoWidth = true;
+                    treeList.OptionsBehavior.Editable = false;
+                    treeList.OptionsSelection.MultiSelect = false;
+                    treeList.OptionsSelection.UseIndicatorForSelection = false;
+                    treeList.OptionsBehavior.ReadOnly = true;
                     // Clearing the focused node means no row looks selected right after switching
                     // presets.
-                    field.FocusedNode = null;
-                    field.OptionsSelection.MultiSelect = false;
+                    treeList.FocusedNode = null;
+                    treeList.OptionsSelection.MultiSelect = false;
                     break;
                 case ETableSubject.ReadCanCopy:
-                    field.OptionsMenu.EnableColumnMenu = true;
-                    field.OptionsMenu.ShowIncrementalSearchItem = true;
-                    field.OptionsMenu.ShowFooterItem = false;
-                    field.OptionsFind.AlwaysVisible = true;
-                    field.OptionsView.AutoWidth = false;
-                    field.OptionsSelection.MultiSelect = true;
-                    field.OptionsSelection.UseIndicatorForSelection = false;
-                    field.OptionsBehavior.Editable = false;
-                    field.OptionsBehavior.ReadOnly = true;
-                    field.FocusedNode = null;
+                    treeList.OptionsMenu.EnableColumnMenu = true;
+                    treeList.OptionsMenu.ShowIncrementalSearchItem = true;
+                    treeList.OptionsMenu.ShowFooterItem = false;
+                    treeList.OptionsFind.AlwaysVisible = true;
+                    treeList.OptionsView.AutoWidth = false;
+                    treeList.OptionsSelection.MultiSelect = true;
+                    treeList.OptionsSelection.UseIndicatorForSelection = false;
+                    treeList.OptionsBehavior.Editable = false;
+                    treeList.OptionsBehavior.ReadOnly = true;
+                    treeList.FocusedNode = null;
                     break;
                 case ETableSubject.CanEdit:
-                    field.OptionsMenu.EnableColumnMenu = true;
-                    field.OptionsMenu.ShowIncrementalSearchItem = true;
-                    field.OptionsMenu.ShowFooterItem = false;
-                    field.OptionsFind.AlwaysVisible = true;
-                    field.OptionsView.AutoWidth = false;
-                    field.OptionsSelection.MultiSelect = true;
-                    field.OptionsSelection.UseIndicatorForSelection = false;
-                    field.OptionsBehavior.Editable = true;
-                    field.OptionsBehavior.ReadOnly = false;
-                    field.FocusedNode = null;
+                    treeList.OptionsMenu.EnableColumnMenu = true;
+                    treeList.OptionsMenu.ShowIncrementalSearchItem = true;
+                    treeList.OptionsMenu.ShowFooterItem = false;
+                    treeList.OptionsFind.AlwaysVisible = true;
+                    treeList.OptionsView.AutoWidth = false;
+                    treeList.OptionsSelection.MultiSelect = true;
+                    treeList.OptionsSelection.UseIndicatorForSelection = false;
+                    treeList.OptionsBehavior.Editable = true;
+                    treeList.OptionsBehavior.ReadOnly = false;
+                    treeList.FocusedNode = null;
                     break;
                 default:
                     break;
             }
-            AutoFollowCheck(ident);
+            AutoFollowCheck(treeList);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void AutoFollowCheck(TreeList item)
+        public static void AutoFollowCheck(TreeList treeList)
         {
-            TreeList value = item as TreeList;
-            foreach (TreeListColumn tap in value.Columns)
+            foreach (TreeListColumn column in treeList.Columns)
             {
-                tap.BestFit();
+                column.BestFit();
             }
         }
 
@@ -144,104 +142,102 @@ namespace dalmetia
         };
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void ApplyCatShow(TreeList config, bool isresult = true)
+        public static void ApplyCatShow(TreeList treeList, bool showOptionalColumns = true)
         {
-            TreeList spec = config as TreeList;
-            config.OptionsMenu.ShowExpandCollapseItems = true;
-            config.OptionsView.ShowIndicator = false;
-            spec.Appearance.FooterPanel.BackColor = Color.FromArgb(0, 183, 195);
-            spec.Appearance.FooterPanel.BackColor2 = Color.FromArgb(0, 183, 195);
+            treeList.OptionsMenu.ShowExpandCollapseItems = true;
+            treeList.OptionsView.ShowIndicator = false;
+            treeList.Appearance.FooterPanel.BackColor = Color.FromArgb(0, 183, 195);
+            treeList.Appearance.FooterPanel.BackColor2 = Color.FromArgb(0, 183, 195);
             // Only even rows are tinted, so rows alternate with the default background.
-            spec.Appearance.EvenRow.BackColor = Color.FromArgb(224, 255, 255);
-            spec.Appearance.OddRow.BackColor = Color.Empty;
-            spec.OptionsView.EnableAppearanceOddRow = true;
-            for (int i = 0; i < spec.Columns.Count; i++)
+            treeList.Appearance.EvenRow.BackColor = Color.FromArgb(224, 255, 255);
+            treeList.Appearance.OddRow.BackColor = Color.Empty;
+            treeList.OptionsView.EnableAppearanceOddRow = true;
+            for (int i = 0; i < treeList.Columns.Count; i++)
             {
-                if (_TextColumns.Contains(spec.Columns[i].FieldName))
+                if (_TextColumns.Contains(treeList.Columns[i].FieldName))
                 {
-                    spec.Columns[i].BestFit();
-                    spec.Columns[i].ColumnEdit = CallClient();
-                    spec.Columns[i].AppearanceCell.BackColor = Color.LemonChiffon;
+                    treeList.Columns[i].BestFit();
+                    treeList.Columns[i].ColumnEdit = CallClient();
+                    treeList.Columns[i].AppearanceCell.BackColor = Color.LemonChiffon;
                 }
-                else if (_QtyColumns.Contains(spec.Columns[i].FieldName))
+                else if (_QtyColumns.Contains(treeList.Columns[i].FieldName))
                 {
-                    spec.Columns[i].BestFit();
-                    spec.Columns[i].ColumnEdit = CallClient();
-                    spec.Columns[i].AppearanceCell.BackColor = Color.LemonChiffon;
+                    treeList.Columns[i].BestFit();
+                    treeList.Columns[i].ColumnEdit = CallClient();
+                    treeList.Columns[i].AppearanceCell.BackColor = Color.LemonChiffon;
                 }
-                else if (_ExtraColumns.Contains(spec.Columns[i].FieldName))
+                else if (_ExtraColumns.Contains(treeList.Columns[i].FieldName))
                 {
-                    spec.Columns[i].BestFit();
-                    spec.Columns[i].ColumnEdit = CallClient();
-                    spec.Columns[i].AppearanceCell.BackColor = Color.LemonChiffon;
+                    treeList.Columns[i].BestFit();
+                    treeList.Columns[i].ColumnEdit = CallClient();
+                    treeList.Columns[i].AppearanceCell.BackColor = Color.LemonChiffon;
                 }
                 else
                 {
                     // Hidden by default. The six field names below are shown again selectively.
-                    spec.Columns[i].Visible = false;
-                    if (spec.Columns[i].FieldName == "number" || spec.Columns[i].FieldName == "productNumber" || spec.Columns[i].FieldName == "finishqty" || spec.Columns[i].FieldName == "shippedqty"||spec.Columns[i].FieldName=="RQTY"||spec.Columns[i].FieldName == "OQTY")
+                    treeList.Columns[i].Visible = false;
+                    if (treeList.Columns[i].FieldName == "number" || treeList.Columns[i].FieldName == "productNumber" || treeList.Columns[i].FieldName == "finishqty" || treeList.Columns[i].FieldName == "shippedqty"||treeList.Columns[i].FieldName=="RQTY"||treeList.Columns[i].FieldName == "OQTY")
                     {
-                        if(spec.Columns[i].FieldName == "productNumber" || spec.Columns[i].FieldName == "finishqty" || spec.Columns[i].FieldName == "shippedqty")
+                        if(treeList.Columns[i].FieldName == "productNumber" || treeList.Columns[i].FieldName == "finishqty" || treeList.Columns[i].FieldName == "shippedqty")
                         {
-                             // With isresult false these three columns stay hidden and are also
+                             // With showOptionalColumns false these three columns stay hidden and are also
                              // left out of the customization form.
-                             spec.Columns[i].Visible = isresult;
-                             spec.Columns[i].OptionsColumn.ShowInCustomizationForm = isresult;
-                             spec.Columns[i].VisibleIndex = -1;
+                             treeList.Columns[i].Visible = showOptionalColumns;
+                             treeList.Columns[i].OptionsColumn.ShowInCustomizationForm = showOptionalColumns;
+                             treeList.Columns[i].VisibleIndex = -1;
                         }
                         else
                         {
-                            spec.Columns[i].Visible = true;
-                            spec.Columns[i].BestFit();
+                            treeList.Columns[i].Visible = true;
+                            treeList.Columns[i].BestFit();
                         }
 
                         // Read-only key columns get footer-coloured cells with white text and
                         // cannot be hidden by the user.
-                        if (spec.Columns[i].ReadOnly)
+                        if (treeList.Columns[i].ReadOnly)
                         {
-                            spec.Columns[i].OptionsColumn.ReadOnly = true;
-                            spec.Columns[i].AppearanceCell.BackColor = spec.Appearance.FooterPanel.BackColor;
-                            spec.Columns[i].AppearanceCell.BackColor2 = spec.Appearance.FooterPanel.BackColor;
-                            spec.Columns[i].AppearanceCell.ForeColor = Color.White;
-                            spec.Columns[i].LayerIndex = 110;
-                            spec.Columns[i].OptionsColumn.AllowShowHide = false;
+                            treeList.Columns[i].OptionsColumn.ReadOnly = true;
+                            treeList.Columns[i].AppearanceCell.BackColor = treeList.Appearance.FooterPanel.BackColor;
+                            treeList.Columns[i].AppearanceCell.BackColor2 = treeList.Appearance.FooterPanel.BackColor;
+                            treeList.Columns[i].AppearanceCell.ForeColor = Color.White;
+                            treeList.Columns[i].LayerIndex = 110;
+                            treeList.Columns[i].OptionsColumn.AllowShowHide = false;
                         }
                         else
                         {
-                            spec.Columns[i].OptionsColumn.ReadOnly = false;
-                            spec.Columns[i].ColumnEdit = CallClient();
+                            treeList.Columns[i].OptionsColumn.ReadOnly = false;
+                            treeList.Columns[i].ColumnEdit = CallClient();
                         }
                     }
                 }
             }
             // Applied last, so the edit preset's options win over anything set above. Its BestFit
             // pass resizes the columns again.
-            SetTableScene(spec, ETableSubject.CanEdit);
+            SetTableScene(treeList, ETableSubject.CanEdit);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void ApplyFullShow(TreeList info)
+        public static void ApplyFullShow(TreeList treeList)
         {
-            TreeList asset = info as TreeList;
-            asset.OptionsMenu.ShowExpandCollapseItems = false;
-            asset.OptionsView.ShowIndicator = false;
-            for (int i = 0; i < asset.Columns.Count; i++)
+            treeList.OptionsMenu.ShowExpandCollapseItems = false;
+            treeList.OptionsView.ShowIndicator = false;
+            for (int i = 0; i < treeList.Columns.Count; i++)
             {
-                if (asset.Columns[i].ReadOnly)
+                if (treeList.Columns[i].ReadOnly)
                 {
-                    asset.Columns[i].OptionsColumn.ReadOnly = true;
-                    asset.Columns[i].AppearanceCell.BackColor = asset.Appearance.FooterPanel.BackColor;
-                    asset.Columns[i].AppearanceCell.BackColor2 = asset.Appearance.FooterPanel.BackColor;
-                    asset.Columns[i].AppearanceCell.ForeColor = Color.White;
-                    asset.Columns[i].LayerIndex = 110;
-                    asset.Columns[i].OptionsColumn.AllowShowHide = false;
+                    treeList.Columns[i].OptionsColumn.ReadOnly = true;
+                    treeList.Columns[i].AppearanceCell.BackColor = treeList.Appearance.FooterPanel.BackColor;
+                    treeList.Columns[i].AppearanceCell.BackColor2 = treeList.Appearance.FooterPanel.BackColor;
+                    treeList.Columns[i].AppearanceCell.ForeColor = Color.White;
+                    treeList.Columns[i].LayerIndex = 110;
+                    treeList.Columns[i].OptionsColumn.AllowShowHide = false;
                 }
             }
             // Runs before the preset, so the following BestFit measures the blanked cells rather
             // than the "Null" text.
-            ClearNullText(asset, null);
-            SetTableScene(asset, TreeListSetting.ETableSubject.OnlyRead);
-            asset.GetNodeList();
+            ClearNullText(treeList, null);
+            SetTableScene(treeList, TreeListSetting.ETableSubject.OnlyRead);
+            treeList.GetNodeList();
         }
     }
 }

@@ -22,39 +22,39 @@ namespace dalmetia
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void SetCaption(string spec)
+        public override void SetCaption(string caption)
         {
-            base.SetCaption(spec);
+            base.SetCaption(caption);
             // Invoke runs the update on the form's thread and blocks the calling thread until it
             // is done. It throws if the form's handle does not exist yet.
             Invoke(new Action(() =>
             {
-                this.progressPanel1.Caption = spec;
+                this.progressPanel1.Caption = caption;
             }));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void SetDescription(string def)
+        public override void SetDescription(string description)
         {
-            base.SetDescription(def);
+            base.SetDescription(description);
             Invoke(new Action(() =>
             {
-                this.progressPanel1.Description = def;
+                this.progressPanel1.Description = description;
             }));
 
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void ProcessCommand(System.Enum last, object visitor)
+        public override void ProcessCommand(System.Enum cmd, object arg)
         {
-            base.ProcessCommand(last, visitor);
+            base.ProcessCommand(cmd, arg);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void Dispose(bool checkitem)
+        protected override void Dispose(bool disposing)
         {
             components?.Dispose();
-            base.Dispose( checkitem );
+            base.Dispose( disposing );
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -10,13 +10,13 @@ namespace dalmetia
 {
     public class WaitFormDialog :XtraForm
     {
-        private SCrossPageData parameter = new SCrossPageData();
+        private SCrossPageData _crossPageData = new SCrossPageData();
         private IContainer components;
 	    private ProgressPanel _Process;
         public SCrossPageData CrossPageData
         {
-            get { return parameter; }
-            set { parameter = value; }
+            get { return _crossPageData; }
+            set { _crossPageData = value; }
         }
         protected WaitFormDialog()
         {
@@ -26,10 +26,10 @@ namespace dalmetia
         /// Runs on Shown, so the job starts only after the dialog is visible. CloseActivationDlg is
         /// called whether actDoing finishes or throws.
         /// </summary>
-        async void CheckCallback(object sender, EventArgs e)
+        async void WaitFormDialog_Shown(object sender, EventArgs e)
         {
             try{
-                await parameter.actDoing(this);
+                await _crossPageData.actDoing(this);
             }
             catch(Exception)
             {
@@ -68,7 +68,7 @@ namespace dalmetia
                 // Must be set before ShowDialog, because Shown fires inside that call and reads
                 // actDoing.
                 dlg.CrossPageData.actDoing = actDoing;                
-                DialogResult dr = dlg.ShowDialog();
+                dlg.ShowDialog();
                 return dlg;                
                 }
                 catch (Exception)
@@ -105,7 +105,7 @@ namespace dalmetia
             this.ShowInTaskbar = false;
             this.ClientSize = new Size(260, 70);
             this.Name = "WaitFormDialog";
-            this.Shown += new EventHandler(this.CheckCallback);
+            this.Shown += new EventHandler(this.WaitFormDialog_Shown);
             this.ResumeLayout(false);
         }
         public class SCrossPageData
