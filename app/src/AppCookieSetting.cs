@@ -44,7 +44,7 @@ namespace app
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Newtonsoft.Json.Linq.JObject GetPageKey(string last)
+        public Newtonsoft.Json.Linq.JObject GetPageKey(string key)
         {
             // Always an empty object, whatever key is passed.
             return new JObject();

@@ -28,7 +28,7 @@ namespace app
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool SetLog(log4net.ILog key)
+        public bool SetLog(log4net.ILog log)
         {
             return true;
         }

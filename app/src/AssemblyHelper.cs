@@ -20,7 +20,7 @@ namespace app
     /// NoInlining keeps GetImage in its own stack frame instead of being folded into the caller.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static Image GetImage(string last)
+    public static Image GetImage(string name)
     {
       return null;
     }

@@ -81,7 +81,7 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void SetValue(string i, string token)
+		public void SetValue(string low, string high)
 		{
 		}
 
@@ -101,13 +101,13 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected override void Dispose(bool isdef)
+		protected override void Dispose(bool disposing)
 		{
-			if (isdef && this.m_Status != null)
+			if (disposing && this.m_Status != null)
 			{
 				this.m_Status.Dispose();
 			}
-			base.Dispose(isdef);
+			base.Dispose(disposing);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -144,11 +144,11 @@ namespace app
 		/// <summary>
 		/// SetRange takes the maximum first and the amount second, and stores neither.
 		/// </summary>
-		public void SetRange(int asset_max, int token_amount)
+		public void SetRange(int max, int amount)
 		{
 		}
 
-		public void SetValue(int v, int map_end)
+		public void SetValue(int low, int high)
 		{
 		}
 
@@ -169,13 +169,13 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected override void Dispose(bool dodef)
+		protected override void Dispose(bool disposing)
 		{
-			if (dodef && this.m_Composer != null)
+			if (disposing && this.m_Composer != null)
 			{
 				this.m_Composer.Dispose();
 			}
-			base.Dispose(dodef);
+			base.Dispose(disposing);
 		}
 
 		private void PostReg()

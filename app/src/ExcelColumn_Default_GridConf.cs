@@ -40,12 +40,12 @@ namespace app
         {
 
         }
-        public static ExcelColumn_Default_GridConf GetRef(Type value)
+        public static ExcelColumn_Default_GridConf GetRef(Type confType)
         {
             return null;
         }
 
-        public static ExcelColumn_Default_GridConf GetNewInstance(Type task, string second)
+        public static ExcelColumn_Default_GridConf GetNewInstance(Type confType, string pageId)
         {
 
             return null;
@@ -79,7 +79,7 @@ namespace app
             
         }
 
-        private JArray ConvertConf(JArray key)
+        private JArray ConvertConf(JArray conf)
         {
 
             return null;
@@ -94,7 +94,7 @@ namespace app
             return true;
         }
 
-        public bool UpdateColumnWidthByUser(string ident, int offsetivk)
+        public bool UpdateColumnWidthByUser(string field, int width)
         {
 
             return true;
@@ -142,7 +142,7 @@ namespace app
             return null;
         }
 
-        private void SetConfType(Type setup)
+        private void SetConfType(Type confType)
         {
 
            

@@ -19,9 +19,9 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string GetAdvRuleText(EFetchDataRule param)
+		public static string GetAdvRuleText(EFetchDataRule rule)
 		{
-			switch (param)
+			switch (rule)
 			{
 				case EFetchDataRule.e_10_10: return "上浮至10位";
 				case EFetchDataRule.e_05_05: return "上浮至5位";

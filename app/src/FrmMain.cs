@@ -225,7 +225,7 @@ namespace app
         {
         }
 
-        private void M_ModuleTimer_Tick(object setup, EventArgs pol)
+        private void M_ModuleTimer_Tick(object sender, EventArgs e)
         {
         }
 
@@ -241,7 +241,7 @@ namespace app
         {
         }
 
-        private void FrmMain_FormClosing(object v, FormClosingEventArgs pol)
+        private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 
@@ -250,7 +250,7 @@ namespace app
         /// The ribbon is released on FormClosed rather than in Dispose, because disposing it after
         /// its owner has been torn down throws.
         /// </summary>
-        private void FrmMain_FormClosed(object first, FormClosedEventArgs ivk)
+        private void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             // 放在这里释放，要不然对象已经释放就会报错
             this.ribbonControl1.Dispose();
@@ -304,8 +304,8 @@ namespace app
                 {
                     // Convert.ToInt16 throws FormatException or OverflowException on a first field
                     // that is not a 16-bit integer, and nothing here catches it.
-                    lorvoviaToolWnd ww = (lorvoviaToolWnd)Convert.ToInt16(strInfo[0]);
-                    switch (ww)
+                    lorvoviaToolWnd toolWnd = (lorvoviaToolWnd)Convert.ToInt16(strInfo[0]);
+                    switch (toolWnd)
                     {
                         case lorvoviaToolWnd.tw_传给插件数据:
                             // 插件发送过来数据后的响应逻辑
@@ -326,21 +326,21 @@ namespace app
         /// The colour name must match "BLACK", "RED" or "GREEN" exactly and is case-sensitive. Any
         /// other value leaves the tip label unchanged but still writes to the run log.
         /// </summary>
-        public void AddStatusLog(string param, string ord = "BLACK")
+        public void AddStatusLog(string message, string color = "BLACK")
         {
-            if (ord == "BLACK")
+            if (color == "BLACK")
             {
-                this.m_TipLabel.Caption = param;
+                this.m_TipLabel.Caption = message;
                 this.m_TipLabel.ItemAppearance.Normal.ForeColor = Color.Black;
             }
-            else if (ord == "RED")
+            else if (color == "RED")
             {
-                this.m_TipLabel.Caption = param;
+                this.m_TipLabel.Caption = message;
                 this.m_TipLabel.ItemAppearance.Normal.ForeColor = Color.Red;
             }
-            else if (ord == "GREEN")
+            else if (color == "GREEN")
             {
-                this.m_TipLabel.Caption = param;
+                this.m_TipLabel.Caption = message;
                 this.m_TipLabel.ItemAppearance.Normal.ForeColor = Color.Green;
             }
 
@@ -350,7 +350,7 @@ namespace app
             {
                 if (this.m_formOkTabPageMedia != null)
                 {
-                    this.m_formOkTabPageMedia.InvokeAddLog(param);
+                    this.m_formOkTabPageMedia.InvokeAddLog(message);
                 }
             }
         }
@@ -359,10 +359,10 @@ namespace app
         /// When outputhelper is false only the status label changes, so rapid repeated updates skip
         /// the run-log write and stay cheap.
         /// </summary>
-        public void AddStatusLog(string ident, Color connection, bool outputhelper = true)
+        public void AddStatusLog(string message, Color color, bool outputhelper = true)
         {
-            this.m_TipLabel.Caption = ident;
-            this.m_TipLabel.ItemAppearance.Normal.ForeColor = connection;
+            this.m_TipLabel.Caption = message;
+            this.m_TipLabel.ItemAppearance.Normal.ForeColor = color;
 
             // 2017/04/07 ： 增加 outputhelper 开关，中间频繁修改后，如果显示，则每次修改都会调用，导致影响速度
             // ，而持久保存由别的流程来调用 main.AddStatusLog(".....", System.Drawing.Color.Green) ;
@@ -370,7 +370,7 @@ namespace app
             {
                 if (this.m_formOkTabPageMedia != null)
                 {
-                    this.m_formOkTabPageMedia.InvokeAddLog(ident);
+                    this.m_formOkTabPageMedia.InvokeAddLog(message);
                 }
             }
 
@@ -382,70 +382,70 @@ namespace app
         /// <summary>
         /// Each ribbon page button shows its page and records its tab index.
         /// </summary>
-        private void m_bbtnOneExcel_ItemClick(object res, ItemClickEventArgs counter)
+        private void m_bbtnOneExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 0;
         }
 
-        private void m_bbtnTwoExcel_ItemClick(object instance, ItemClickEventArgs b)
+        private void m_bbtnTwoExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 1;
         }
 
-        private void m_bbtnMoreExcel_ItemClick(object param, ItemClickEventArgs caller)
+        private void m_bbtnMoreExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 2;
         }
 
-        private void m_bbtnOneCol_ItemClick(object setup, ItemClickEventArgs token)
+        private void m_bbtnOneCol_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 3;
         }
 
-        private void m_bbtnTwoCols_ItemClick(object init, ItemClickEventArgs token)
+        private void m_bbtnTwoCols_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 4;
         }
 
-        private void m_bbtnExcelTXT_ItemClick(object key, EventArgs ivk)
+        private void m_bbtnExcelTXT_ItemClick(object sender, EventArgs e)
         {
             this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 5;
         }
 
-        private void m_bbtnExcelTXTEx_ItemClick(object v, EventArgs caller)
+        private void m_bbtnExcelTXTEx_ItemClick(object sender, EventArgs e)
         {
             this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 6;
         }
 
-        private void CountConfiguration(BarCheckItem param)
+        private void CountConfiguration(BarCheckItem checkItem)
         {
         }
 
-        private void ExcludeConfiguration(object first, ItemClickEventArgs ord)
+        private void ExcludeConfiguration(object sender, ItemClickEventArgs e)
         {
         }
 
-        private void IncludeConfiguration(object v, ItemClickEventArgs pred)
+        private void IncludeConfiguration(object sender, ItemClickEventArgs e)
         {
         }
 
-        private void m_bbtnOneRow_ItemClick(object first, ItemClickEventArgs map)
+        private void m_bbtnOneRow_ItemClick(object sender, ItemClickEventArgs e)
         {
         }
-        private void m_bbtnTwoRows_ItemClick(object first, ItemClickEventArgs pred)
-        {
-        }
-
-        private void m_bbtnHistory_ItemClick(object v, ItemClickEventArgs reg)
+        private void m_bbtnTwoRows_ItemClick(object sender, ItemClickEventArgs e)
         {
         }
 
-        private void m_bbtnRunLog_ItemClick(object res, ItemClickEventArgs visitor)
+        private void m_bbtnHistory_ItemClick(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        private void m_bbtnRunLog_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 7;
         }
 
-        private void m_bbtnReg_ItemClick(object res, ItemClickEventArgs token)
+        private void m_bbtnReg_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.xtraTabControl1.SelectedTabPageIndex = this.m_currentTabIndex = 8;
         }

@@ -334,7 +334,7 @@ namespace app
         /// <summary>
         /// 公式编辑
         /// </summary>
-        private void RateExpression(object asset, EventArgs col)
+        private void RateExpression(object sender, EventArgs e)
         {
             _ComposerModel.CustomEdit.Focus();
         }
@@ -347,16 +347,16 @@ namespace app
         #endregion
 
         #region 拷贝的方法
-        private void VerifyExpression(object last, EventArgs ivk)
+        private void VerifyExpression(object sender, EventArgs e)
         {
-            PatchExpression(last, ivk);
+            PatchExpression(sender, e);
         }
 
         /// <summary>
         /// Keeps three states together: the column control's IsRepaired flag and the range's
         /// ShowBetween both follow the header checkbox.
         /// </summary>
-        private void PatchExpression(object value, EventArgs result)
+        private void PatchExpression(object sender, EventArgs e)
         {
             //检查跳过几行识别表名
             _ComposerModel.IsRepaired = m_AdapterModel.ShowBetween = m_AttrModel.Checked;
@@ -366,7 +366,7 @@ namespace app
         /// Does the same syncing as PatchExpression, but runs whenever the column editor's value
         /// changes, so the flags stay current after an edit.
         /// </summary>
-        private void CalculateExpression(object info, EventArgs second)
+        private void CalculateExpression(object sender, EventArgs e)
         {
             //检查跳过几行识别表名
             _ComposerModel.IsRepaired = m_AdapterModel.ShowBetween = m_AttrModel.Checked;
@@ -376,13 +376,13 @@ namespace app
         /// The components container is disposed only on an explicit dispose, not from the finalizer
         /// path.
         /// </summary>
-        protected override void Dispose(bool countinit)
+        protected override void Dispose(bool disposing)
         {
-            if (countinit && (configurationModel != null))
+            if (disposing && (configurationModel != null))
             {
                 configurationModel.Dispose();
             }
-            base.Dispose(countinit);
+            base.Dispose(disposing);
         }
 
         private void LoginExpression()
@@ -413,7 +413,7 @@ namespace app
             // becomes -1 and an empty or unparsable upper bound becomes int.MaxValue, so a blank
             // box means the range is open on that side. For example, a low box of "3" and an empty
             // upper box give (3, int.MaxValue).
-            TBetweenInt32 m_Container = new
+            TBetweenInt32 rowRange = new
                 TBetweenInt32(string.IsNullOrWhiteSpace(m_AdapterModel.LowColumn.MaskBox.Text) ? -1 : m_AdapterModel.LowColumn.MaskBox.Text.ToInt32Nullable().GetValueOrDefault(-1),
                 string.IsNullOrWhiteSpace(m_AdapterModel.UpColumn.MaskBox.Text) ? int.MaxValue : m_AdapterModel.UpColumn.MaskBox.Text.ToInt32Nullable().GetValueOrDefault(int.MaxValue));
 
@@ -425,7 +425,7 @@ namespace app
             // RefreshPageAction must both be set by the opener before the execute button is
             // pressed, or this throws.
             _StrategyModel.RefreshPageAction(mode, _ComposerModel.IsRepaired,
-                m_Container, new TBetweenString(m_AdapterModel.DemandLow.MaskBox.Text, m_AdapterModel.DemandUp.MaskBox.Text));
+                rowRange, new TBetweenString(m_AdapterModel.DemandLow.MaskBox.Text, m_AdapterModel.DemandUp.MaskBox.Text));
         }
 
         private void RevertExpression()

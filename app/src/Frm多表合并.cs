@@ -247,7 +247,7 @@ namespace app
         public List<string> fileList { get => pageModel; set => pageModel = value; }
         #endregion
         #region 获取文件
-        private void OrderModel(object def, EventArgs map)
+        private void OrderModel(object sender, EventArgs e)
         {
         }
 
@@ -264,7 +264,7 @@ namespace app
             InvokeModel();
         }
 
-        private void CloneModel(object key, EventArgs pred)
+        private void CloneModel(object sender, EventArgs e)
         {
             new Frm合并模式 { CrossPageData = new Frm合并模式.SCrossPageData { actLog = PostModel, RefreshPageAction = ExcludeModel } }.Show(this);
         }
@@ -276,7 +276,7 @@ namespace app
         /// <summary>
         /// 根据选择类型打开本地文件或获取最新文件
         /// </summary>
-        private void PopModel(object instance, EventArgs token)
+        private void PopModel(object sender, EventArgs e)
         {
             //跳入方法
             SearchModel();
@@ -287,7 +287,7 @@ namespace app
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PrepareModel(object asset, EventArgs caller)
+        private void PrepareModel(object sender, EventArgs e)
         {
             //切换数据类型后重新读取页面模式与修改状态
             AssetModel(EbbBusinessDataType.合并数据 == EbbBusinessDataType.信令文件 ? EExcelUnionMode.分组交叉表 : EExcelUnionMode.共通表, _CodeModel.Visibility == LayoutVisibility.Always,
@@ -311,18 +311,18 @@ namespace app
                 RemoveModel();//选择文件
                 InvokeModel();//刷新页面
             }
-            catch (Exception E)
+            catch (Exception ex)
             {
-                MonitorFileHelper.WriteErrorLog(E);
+                MonitorFileHelper.WriteErrorLog(ex);
             }
         }
 
         /// <summary>
         /// 设置页面状态
         /// </summary>
-        /// <param name="i">合并模式</param>
-        /// <param name="counterinstall">是否有表头信息</param>
-        private void AssetModel(EExcelUnionMode i, bool counterinstall, TBetweenInt32 consumer, TBetweenString connection2)
+        /// <param name="mode">合并模式</param>
+        /// <param name="hasHeader">是否有表头信息</param>
+        private void AssetModel(EExcelUnionMode mode, bool hasHeader, TBetweenInt32 rowRange, TBetweenString nameRange)
         {
             try
             {
@@ -335,7 +335,7 @@ namespace app
                     fileList = new List<string>();
 
                 // The header flag is written to the log as a single letter, "T" or "F".
-                string hasHeadLine = counterinstall ? "T" : "F";
+                string hasHeadLine = hasHeader ? "T" : "F";
 
                 #region 文件选中
                 // With no files selected, only the button captions are reset and the method
@@ -448,9 +448,9 @@ namespace app
         /// The colour argument is accepted but not applied. Every message is appended as a plain
         /// line to the read-only memo.
         /// </summary>
-        private void PostModel(string v, Color token = default(Color))
+        private void PostModel(string message, Color color = default(Color))
         {
-            _ConsumerModel.Text += v + Environment.NewLine;
+            _ConsumerModel.Text += message + Environment.NewLine;
         }
         #endregion 
         #endregion
@@ -459,14 +459,14 @@ namespace app
         /// <summary>
         /// 资源释放
         /// </summary>
-        /// <param name="isconfig"></param>
-        protected override void Dispose(bool isconfig)
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
         {
-            if (isconfig && (iteratorModel != null))
+            if (disposing && (iteratorModel != null))
             {
                 iteratorModel.Dispose();
             }
-            base.Dispose(isconfig);
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -490,9 +490,9 @@ namespace app
             // city name, or the file is rejected.
             var lst字段 = FileOperationAPI.ReadTXTLine(path, 1);
             if (lst字段.Count == 0) return;
-            var arr = lst字段[0].Split(',');
-            var cName = Users.resLogInfoTB_CITY_ENAME;
-            if (!arr.Contains(cName))
+            var headerFields = lst字段[0].Split(',');
+            var cityName = Users.resLogInfoTB_CITY_ENAME;
+            if (!headerFields.Contains(cityName))
             {
                 XtraMessageBox.Show("该文件不属于当前地市，请重新指定！");
                 return;
@@ -508,7 +508,7 @@ namespace app
         {
             // The delegate is set on the worker thread and run on the UI thread through
             // BeginInvoke, so the error box is always shown from the UI thread.
-            Action d = null;
+            Action showError = null;
             try
             {
                 // Missing files are skipped in the log. The total count below still includes them.
@@ -535,7 +535,7 @@ namespace app
                 {
                     if (!InsertModel(fileList))
                     {
-                        d = delegate
+                        showError = delegate
                         {
                             XtraMessageBox.Show("刷新失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         };
@@ -548,9 +548,9 @@ namespace app
                     {
                         this.BeginInvoke(new MethodInvoker(delegate
                         {
-                            if (d != null)
+                            if (showError != null)
                             {
-                                d();
+                                showError();
                             }
                             CalcModel(fileList);
                         }));
@@ -570,8 +570,8 @@ namespace app
         /// <summary>
         /// 刷新展示页
         /// </summary>
-        /// <param name="first"></param>
-        private bool InsertModel(List<string> first)
+        /// <param name="files"></param>
+        private bool InsertModel(List<string> files)
         {
             try
             {
@@ -590,14 +590,14 @@ namespace app
         /// <summary>
         /// 展示刷新进度
         /// </summary>
-        private void CalcModel(List<string> first)
+        private void CalcModel(List<string> files)
         {
             // The percentage counts from 1. For 4 files the log shows 25.00, 50.00, 75.00 and
             // 100.00, and an empty list writes nothing.
             int num = 1;
-            for (int i = 0; i < first.Count(); i++)
+            for (int i = 0; i < files.Count(); i++)
             {
-                PostModel(string.Format("正在恢复数据至Excel,已完成{0}%，已用时{1}秒", (((double)num / first.Count) * 100).ToString("F2"), "") + $@"正刷新" + $@"[{first[i]}]中的数据信息");
+                PostModel(string.Format("正在恢复数据至Excel,已完成{0}%，已用时{1}秒", (((double)num / files.Count) * 100).ToString("F2"), "") + $@"正刷新" + $@"[{files[i]}]中的数据信息");
                 num++;
             }
         }
@@ -642,11 +642,11 @@ namespace app
         }
 
         /// <summary>
-        /// 合并: rows control.nInt1..nInt2 (1-based; open when -1/int.MaxValue) of every sheet whose name lies in the
+        /// 合并: rows rowRange.nInt1..nInt2 (1-based; open when -1/int.MaxValue) of every sheet whose name lies in the
         /// name range; with a header the rows above them are written once. 共通表 stacks all files on one sheet,
         /// 分组交叉表 gives each file its own sheet. The result is saved beside the first file.
         /// </summary>
-        private async void ExcludeModel(EExcelUnionMode i, bool containscaller, TBetweenInt32 control, TBetweenString token2)
+        private async void ExcludeModel(EExcelUnionMode mode, bool hasHeader, TBetweenInt32 rowRange, TBetweenString nameRange)
         {
             if (fileList == null || fileList.Count == 0)
             {
@@ -658,23 +658,23 @@ namespace app
                 var result = new Workbook();
                 Worksheet target = result.Worksheets[0];
                 int row = 0;
-                int first = control.nInt1 > 0 ? control.nInt1 - 1 : (containscaller ? 1 : 0);
+                int firstRow = rowRange.nInt1 > 0 ? rowRange.nInt1 - 1 : (hasHeader ? 1 : 0);
                 foreach (var file in fileList)
                 {
                     var book = new Workbook();
                     book.LoadDocument(file);
-                    if (i == EExcelUnionMode.分组交叉表)
+                    if (mode == EExcelUnionMode.分组交叉表)
                     {
                         target = row == 0 && target.Name == "Sheet1" ? target : result.Worksheets.Add(Path.GetFileNameWithoutExtension(file));
                         target.Name = Path.GetFileNameWithoutExtension(file);
                         row = 0;
                     }
-                    foreach (var sheet in book.Worksheets.Where(s => (string.IsNullOrEmpty(token2.sString1) || string.Compare(s.Name, token2.sString1, StringComparison.OrdinalIgnoreCase) >= 0)
-                                                                   && (string.IsNullOrEmpty(token2.sString2) || string.Compare(s.Name, token2.sString2, StringComparison.OrdinalIgnoreCase) <= 0)).ToList())
+                    foreach (var sheet in book.Worksheets.Where(s => (string.IsNullOrEmpty(nameRange.sString1) || string.Compare(s.Name, nameRange.sString1, StringComparison.OrdinalIgnoreCase) >= 0)
+                                                                   && (string.IsNullOrEmpty(nameRange.sString2) || string.Compare(s.Name, nameRange.sString2, StringComparison.OrdinalIgnoreCase) <= 0)).ToList())
                     {
                         var range = sheet.GetDataRange();
-                        int last = Math.Min(range.BottomRowIndex, control.nInt2 - 1);
-                        for (int r = containscaller && row == 0 ? 0 : first; r <= last; r++)
+                        int lastRow = Math.Min(range.BottomRowIndex, rowRange.nInt2 - 1);
+                        for (int r = hasHeader && row == 0 ? 0 : firstRow; r <= lastRow; r++)
                         {
                             for (int c = 0; c <= range.RightColumnIndex; c++)
                             {

@@ -77,7 +77,7 @@ namespace app
 
         #region ==================Form基础事件方法====================
 
-        private void CloneTask(object last, EventArgs cprTask)
+        private void CloneTask(object sender, EventArgs e)
         {
         }
 
@@ -101,15 +101,15 @@ namespace app
         {
         }
 
-        private void EnableTask(object config, DevExpress.XtraBars.ItemClickEventArgs map)
+        private void EnableTask(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
         }
 
-        private void PostTask(object first, DevExpress.XtraBars.ItemClickEventArgs caller)
+        private void PostTask(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
         }
 
-        private void UpdateTask(object init, EventArgs connection)
+        private void UpdateTask(object sender, EventArgs e)
         {
         }
 
@@ -117,15 +117,15 @@ namespace app
         {
         }
 
-        private void InsertTask(object param, EventArgs cust)
+        private void InsertTask(object sender, EventArgs e)
         {
         }
 
-        private void CalcTask(object ident, EventArgs visitor)
+        private void CalcTask(object sender, EventArgs e)
         {
         }
 
-        private void ComputeTask(object reference, EventArgs vis)
+        private void ComputeTask(object sender, EventArgs e)
         {
         }
 
@@ -133,7 +133,7 @@ namespace app
         /// This handler is async void to fit the event signature, so an exception it throws is not
         /// returned to the caller but raised on the UI synchronization context.
         /// </summary>
-        private async void RemoveTask(object asset, EventArgs cfg)
+        private async void RemoveTask(object sender, EventArgs e)
         {
         }
 
@@ -141,11 +141,11 @@ namespace app
         /// As with RemoveTask, this handler is async void, so its exceptions surface on the UI
         /// synchronization context rather than at the event source.
         /// </summary>
-        private async void CountTask(object instance, EventArgs ord)
+        private async void CountTask(object sender, EventArgs e)
         {
         }
 
-        private void ExcludeTask(object init, EventArgs counter)
+        private void ExcludeTask(object sender, EventArgs e)
         {
         }
 
@@ -163,9 +163,9 @@ namespace app
         /// The flag is passed through unchanged so the base form can release its own components and
         /// handle when disposing is true.
         /// </summary>
-        protected override void Dispose(bool delegateA)
+        protected override void Dispose(bool disposing)
         {
-            base.Dispose(delegateA);
+            base.Dispose(disposing);
         }
 
         private void CompareTask()
@@ -180,7 +180,7 @@ namespace app
         {
         }
 
-        private void CallTask(List<XMathRuleModel> asset)
+        private void CallTask(List<XMathRuleModel> rules)
         {
         }
 

@@ -84,11 +84,11 @@ namespace app
                     excelHead = this.CrossPageData.columnList,
                     cellValueMatch = this.chkCellValueMatch.Checked,
                     xtraForm = this,
-                    actReturn = (v1, v2, v3) =>
+                    actReturn = (code, oper, value) =>
                     {
                         // Only the return operation refreshes the combo box and moves focus; any
                         // other operation code from the picker is ignored here.
-                        if (EOperator.返回 == v2)
+                        if (EOperator.返回 == oper)
                         {
                             //回传，数据，刷新列表
                             RefreshColumnList();                                                //刷新表格

@@ -80,13 +80,13 @@ namespace app
 		/// <summary>
 		/// 根据Sheet文件加载
 		/// </summary>
-		public void DoLoad(Worksheet item)
+		public void DoLoad(Worksheet sheet)
 		{
 		  //读取Sheet文件列行
-			var limitrow = item.Rows.LastUsedIndex;
+			var lastRow = sheet.Rows.LastUsedIndex;
 			// Both rows and columns start at KDConfLoadInitWithInitweight; rows run through
 			// LastUsedIndex inclusive, columns stop before KDConfLoadConfigControl.
-			for (var dwang = KDConfLoadInitWithInitweight; dwang <= limitrow; dwang++)
+			for (var row = KDConfLoadInitWithInitweight; row <= lastRow; row++)
 			{
 				// Any failure on a row, such as a non-numeric cell or a duplicate place, drops
 				// that whole row and moves on to the next.
@@ -95,11 +95,11 @@ namespace app
 					var dRow = new KDRowModel();
 					for (var dCol = KDConfLoadInitWithInitweight; dCol < KDConfLoadConfigControl; dCol++)
 					{
-						var dCell = item.Cells[dwang, dCol];
+						var dCell = sheet.Cells[row, dCol];
 						// The column's role comes from the sheet header, so columns may appear in
 						// any order.
-						var faInitcontrol = KDConfColumMap.GetCellType(item, dCol);
-						switch (faInitcontrol)
+						var cellType = KDConfColumMap.GetCellType(sheet, dCol);
+						switch (cellType)
 						{
 							case EKDRowModelType.EKDRowModelTypePlace:
 								dRow.sPlace = (dCell.Value.TextValue);
@@ -113,10 +113,10 @@ namespace app
 							case EKDRowModelType.EKDRowModelTypeWeight:
 								// Each tier column pairs with a price column found from the weight
 								// title type, offset by the same start index as the loop.
-								var dweightcol = (int)KDTitleColumnHelper.GetColumnType((int)EKDTitleColumnType.EKDTitleColumnTypeWeight, Orders1Init) + KDConfLoadInitWithInitweight;
-								var dwcell = item.Cells[dwang, dweightcol];
-								var dweightSWP = new SWeightPrice((decimal)dCell.Value.NumericValue, (decimal)dwcell.Value.NumericValue);
-								dRow.WeightPriceList.Add(dweightSWP);
+								var priceCol = (int)KDTitleColumnHelper.GetColumnType((int)EKDTitleColumnType.EKDTitleColumnTypeWeight, Orders1Init) + KDConfLoadInitWithInitweight;
+								var priceCell = sheet.Cells[row, priceCol];
+								var weightPrice = new SWeightPrice((decimal)dCell.Value.NumericValue, (decimal)priceCell.Value.NumericValue);
+								dRow.WeightPriceList.Add(weightPrice);
 								break;
 						}
 

@@ -33,24 +33,23 @@ namespace app
 		/// 得到Mode对象
 		/// </summary>
 		/// <returns></returns>
-		public static List<KDTitleModel> GetDeliverTitleModel(List<object> first)
+		public static List<KDTitleModel> GetDeliverTitleModel(List<object> headerRow)
 		{
 			// A null header row yields null, not an empty list.
-			if (null == first)
+			if (null == headerRow)
 			{
 				return null;
 			}
 			// Titles are numbered from 1; mkey is read for GetColumnType before the increment, so
 			// both see the same index. Example: three titles get 1, 2, 3.
 			var mkey = 1;
-			var dTitles = first.Select(
+			return headerRow.Select(
 				o => new KDTitleModel()
 				{
 					Title = o.ToString(),
 					TitleType = GetColumnType(mkey, o),
 					index = mkey++,
 				}).ToList();
-			return dTitles;
 		}
 		#endregion
 

@@ -35,7 +35,7 @@ namespace app
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SaveLstOper(string last)
+        public void SaveLstOper(string lastOper)
         {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -59,18 +59,18 @@ namespace app
     /// The color is passed as a name string that defaults to "BLACK"; the overload below takes a
     /// Color instead.
     /// </summary>
-    public static void AddLog(string message, string cfg = "BLACK")
+    public static void AddLog(string message, string color = "BLACK")
     {
     }
 
-    public static void AddLog(string param, Color second)
+    public static void AddLog(string message, Color color)
     {
     }
 
     /// <summary>
     /// Takes the message only; the color is implied by the method name.
     /// </summary>
-    public static void AddRedLog(string v)
+    public static void AddRedLog(string message)
     {
     }
     internal static LogHelper RevertInterpreter;

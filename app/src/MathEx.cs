@@ -10,14 +10,14 @@ namespace app
     /// </summary>
     public class MathEx
     {
-    public static double Get05_5(double spec)
+    public static double Get05_5(double value)
         {
-            return Math.Ceiling(spec * 2) / 2;
+            return Math.Ceiling(value * 2) / 2;
         }
 
-    public static double Get1_1(double instance)
+    public static double Get1_1(double value)
         {
-            return Math.Ceiling(instance);
+            return Math.Ceiling(value);
         }
 
     static MathEx() {

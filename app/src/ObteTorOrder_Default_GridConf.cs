@@ -45,30 +45,30 @@ namespace app
         /// <summary>
         /// 由于采用了非SDK的方式访问列操作控件，故必须采用此方法获取实例，否则会出现对列控件属性列表的引用和真实控件的属性不同步的问题。
         /// </summary>
-        /// <param name="def"></param>
+        /// <param name="confType"></param>
         /// <returns></returns>
-        public static ObteTorOrder_Default_GridConf GetRef(Type def)
+        public static ObteTorOrder_Default_GridConf GetRef(Type confType)
         {
-            // Returns the shared instance as soon as one exists, so later calls ignore the def
+            // Returns the shared instance as soon as one exists, so later calls ignore the confType
             // argument.
-            if (_RulesSingleton != null) return (ObteTorOrder_Default_GridConf)_RulesSingleton;
+            if (_RulesSingleton != null) return _RulesSingleton;
 
             lock (itemSingleton)
             {
                 // GetNewInstance itself sets _RulesSingleton to a bare instance first, and the
-                // assignment here then replaces it with the returned copy that carries def.
-                _RulesSingleton = ObteTorOrder_Default_GridConf.GetNewInstance(def, null);
+                // assignment here then replaces it with the returned copy that carries confType.
+                _RulesSingleton = ObteTorOrder_Default_GridConf.GetNewInstance(confType, null);
             }
-            return (ObteTorOrder_Default_GridConf)_RulesSingleton;
+            return _RulesSingleton;
         }
 
         /// <summary>
         /// 业务代码中调用列控件时采用此方法获取全新实例，以确保列控件设置正确获取和在访问时不会干扰，每次获取的实例是独立的。
         /// </summary>
-        /// <param name="def"></param>
-        /// <param name="token"></param>
+        /// <param name="confType"></param>
+        /// <param name="pageId"></param>
         /// <returns></returns>
-        public static ObteTorOrder_Default_GridConf GetNewInstance(Type def, string token)
+        public static ObteTorOrder_Default_GridConf GetNewInstance(Type confType, string pageId)
         {
             // The shared instance is only a template: each call copies its grid conf, page id and
             // client string into a fresh object.
@@ -84,7 +84,7 @@ namespace app
             }
 
             ObteTorOrder_Default_GridConf r = new ObteTorOrder_Default_GridConf();
-            r.issuerSingleton = def;
+            r.issuerSingleton = confType;
 
             // Reading JArrGridConf on the template builds and caches its default layout the first
             // time.
@@ -206,10 +206,10 @@ namespace app
             }
         }
 
-        private Newtonsoft.Json.Linq.JArray GetSingleton(Newtonsoft.Json.Linq.JArray item)
+        private Newtonsoft.Json.Linq.JArray GetSingleton(Newtonsoft.Json.Linq.JArray columnSets)
         {
             //获取在模块中定义的所有字段（在资料库中到底已经定义了多少个字段）
-            List<JObject> JObjectCollection = item.Children<JObject>().ToList();
+            List<JObject> JObjectCollection = columnSets.Children<JObject>().ToList();
             // Holds one list of single-property objects per field group.
             List<List<JObject>> FieldConforms = new List<List<JObject>>();
             foreach (JObject SingleFieldGroup in JObjectCollection)
@@ -218,7 +218,7 @@ namespace app
                 {
 
                     //只取字段列表中的字段名称
-                    List<string> fields = ((JArray)((JObject)SingleFieldGroup)[single.Key]["field_list"]).Select(json => json.ToString()).ToList();
+                    List<string> fields = ((JArray)SingleFieldGroup[single.Key]["field_list"]).Select(json => json.ToString()).ToList();
 
                     // The six section names are appended after the field names so every section is
                     // copied as well, then filtered back out below.
@@ -238,7 +238,7 @@ namespace app
                         string New_Key = string.Format("\"{0}\"", field);
 
                         //自动获取对应的值
-                        JObject node = new JObject(new JProperty(New_Key, ((JObject)((JObject)SingleFieldGroup)[single.Key])[field]));
+                        JObject node = new JObject(new JProperty(New_Key, ((JObject)SingleFieldGroup[single.Key])[field]));
 
                         fieldInfo.Add(node);
                     }
@@ -253,15 +253,14 @@ namespace app
             // The parsed groups are cleared, so the array added here holds only the summary
             // object.
             JObjectCollection.Clear();
-            Newtonsoft.Json.Linq.JArray returnsing = item;
 
             JArray arrays = new JArray(JObjectCollection);
             // First() throws InvalidOperationException if the input held no field group.
             arrays.Add(new JObject(new JProperty("\"所有字段集\"", string.Join(",", FieldConforms.First().Where(json => json.SelectTokens("所有字段集") != null).ToList()))));
             // Appends to the input array itself, so the caller's array grows and is also returned.
-            returnsing.Add(arrays);
+            columnSets.Add(arrays);
 
-            return returnsing;
+            return columnSets;
         }
 
         /// <summary>
@@ -317,10 +316,10 @@ namespace app
         /// <summary>
         /// 该方法为公共方法，业务代码中使用列控件时需要自己定制进行扩展，以使得显示正常。
         /// </summary>
-        /// <param name="item">列控件的字段标识符</param>
-        /// <param name="ivk_high">修改的列宽值</param>
+        /// <param name="field">列控件的字段标识符</param>
+        /// <param name="width">修改的列宽值</param>
         /// <returns></returns>
-        public bool UpdateColumnWidthByUser(string item, int ivk_high)
+        public bool UpdateColumnWidthByUser(string field, int width)
         {
             try
             {
@@ -328,9 +327,9 @@ namespace app
                 // A zero record count picks INSERT, otherwise UPDATE, so each PageId keeps one
                 // row.
                 if (alvonor.CtrlSaveData.QueryRecordCount(string.Format("var_columnconfig where PageId = '{0}'", EscapeSql(PageId))) == 0) IsNewRecord = true;
-                string var_columnconfig = string.Format("INSERT INTO var_columnconfig (PageId,ConfigVersion,ConfigKey,ConfigValue) VALUES ('{0}','-1','column','{1}')", EscapeSql(PageId), EscapeSql(_ParamSingleton.ToString(Newtonsoft.Json.Formatting.None)));
+                string insertSql = string.Format("INSERT INTO var_columnconfig (PageId,ConfigVersion,ConfigKey,ConfigValue) VALUES ('{0}','-1','column','{1}')", EscapeSql(PageId), EscapeSql(_ParamSingleton.ToString(Newtonsoft.Json.Formatting.None)));
 
-                alvonor.CtrlSaveData.ManuallyExecuteSql(IsNewRecord ? var_columnconfig : String.Format("UPDATE var_columnconfig SET ConfigValue = '{0}' WHERE PageId = '{1}'", EscapeSql(_ParamSingleton.ToString(Newtonsoft.Json.Formatting.None)), EscapeSql(PageId)), "SQL");
+                alvonor.CtrlSaveData.ManuallyExecuteSql(IsNewRecord ? insertSql : String.Format("UPDATE var_columnconfig SET ConfigValue = '{0}' WHERE PageId = '{1}'", EscapeSql(_ParamSingleton.ToString(Newtonsoft.Json.Formatting.None)), EscapeSql(PageId)), "SQL");
             }
             catch (Exception e)
             {
@@ -461,11 +460,11 @@ namespace app
                 // remote config arrives.
                 if (mockSingleton == null || mockSingleton.Equals(Columnconfigs) == false)
                 {
-                    string var_columnconfig = string.Format("INSERT INTO var_columnconfig (PageId,ConfigVersion,ConfigKey,ConfigValue) VALUES ('{0}','-1','column','{1}')", EscapeSql(PageId), EscapeSql(Columnconfigs));
+                    string insertSql = string.Format("INSERT INTO var_columnconfig (PageId,ConfigVersion,ConfigKey,ConfigValue) VALUES ('{0}','-1','column','{1}')", EscapeSql(PageId), EscapeSql(Columnconfigs));
 
                     try
                     {
-                        alvonor.CtrlSaveData.ManuallyExecuteSql(IsNewRecord ? var_columnconfig : String.Format("UPDATE var_columnconfig SET ConfigValue = '{0}' WHERE PageId = '{1}'", EscapeSql(Columnconfigs), EscapeSql(PageId)), "SQL");
+                        alvonor.CtrlSaveData.ManuallyExecuteSql(IsNewRecord ? insertSql : String.Format("UPDATE var_columnconfig SET ConfigValue = '{0}' WHERE PageId = '{1}'", EscapeSql(Columnconfigs), EscapeSql(PageId)), "SQL");
                     }
                     catch (Exception)
                     {

@@ -18,15 +18,15 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string GetOperTypeText(EOperType asset)
+		public static string GetOperTypeText(EOperType oper)
 		{
-			return asset == EOperType.e_OperType_GetCha ? "求差" : asset == EOperType.e_OperType_GetMax ? "求最大" : asset == EOperType.e_OperType_GetMin ? "求最小" : "不计算";
+			return oper == EOperType.e_OperType_GetCha ? "求差" : oper == EOperType.e_OperType_GetMax ? "求最大" : oper == EOperType.e_OperType_GetMin ? "求最小" : "不计算";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string GetOperTitle(EOperType ident)
+		public static string GetOperTitle(EOperType oper)
 		{
-			return ident == EOperType.e_OperType_GetCha ? "差" : ident == EOperType.e_OperType_GetMax ? "最大值" : ident == EOperType.e_OperType_GetMin ? "最小值" : "";
+			return oper == EOperType.e_OperType_GetCha ? "差" : oper == EOperType.e_OperType_GetMax ? "最大值" : oper == EOperType.e_OperType_GetMin ? "最小值" : "";
 		}
 
 		/// <summary>

@@ -28,12 +28,12 @@ namespace app
 
 		#region WithRefnum
 		/// <summary>
-		/// key is the tier weight, selection the price; stored unchanged with no range check.
+		/// weight is the tier weight, price the price; stored unchanged with no range check.
 		/// </summary>
-		public SWeightPrice(decimal key,decimal selection)
+		public SWeightPrice(decimal weight,decimal price)
 		{
-			dWeight = key;
-			dPrice = selection;
+			dWeight = weight;
+			dPrice = price;
 		}
 		#endregion
 

@@ -17,9 +17,9 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string GetWeightRuleName(EWeightRule first)
+		public static string GetWeightRuleName(EWeightRule rule)
 		{
-			return first == EWeightRule.e_Weight_By1_1 ? "按1公斤进位" : first == EWeightRule.e_Weight_By05_05 ? "按0.5公斤进位" : "实重计费";
+			return rule == EWeightRule.e_Weight_By1_1 ? "按1公斤进位" : rule == EWeightRule.e_Weight_By05_05 ? "按0.5公斤进位" : "实重计费";
 		}
 
 		static WeightRuleHelper()

@@ -26,10 +26,10 @@ namespace app
 
 
     /// <summary>
-    /// When no color is passed, ivk is the empty Color, which is distinct from any named color such
+    /// When no color is passed, color is the empty Color, which is distinct from any named color such
     /// as black.
     /// </summary>
-    public static void SendWelcomeMsg(string setup, Color ivk = default)
+    public static void SendWelcomeMsg(string message, Color color = default)
     {
     }
 

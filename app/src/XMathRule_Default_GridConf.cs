@@ -55,11 +55,11 @@ namespace app
         /// Returns a separate instance that does not touch the shared one. Use it when several
         /// pages need their own configuration at the same time.
         /// </summary>
-        public static XMathRule_Default_GridConf GetNewInstance(Type task, string ord)
+        public static XMathRule_Default_GridConf GetNewInstance(Type confType, string pageId)
         {
            var mathRule = new XMathRule_Default_GridConf();
-            mathRule.ConfType = task;
-            mathRule.PageId = ord;
+            mathRule.ConfType = confType;
+            mathRule.PageId = pageId;
             return mathRule;
         }
 
@@ -231,7 +231,7 @@ namespace app
         /// The column to change is the value of the first property in res. For {"RowProperty":
         /// "编辑时间"}, that is "编辑时间".
         /// </summary>
-        public bool UpdateColumnWidthByUser(string res, int version_token) {
+        public bool UpdateColumnWidthByUser(string res, int version) {
             var jarray = this.JArrGridConf;
             var newJArr = new JArray();
             var t = JObject.Parse(res);
@@ -243,9 +243,9 @@ namespace app
                     if (property.Value.Value<string>() == info["name"].ToString())
                     {  
                         // Matching entries are given visible_seq_idx 11 and a version one above
-                        // the token passed in, so GetConfVersion rises on each call.
+                        // the version passed in, so GetConfVersion rises on each call.
                         info["visible_seq_idx"] =11;
-                        info["version"] = version_token+1;
+                        info["version"] = version+1;
                         
                     }
                 newJArr.Add(info);

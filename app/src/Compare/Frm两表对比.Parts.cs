@@ -13,10 +13,10 @@ namespace app
 {
     public partial class Frm两表对比
     {
-        private Task sThreadStrategy(string strFileName, ETableWho spec, ExcelBigData eTable, ETableDefine eTableWho) => CollectSingleton(spec, strFileName);
+        private Task sThreadStrategy(string strFileName, ETableWho who, ExcelBigData eTable, ETableDefine eTableWho) => CollectSingleton(who, strFileName);
 
         /// <summary>Loads the day's order file when it is there.</summary>
-        private Task sThreadStrategy(string strFileName, ETableWho spec) => EnvModelX.CheckFileExistsFilename(strFileName) ? CollectSingleton(spec, strFileName) : Task.CompletedTask;
+        private Task sThreadStrategy(string strFileName, ETableWho who) => EnvModelX.CheckFileExistsFilename(strFileName) ? CollectSingleton(who, strFileName) : Task.CompletedTask;
 
         private Task sThreadStrategy(string strSql) => sThreadStrategy("SQL", strSql);
 
@@ -73,7 +73,7 @@ namespace app
 
         private Task AwakeSingleton() => Task.Run(() => EnvModelX.CompareAll(true));
 
-        private void SearchSingleton(object bs, EventArgs e)
+        private void SearchSingleton(object sender, EventArgs e)
         {
             TabPageControl.SelectedTabPage = TabPage5;
         }

@@ -210,7 +210,7 @@ namespace app
 
 
         #region 加载配置
-        private void ReflectSingleton(object init, EventArgs second)
+        private void ReflectSingleton(object sender, EventArgs e)
         {
             // OnlyInCustomization hides the item in the normal layout while keeping it in the
             // layout customization list.
@@ -229,29 +229,29 @@ namespace app
         #endregion
 
         #region 文件 取消 弹框提示
-        private void LogoutSingleton(object instance, EventArgs attr)
+        private void LogoutSingleton(object sender, EventArgs e)
         {
             PushStrategy();
         }
 
-        private async void CheckSingleton(object key, LinkLabelLinkClickedEventArgs map)
+        private async void CheckSingleton(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            InsertStrategy(key, map);
+            InsertStrategy(sender, e);
         }
 
-        private async void DefineSingleton(object instance, LinkLabelLinkClickedEventArgs caller)
+        private async void DefineSingleton(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            InsertStrategy(instance, caller);
+            InsertStrategy(sender, e);
         }
 
-        private void FillSingleton(object info, EventArgs visitor)
+        private void FillSingleton(object sender, EventArgs e)
         {
             PushStrategy();
         }
 
-        private void RestartSingleton(object def, EventArgs ivk)
+        private void RestartSingleton(object sender, EventArgs e)
         {
-            InvokeStrategy(def, ivk);
+            InvokeStrategy(sender, e);
         }
 
         private async void PublishSingleton(ETableWho eTableWho)
@@ -273,34 +273,34 @@ namespace app
             AddStrategy(null, null);
         }
 
-        private void VerifySingleton(object res, ActiveSheetChangedEventArgs map)
+        private void VerifySingleton(object sender, ActiveSheetChangedEventArgs e)
         {
-            PopStrategy(res, map);
+            PopStrategy(sender, e);
         }
 
-        private void PatchSingleton(object task, ActiveSheetChangedEventArgs reg)
+        private void PatchSingleton(object sender, ActiveSheetChangedEventArgs e)
         {
-            PrepareStrategy(task, reg);
+            PrepareStrategy(sender, e);
         }
 
-        private void CalculateSingleton(object item, ClipboardDataPastedEventArgs col)
+        private void CalculateSingleton(object sender, ClipboardDataPastedEventArgs e)
         {
-            SearchStrategy(item, col);
+            SearchStrategy(sender, e);
         }
 
-        private void LoginSingleton(object i, ClipboardDataPastedEventArgs ord)
+        private void LoginSingleton(object sender, ClipboardDataPastedEventArgs e)
         {
-            AddStrategy(i, ord);
+            AddStrategy(sender, e);
         }
 
-        private void RevertSingleton(object def, EventArgs caller)
+        private void RevertSingleton(object sender, EventArgs e)
         {
-            InvokeStrategy(def, caller);
+            InvokeStrategy(sender, e);
         }
         #endregion
 
         #region 电表对比三
-        private void InstantiateStrategy(object item, EventArgs col)
+        private void InstantiateStrategy(object sender, EventArgs e)
         {
             TabPageControl.SelectedTabPage = TabPage3;
             CloneStrategy(ETableWho.IsTableB);
@@ -311,16 +311,16 @@ namespace app
             AddStrategy(null, null);
         }
 
-        private void StopStrategy(bool initopen = false)
+        private void StopStrategy(bool rowAutoHeight = false)
         {
-            if (initopen)
+            if (rowAutoHeight)
             {
                 m_PredicateStrategy.OptionsView.RowAutoHeight = true;
             }
             AddStrategy(null, null);
         }
 
-        private void OrderStrategy(object ident, EventArgs pred)
+        private void OrderStrategy(object sender, EventArgs e)
         {
             TabPageControl.SelectedTabPage = TabPage3;
             // The tables are created before the document loads and again after the non-empty field
@@ -331,7 +331,7 @@ namespace app
             ComputeStrategy();
         }
 
-        private void ValidateStrategy(object reference, EventArgs vis)
+        private void ValidateStrategy(object sender, EventArgs e)
         {
             if (m_TokenizerStrategy.Document.Worksheets.Count == 1)
             {
@@ -343,13 +343,13 @@ namespace app
         /// Both branches take the path from the file combo. Table A keeps it as the document path,
         /// and table B copies it into the B selector text.
         /// </summary>
-        private void CloneStrategy(ETableWho spec)
+        private void CloneStrategy(ETableWho who)
         {
             var strpath = m_ConsumerStrategy.Text;
             ExcelBigData eTable;
             ETableDefine eTableWho;
             string strFileName;
-            if (spec == ETableWho.IsTableA)
+            if (who == ETableWho.IsTableA)
             {
                 eTable = EnvModelX.ExcelBigDataA;
                 eTableWho = ETableDefine.IsTableA;
@@ -372,7 +372,7 @@ namespace app
             watch.Start();
             // The returned task is discarded and not awaited. The elapsed time therefore covers
             // only the call up to its first return, not the whole parse.
-            _ = sThreadStrategy(strFileName, spec, eTable, eTableWho);
+            _ = sThreadStrategy(strFileName, who, eTable, eTableWho);
             watch.Stop();//停止监视
             TimeSpan timespan = watch.Elapsed;//获取当前实例测量得出的总时间
 
@@ -381,7 +381,7 @@ namespace app
             CompareStrategy("解析结束：" + strFileName, Color.Coral);
         }
 
-        private void AddStrategy(object init, EventArgs ord)
+        private void AddStrategy(object sender, EventArgs e)
         {
             // Without a loaded document, the key ranges are not saved and the DbName values are
             // not reset.
@@ -418,17 +418,17 @@ namespace app
             }
         }
 
-        private void PopStrategy(object param, EventArgs selection)
+        private void PopStrategy(object sender, EventArgs e)
         {
             // The sender must be the right-click menu record. Any other sender throws
             // InvalidCastException here.
-            var item = (UserSubStrategy_RightMenu)param;
+            var menuRecord = (UserSubStrategy_RightMenu)sender;
             var keys = EnvModelX.GetKeys();
             var keyA = keys.Item1;
             var keyB = keys.Item2;
             string strPathA = EnvModelX.strPathA;
             string strPathB = EnvModelX.strPathB;
-            int state = item.State;
+            int state = menuRecord.State;
             // Menu states 0 to 3 pick the compare mode. Any other state does nothing.
             switch (state)
             {
@@ -453,7 +453,7 @@ namespace app
             }
         }
 
-        private void PrepareStrategy(object v, EventArgs cont)
+        private void PrepareStrategy(object sender, EventArgs e)
         {
             var menuRecord = new UserSubStrategy_RightMenu();
             // A new menu record and right-click menu are built on every call. Each subscription
@@ -464,7 +464,7 @@ namespace app
             menuRightClick.ShowMenu();
         }
 
-        private void SearchStrategy(object last, EventArgs attr)
+        private void SearchStrategy(object sender, EventArgs e)
         {
             void Filler1Async(bool eTableWho = true)
             {
@@ -516,32 +516,32 @@ namespace app
         }
         #endregion
 
-        private void AssetStrategy(object info, CustomColumnDisplayTextEventArgs cont)
+        private void AssetStrategy(object sender, CustomColumnDisplayTextEventArgs e)
         {
-            if (_ImporterStrategy.Checked && cont.Column.FieldName != "dbtype")
+            if (_ImporterStrategy.Checked && e.Column.FieldName != "dbtype")
             {
                 bool eTableWho = (int)refStrategy.SelectedItem == (int)ETableWho.IsTableA;
                 ExcelBigData eTable = eTableWho ? EnvModelX.ExcelBigDataA : EnvModelX.ExcelBigDataB;
                 int iKeyCount = eTable.setPrimaryKey().getPrimaryKeys().Count;
                 // The display row index is shifted by the number of primary keys, so the key
                 // columns are skipped. With 2 keys, display row 0 reads eTable.Columns[2].
-                int dataRowHandle = cont.ListSourceRowIndex + iKeyCount;
+                int dataRowHandle = e.ListSourceRowIndex + iKeyCount;
                 var col = eTable.Columns[dataRowHandle];
                 try
                 {
                     // Cells 0, 1 and 2 hold code, name and type. Any indexing failure inside this
                     // block is swallowed, so the default display text stays.
-                    if (cont.Column.FieldName == "code")
+                    if (e.Column.FieldName == "code")
                     {
-                        cont.DisplayText = col.Cells[0];
+                        e.DisplayText = col.Cells[0];
                     }
-                    else if (cont.Column.FieldName == "name")
+                    else if (e.Column.FieldName == "name")
                     {
-                        cont.DisplayText = col.Cells[1];
+                        e.DisplayText = col.Cells[1];
                     }
-                    else if (cont.Column.FieldName == "type")
+                    else if (e.Column.FieldName == "type")
                     {
-                        cont.DisplayText = col.Cells[2];
+                        e.DisplayText = col.Cells[2];
                     }
                 }
                 catch { }
@@ -549,53 +549,53 @@ namespace app
 
         }
 
-        private void EnableStrategy(object sender, RowCellStyleEventArgs reg)
+        private void EnableStrategy(object sender, RowCellStyleEventArgs e)
         {
-            if (reg.Column.FieldName == "状态" && reg.CellValue != null)
+            if (e.Column.FieldName == "状态" && e.CellValue != null)
             {
                 // Only rows whose state is "差异" get the highlight colour. Other rows keep their
                 // current background.
-                reg.Appearance.BackColor = reg.CellValue.ToString() == "差异" ?
-                    _ReponseStrategy.Color : reg.Appearance.BackColor;
+                e.Appearance.BackColor = e.CellValue.ToString() == "差异" ?
+                    _ReponseStrategy.Color : e.Appearance.BackColor;
             }
-            if (reg.Column.FieldName == "dbtype" && reg.CellValue != null)
+            if (e.Column.FieldName == "dbtype" && e.CellValue != null)
             {
                 // Rows tagged with DbName "B" get the B colour, so table B rows stand apart from
                 // table A rows.
-                reg.Appearance.BackColor = reg.CellValue.ToString() == "B"
-                    ? _RecordStrategy.Color : reg.Appearance.BackColor;
+                e.Appearance.BackColor = e.CellValue.ToString() == "B"
+                    ? _RecordStrategy.Color : e.Appearance.BackColor;
             }
 
         }
 
 
-        private void PostStrategy(object info, ToolTipControllerGetActiveObjectInfoEventArgs pol)
+        private void PostStrategy(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e)
         {
-            if (_ImporterStrategy.Checked && pol.SelectedControl is GridControl gc && gc.MainView is GridView gv)
+            if (_ImporterStrategy.Checked && e.SelectedControl is GridControl gc && gc.MainView is GridView gv)
             {
                 // The mouse position is converted from screen to grid client coordinates before
                 // the hit test.
-                GridColumn column = gv.CalcHitInfo(gv.GridControl.PointToClient(pol.ControlMousePosition)).Column;
+                GridColumn column = gv.CalcHitInfo(gv.GridControl.PointToClient(e.ControlMousePosition)).Column;
                 // Tooltips appear only on the three columns whose display text AssetStrategy
                 // replaces. The tooltip shows the column caption.
                 if (column != null && (column.FieldName == "code" || column.FieldName == "name" || column.FieldName == "type"))
                 {
-                    pol.Info = new ToolTipControlInfo(column.GetCaption(), column.GetCaption(), true);
+                    e.Info = new ToolTipControlInfo(column.GetCaption(), column.GetCaption(), true);
                 }
             }
         }
 
-        private void UpdateStrategy(object asset, RowIndicatorCustomDrawEventArgs ivk)
+        private void UpdateStrategy(object sender, RowIndicatorCustomDrawEventArgs e)
         {
-            if (ivk.RowHandle == EnvModelX.FocusRow)
+            if (e.RowHandle == EnvModelX.FocusRow)
             {
                 // A new bold Font is built on every indicator paint, but only for the focused row.
-                ivk.Appearance.Font = new Font(ivk.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
             }
         }
 
         #region Excel 获取数据
-        private async void InvokeStrategy(object asset, EventArgs counter)
+        private async void InvokeStrategy(object sender, EventArgs e)
         {
             if (m_TokenizerStrategy == null)
             {
@@ -607,7 +607,7 @@ namespace app
                 Console.WriteLine("Excel文件不存在！");
                 return;
             }
-            InsertStrategy(asset, counter);
+            InsertStrategy(sender, e);
             _ProcStrategy.Checked = true;
             _RegConfiguration.Checked = true;
             if (m_ConsumerStrategy != null && m_ConsumerStrategy.Properties.Items.Count > 0)
@@ -628,7 +628,7 @@ namespace app
             ConnectStrategy();
         }
 
-        private async void InsertStrategy(object info, EventArgs reg)
+        private async void InsertStrategy(object sender, EventArgs e)
         {
             OpenFileDialog ofl = GetOflDialogFile();
             ofl.Multiselect = false;
@@ -644,7 +644,7 @@ namespace app
 
             // A boxed ETableWho means "load this table from the chosen file". Any other caller
             // only moves the file to the top of the list and opens the compare menu.
-            if (info is ETableWho eTableWho)
+            if (sender is ETableWho eTableWho)
             {
                 await CollectSingleton(eTableWho, strFileName);
                 return;
@@ -658,14 +658,14 @@ namespace app
         }
         #endregion
 
-        private void CalcStrategy(object res, EventArgs token)
+        private void CalcStrategy(object sender, EventArgs e)
         {
             ExcelBigData eTable;
             ETableWho eTableWho;
             string strFileName;
             // Any ETableWho value, including IsTableB, takes the table A branch. Only a
             // non-ETableWho argument, such as null from a button handler, takes the B branch.
-            if (res is ETableWho)
+            if (sender is ETableWho)
             {
                 eTableWho = ETableWho.IsTableA;
                 textBox6.Text = "";
@@ -706,7 +706,7 @@ namespace app
             }
             try
             {
-                int spec = eTable.setPrimaryKey().getPrimaryKeys().Count;
+                int keyCount = eTable.setPrimaryKey().getPrimaryKeys().Count;
                 var task = MapStrategy();
                 // Wait also blocks the UI thread. MapStrategy catches and reports its own
                 // exceptions, so the message shown here appears only for failures it does not
@@ -717,7 +717,7 @@ namespace app
                     CompareStrategy(task.Exception.Message, Color.Coral);
                 }
                 CompareStrategy(string.Empty);
-                CompareStrategy("主键数量=" + spec);
+                CompareStrategy("主键数量=" + keyCount);
 
                 CompareStrategy("开始比较");
                 MoveStrategy();
@@ -732,19 +732,19 @@ namespace app
                 StopStrategy(true);
 
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
                 GC.Collect();
                 // Each wrapping exception is logged while the loop walks inward. Only the
                 // innermost exception's message is shown to the user, and the innermost one itself
                 // is not passed to Logger.Handle.
-                while (e.InnerException != null)
+                while (ex.InnerException != null)
                 {
-                    Logger.Handle(e);
-                    e = e.InnerException;
+                    Logger.Handle(ex);
+                    ex = ex.InnerException;
                 }
 
-                CompareStrategy(e.Message, Color.Coral);
+                CompareStrategy(ex.Message, Color.Coral);
             }
             finally
             {
@@ -780,7 +780,7 @@ namespace app
 
 
         #region Menu
-        private void RemoveStrategy(object spec, LinkLabelLinkClickedEventArgs result)
+        private void RemoveStrategy(object sender, LinkLabelLinkClickedEventArgs e)
         {
             DialogResult dr;
             // Choosing Yes sets the exit flag before SelectSystem runs, then disposes the form.
@@ -829,33 +829,31 @@ namespace app
         #endregion
 
         #region 比较 
-        private void CompareStrategy(string ident, Color counter = default)
+        private void CompareStrategy(string message, Color color = default)
         {
             dxErrorProvider1.ClearErrors();
             // Messages accumulate in the label, one line each. The colour applies to the whole
             // label, so the last call's colour wins for all earlier lines. DoEvents repaints the
             // label while the caller is still busy on the UI thread.
-            string str = ident + "\r\n";
-            m_TagStrategy.ForeColor = counter;
-            m_TagStrategy.Text += str;
+            m_TagStrategy.ForeColor = color;
+            m_TagStrategy.Text += message + "\r\n";
             Application.DoEvents();
         }
 
-        private void RunStrategy(string last, Color caller = default)
+        private void RunStrategy(string message, Color color = default)
         {
-            if (last == null)
+            if (message == null)
             {
-                last = "空";
+                message = "空";
             };
-            string str = last + "\r\n";
-            _ThreadStrategy.Text = str;
+            _ThreadStrategy.Text = message + "\r\n";
             Application.DoEvents();
             // The 500 ms sleep runs on the calling thread, so the form is frozen for half a second
             // on every status update.
             Thread.Sleep(500);
         }
 
-        private async void RegisterStrategy(object task, EventArgs b)
+        private async void RegisterStrategy(object sender, EventArgs e)
         {
             DefaultExtension.view();
             ListStrategy(new object(), new EventArgs());
@@ -865,10 +863,10 @@ namespace app
 
         #region 弹框 取消 直接操作  
 
-        private void CallStrategy(bool doinfo)
+        private void CallStrategy(bool isChecked)
         {
-            _ProcStrategy.Checked = doinfo;
-            if (doinfo)
+            _ProcStrategy.Checked = isChecked;
+            if (isChecked)
             {
                 WriteStrategy(null, null);
             }
@@ -880,14 +878,14 @@ namespace app
         #endregion
 
         #region 选项卡 订单 数据
-        private void CancelStrategy(object info, EventArgs pred)
+        private void CancelStrategy(object sender, EventArgs e)
         {
             CloneStrategy(ETableWho.IsTableA);
         }
         #endregion
 
         #region 新的比较
-        private void NewStrategy(object task, EventArgs cont)
+        private void NewStrategy(object sender, EventArgs e)
         {
             // The whole dated task folder is deleted before restarting, so a new comparison starts
             // with no data.
@@ -897,7 +895,7 @@ namespace app
         #endregion
 
         #region 加载 成本表
-        private void ListStrategy(object reference, EventArgs pred)
+        private void ListStrategy(object sender, EventArgs e)
         {
             // The .xlsx variant is checked first by appending "x" to the .xls path. Only when
             // neither exists does the user get asked whether to fetch the cost table.
@@ -958,7 +956,7 @@ namespace app
         #endregion
 
         #region 文件
-        private void WriteStrategy(object task, EventArgs cust)
+        private void WriteStrategy(object sender, EventArgs e)
         {
             if (!m_TokenizerStrategy.HasDocument)
             {
@@ -973,7 +971,7 @@ namespace app
         #endregion
 
         #region 设置
-        private void InitStrategy(object i, EventArgs result)
+        private void InitStrategy(object sender, EventArgs e)
         {
             if (_ProcStrategy.Checked)
             {
@@ -1025,7 +1023,7 @@ namespace app
                 Directory.CreateDirectory(startPath);
             }
             //遍历文件 
-            int iIndex = 0;
+            int fileCount = 0;
             // The "*.xls*" pattern also matches other extensions that start with .xls. The check
             // below keeps only .xls and .xlsx.
             foreach (FileInfo NextFile in TheFolder.GetFiles("*.xls*"))
@@ -1037,7 +1035,7 @@ namespace app
                         m_ConsumerStrategy.Text = NextFile.FullName;
                     }
                     m_ConsumerStrategy.Properties.Items.Add(NextFile.FullName);
-                    iIndex++;
+                    fileCount++;
                 }
             }
             if (m_ConsumerStrategy.Text != "选择文件")
@@ -1047,7 +1045,7 @@ namespace app
                 m_ConsumerStrategy.SelectedIndex = 1;
             }
             // Table A is parsed only if at least one spreadsheet exists in the task folder.
-            if (iIndex > 0)
+            if (fileCount > 0)
             {
                 CloneStrategy(ETableWho.IsTableA);
             }
@@ -1098,8 +1096,8 @@ namespace app
 
         private void SelectStrategy()
         {
-            bool b = _ImporterStrategy.Checked;
-            if (!b)
+            bool statsChecked = _ImporterStrategy.Checked;
+            if (!statsChecked)
             {
                 PrintStrategy();
             }
@@ -1107,7 +1105,7 @@ namespace app
             {
                 _ProductStrategy.Visibility = LayoutVisibility.Always;
             }
-            m_MappingStrategy.Visibility = b == false ? LayoutVisibility.Always : LayoutVisibility.Never;
+            m_MappingStrategy.Visibility = statsChecked == false ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
 
         private async Task ConcatStrategy()
@@ -1115,35 +1113,35 @@ namespace app
             try
             {
                 ConnectProperty conn = new ConnectProperty();
-                var s_bActionTwoDim = await conn.SaveStr("计算高能耗电子表By" + itemStrategy.Text);
-                if (s_bActionTwoDim != "".strToTwoDim() || EnvModelX.splitStringList(refStrategy.Text).Count > 1)
+                var rows = await conn.SaveStr("计算高能耗电子表By" + itemStrategy.Text);
+                if (rows != "".strToTwoDim() || EnvModelX.splitStringList(refStrategy.Text).Count > 1)
                 {
-                    if (s_bActionTwoDim == "".strToTwoDim())
+                    if (rows == "".strToTwoDim())
                     {
-                        s_bActionTwoDim = refStrategy.Text.FormatExcelData();
+                        rows = refStrategy.Text.FormatExcelData();
                     }
 
                     ExcelBigData eTable = EnvModelX.ExcelBigDataB;
                     int iSheetIndex = 0;
-                    DefaultExtension.GetTopNRows(s_bActionTwoDim, EnvModelX.iKeyStartB, EnvModelX.iKeyEndB, EnvModelX.iColStart, EnvModelX.iColEnd).SaveToHeadInfo(eTable, f_Grid);
+                    DefaultExtension.GetTopNRows(rows, EnvModelX.iKeyStartB, EnvModelX.iKeyEndB, EnvModelX.iColStart, EnvModelX.iColEnd).SaveToHeadInfo(eTable, f_Grid);
                     EnvModelX.CurrentProgressB = 0;
                     // The column settings are 1-based and inclusive. Start 2 and end 5 read 4
                     // cells beginning at index 1.
                     int iColumnStart = EnvModelX.iColStartB - 1;
-                    int count = s_bActionTwoDim.Count;
+                    int count = rows.Count;
                     int iCount = EnvModelX.iColEndB - EnvModelX.iColStartB + 1;
                     // Reading starts at the B key start row and runs to the last row of the data,
                     // not to the B key end row.
                     for (int i = EnvModelX.iKeyStartB; i < count; i++)
                     {
-                        var lists = s_bActionTwoDim[i].ReadRowToList(iColumnStart, iCount); //行读取
+                        var cells = rows[i].ReadRowToList(iColumnStart, iCount); //行读取
                         // Rows whose first cell is not an integer are skipped, so header or blank
                         // rows inside the range are not added.
-                        if (!int.TryParse(lists[0], out int intStockinId))
+                        if (!int.TryParse(cells[0], out int _))
                         {
                             continue;
                         }
-                        eTable.AddColumn(lists);
+                        eTable.AddColumn(cells);
                         EnvModelX.CurrentProgressB = i + 1;
                     }
                     // Progress is forced to the row count at the end, even if rows were skipped.
@@ -1171,9 +1169,9 @@ namespace app
         }
         #endregion
         #region 析构
-        protected override void Dispose(bool verifyitem)
+        protected override void Dispose(bool disposing)
         {
-            if (verifyitem)
+            if (disposing)
             {
                 m_PageStrategy?.Dispose();
                 _IteratorStrategy?.Dispose();
@@ -1243,7 +1241,7 @@ namespace app
                 }
             }
             // The base class disposes designer components after the layout items above.
-            base.Dispose(verifyitem);
+            base.Dispose(disposing);
         }
         #endregion
         #region 初始计算
@@ -1296,13 +1294,13 @@ namespace app
             RefDsKeys ds = new RefDsKeys();
             foreach (var item in EnvModelX.myDataSource)
             {
-                var items = new MenuItemModel()
+                var menuItem = new MenuItemModel()
                 {
                     PropertyA = ds.ToKeyDic()[item.CompareField],
                     PropertyB = item.BaseDS,
                     Tag = item.ResuleDS
                 };
-                menu.AddItem(items);
+                menu.AddItem(menuItem);
             }
             var menuRecord = new MenuSubStrategy();
             menuRecord.MenuClick += menu.Menu;
@@ -1311,25 +1309,24 @@ namespace app
         }
         #endregion
 
-        private bool QueryStrategy(string param)
+        private bool QueryStrategy(string columnName)
         {
-            List<int> paramInt = EnvModelX.splitStringList(EnvModelX.strMoveCol);
+            List<int> movedColumns = EnvModelX.splitStringList(EnvModelX.strMoveCol);
             // Moved columns are stored 1-based, so the 0-based current column is raised by one
             // before the lookup.
-            var flag = ColumnEnum.A.Equals(param) && paramInt.Contains(EnvModelX.m_ExcelBigData.currentColumn + 1);
-            return flag;
+            return ColumnEnum.A.Equals(columnName) && movedColumns.Contains(EnvModelX.m_ExcelBigData.currentColumn + 1);
         }
 
         #region 西瓜
-        private async void VisitStrategy(string strFileName)
+        private async void VisitStrategy(string choice)
         {
-            var grid = _ThreadStrategy;
+            var label = _ThreadStrategy;
             try
             {
-                grid.Text = "";
+                label.Text = "";
                 _AwakeStrategy.Enabled = false;
                 FormDataPro formDataPre = new FormDataPro();
-                if (strFileName == "true")
+                if (choice == "true")
                 {
                     await formDataPre.FormStateAsync();
                     // The "true" argument selects the full cleanup, which ends with a restart
@@ -1339,52 +1336,52 @@ namespace app
                 else
                 {
                     await formDataPre.FormStateAwait();
-                    grid.Text += "请重新整理客户数据\r\n";
+                    label.Text += "请重新整理客户数据\r\n";
                 }
             }
             finally
             {
                 // The button and label are restored even when the data task throws.
                 _AwakeStrategy.Enabled = true;
-                grid.Text = "";
+                label.Text = "";
             }
         }
         #endregion
 
-        private async void AwakeStrategy(string task)
+        private async void AwakeStrategy(string choice)
         {
             // For "true" a FormData is created only to subscribe to its click event. The work runs
             // later, when that event fires.
-            if ("true" == task)
+            if ("true" == choice)
             {
                 var formData = new FormData();
                 formData.EventClick += VisitStrategy;
             }
             else
             {
-                VisitStrategy(task);
+                VisitStrategy(choice);
             }
         }
 
-        private void DestroyStrategy(object value, EventArgs attr)
+        private void DestroyStrategy(object sender, EventArgs e)
         {
             _BaseStrategy.Visibility = LayoutVisibility.Never;
             paramsStrategy.Visibility = LayoutVisibility.Never;
             m_DefinitionStrategy.Visibility = LayoutVisibility.Never;
         }
 
-        private void SetStrategy(object init, EventArgs attr)
+        private void SetStrategy(object sender, EventArgs e)
         {
             _BaseStrategy.Visibility = LayoutVisibility.Never;
             paramsStrategy.Visibility = LayoutVisibility.Never;
             m_DefinitionStrategy.Visibility = LayoutVisibility.Never;
         }
 
-        private void DisableStrategy(object first, ChangingEventArgs counter)
+        private void DisableStrategy(object sender, ChangingEventArgs e)
         {
             // NewValue is cast to ETableWho, so the combo must hold that enum. Both branches
             // currently hide the same three items.
-            if (((ETableWho)counter.NewValue).Equals(ETableWho.IsTableA))
+            if (((ETableWho)e.NewValue).Equals(ETableWho.IsTableA))
             {
                 DestroyStrategy(null, null);
                 return;
@@ -1393,7 +1390,7 @@ namespace app
         }
 
         #region 交叉展开
-        private void InterruptStrategy(object reference, EventArgs counter)
+        private void InterruptStrategy(object sender, EventArgs e)
         {
             TabPageControl.SelectedTabPage = TabPage1;
             if (_ValueStrategy == null)

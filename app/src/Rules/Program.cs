@@ -71,7 +71,7 @@ namespace app.Rules
             BroadcasterPublisher.ConcatDefinition(mutex, BroadcasterPublisher.FillComposer);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static Assembly InitConfiguration(object config, object caller)
+        private static Assembly InitConfiguration(object sender, object args)
         {
             // Returning null tells the runtime that this handler did not resolve the requested
             // assembly.
