@@ -23,8 +23,7 @@ namespace BestOfficeSDK
             List<string> lstAllCols = new List<string>();
             try
             {
-                // A missing file returns null, while a load or read failure returns the rows
-                // collected so far; callers must handle both.
+                // A missing file, or a load or read failure, returns null.
                 if (File.Exists(strXlsFile).IsFalse())
                 {
                     DebugInfo.WriteRed("文件不存在: " + strXlsFile);
@@ -51,6 +50,7 @@ namespace BestOfficeSDK
             catch (Exception E)
             {
                 DebugInfo.TracePrint(E);
+                return null;
             }
 
             return lstAllCols;

@@ -167,7 +167,7 @@ namespace app
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-
+            base.Dispose(disposing);
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]

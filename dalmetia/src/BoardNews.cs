@@ -16,7 +16,7 @@ namespace dalmetia
     [System.ComponentModel.DefaultEvent("BtnClick")]
     public partial class BoardNews : DevExpress.XtraEditors.XtraUserControl
     {
-        int _SwitchInterval;
+        int _SwitchInterval = 1000;
         int _Reserved;
         JArray _BoardMsgLst;
         int _Order;
@@ -61,8 +61,8 @@ namespace dalmetia
         public int SwitchInterval
         {
             // The value is kept in milliseconds and exposed in seconds. Setting 5 stores 5000.
-            // Integer division on read turns 1500 ms into 1. It must be at least 1, because it
-            // becomes the timer Interval, which rejects zero.
+            // Integer division on read turns 1500 ms into 1. It starts at 1 and must stay at least
+            // 1, because it becomes the timer Interval, which rejects zero.
             get => _SwitchInterval / 1000;
             set => _SwitchInterval = value * 1000;
         }

@@ -182,9 +182,9 @@ namespace dalmetia
                         {
                              // With showOptionalColumns false these three columns stay hidden and are also
                              // left out of the customization form.
+                             treeList.Columns[i].VisibleIndex = -1;
                              treeList.Columns[i].Visible = showOptionalColumns;
                              treeList.Columns[i].OptionsColumn.ShowInCustomizationForm = showOptionalColumns;
-                             treeList.Columns[i].VisibleIndex = -1;
                         }
                         else
                         {

@@ -33,6 +33,9 @@ namespace Backend.Tests
             public int? nQty { get; set; }
         }
 
+        [alvonor.Attributes.Customer(TableName = "AlvNote", PrimaryKeyName = "Id")]
+        public class AlvNoteMapped : AlvNote { }
+
         public class LiteRec { public int Id { get; set; } public string sKey { get; set; } }
 
         static AlvonorTests()
@@ -92,6 +95,7 @@ namespace Backend.Tests
             Assert.True(bll.Delete(id));
             Assert.Null(bll.GetModelById(id, ""));
             Assert.Equal(2, bll.GetCount(""));
+            Assert.Equal(2, MySqlHelperEx.GetDataTable(CreateSql.GetSelectSql<AlvItem>("", "")).Rows.Count);
         }
 
         [Fact]
@@ -149,6 +153,14 @@ namespace Backend.Tests
             Assert.Equal(new[] { "b", "z" }, bll.GetModelList("sName", "", "Id").Select(o => o.sName));
             Assert.True(new SQLite_BaseDAL<AlvNote>().Delete("Id=@id", new[] { new SQLiteParameter("@id", id) }, EDeleteType.PhysicalDelete));
             Assert.Equal(1, bll.GetCount("", null));
+
+            var dal = new SQLite_BaseDAL<AlvNote>();
+            int[] ids = Enumerable.Range(0, 4).Select(i => bll.AddReturnId(new AlvNote { _sName = "n" + i }, "")).ToArray();
+            Assert.True(new SQLite_BaseDAL<AlvNoteMapped>().Delete(ids[0]));
+            Assert.Equal(4, bll.GetCount("", null));
+            Assert.True(dal.DeleteList(new List<int> { ids[1], ids[2] }, EDeleteType.PhysicalDelete));
+            Assert.True(dal.Delete(ids[3], EDeleteType.PhysicalDelete));
+            Assert.Equal(new[] { "z" }, bll.GetModelList("sName", "", "Id").Select(o => o.sName));
         }
 
         [Fact]

@@ -145,6 +145,8 @@ namespace Backend.Tests
             Assert.Equal("0.00", ColumnNumberFormatParser.ParseColumnNumberFormat(sheet, 3, 1, 3));
             Assert.Equal(new List<string> { "苹果", "梨", "桃" }, SpreadSheetHelper.GetOneColumns(path, 1, true));
             Assert.Null(SpreadSheetHelper.GetOneColumns(path + ".missing", 1));
+            File.WriteAllText(path, "not a workbook");
+            Assert.Null(SpreadSheetHelper.GetOneColumns(path, 1));
         }
 
         [Fact]

@@ -171,6 +171,36 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void BoardNews_LoadsItsMessagesWithTheDefaultInterval()
+        {
+            using (var form = new Form())
+            {
+                var board = new BoardNews { BoardMsgLst = JArray.Parse("[{infoId:7,infoTitle:'标题',infoContent:'内容',infoType:0}]") };
+                form.Controls.Add(board);
+                form.Show();
+                Assert.Equal("内容", Find(board, c => c is DevExpress.XtraEditors.LabelControl).Text);
+                Assert.Equal(1000, Field<Timer>(board, "timerSwitch").Interval);
+            }
+        }
+
+        [Fact]
+        public void TreeListSetting_ShowsTheOptionalColumnsOnlyWhenAsked()
+        {
+            using (var form = new Form())
+            {
+                var tree = new DevExpress.XtraTreeList.TreeList();
+                form.Controls.Add(tree);
+                form.Show();
+                foreach (bool show in new[] { true, false })
+                {
+                    tree.DataSource = new System.Data.DataTable { Columns = { "number", "productNumber", "other" } };
+                    TreeListSetting.ApplyCatShow(tree, show);
+                    Assert.Equal(new[] { true, show, false }, tree.Columns.Select(c => c.Visible));
+                }
+            }
+        }
+
+        [Fact]
         public void SelectDialog_SendsBackThePlainAndMaskedSettings()
         {
             string dir = Path.Combine(Path.GetTempPath(), "dalmetia_" + Guid.NewGuid().ToString("N"));

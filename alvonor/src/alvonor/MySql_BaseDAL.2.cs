@@ -95,17 +95,9 @@ namespace alvonor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool AddList(List<T> instance, string map)
 		{
-			string cpr = MySql_DBHelper.GetPriColName(typeof(T));
-
 			foreach (T m in instance)
 			{
-				MySql_DBHelper.ExecuteSql($"INSERT INTO {this.GetTableName()} VALUES(@ID,@Customerid,@Createtime,@Createid,@Code,@Proceid)", CommandType.Text,
-					new MySqlParameter("@ID", m.GetType().GetProperty(cpr.Split(';')[0]).GetValue(m, null)),
-					new MySqlParameter("@Customerid", m.GetType().GetProperty("Customerid").GetValue(m, null)),
-					new MySqlParameter("@Createtime", m.GetType().GetProperty("Createtime").GetValue(m, null)),
-					new MySqlParameter("@Createid", m.GetType().GetProperty("Createid").GetValue(m, null)),
-					new MySqlParameter("@Code", m.GetType().GetProperty("Code").GetValue(m, null)),
-					new MySqlParameter("@Proceid", m.GetType().GetProperty("Proceid").GetValue(m, null)));
+				Add(m, map);
 			}
 			return true;
 		}

@@ -236,14 +236,14 @@ namespace alvonor
                     whereSql = string.Format(whereSql, EnumAttribute.GetDescription(ESQLConditionType.Histroy_Year_All_Delete), "AND _dts_High = '" + dtsValue + "' AND CAST(_dts_Low as SIGNED) <= " + maxTsLow.ToString());
                     break;
                 default:
-                    whereSql = "";
+                    whereSql = string.Format(whereSql, custAttr.PrimaryKeyName + " = @" + custAttr.PrimaryKeyName, "");
                     break;
             }
 
             string sql = string.Format("DELETE FROM `{0}` {1}", custAttr.TableName, whereSql);
 
             MySql_SqlModel model = new MySql_SqlModel();
-            model.Setting(sql, CommandType.Text);
+            model.Setting(sql, CommandType.Text, new MySqlParameter("@" + custAttr.PrimaryKeyName, dtsValue));
 
             return model;
         }

@@ -93,7 +93,7 @@ namespace alvonor
 
                     return this.ExecuteSQL(model.CommandText, paras) > 0;
                 case EDeleteType.PhysicalDelete:
-                    return false;
+                    return Delete(Reflectionconvert.PrimaryKeyIdElictSafeWorker + "=@" + Reflectionconvert.PrimaryKeyIdElictSafeWorker, new[] { new SQLiteParameter("@" + Reflectionconvert.PrimaryKeyIdElictSafeWorker, nId) }, eDeleteType);
                 default:
                     return false;
             }
@@ -122,7 +122,14 @@ namespace alvonor
             {
                  lstId.DicForeach((p) =>
                 {
-                    builder.Element.Add(MySql_CreateSql.GetLogicDeleteSqlModel<T>( p, builder.PackageResource.GetInvokeCount()));
+                    if (eDeleteType == EDeleteType.PhysicalDelete)
+                    {
+                        SQLite_SqlModel model = new SQLite_SqlModel();
+                        model.Setting("Delete from " + typeof(T).Name + " where " + Reflectionconvert.PrimaryKeyIdElictSafeWorker + "=@" + Reflectionconvert.PrimaryKeyIdElictSafeWorker, System.Data.CommandType.Text, new SQLiteParameter("@" + Reflectionconvert.PrimaryKeyIdElictSafeWorker, p));
+                        builder.Element.Add(model);
+                    }
+                    else
+                        builder.Element.Add(MySql_CreateSql.GetLogicDeleteSqlModel<T>( p, builder.PackageResource.GetInvokeCount()));
                     builder.PackageResource.AddPara(new SQLiteParameter("@"+ Reflectionconvert.PrimaryKeyIdElictSafeWorker, p));
                     builder.PackageResource.Increase();
                 });

@@ -314,7 +314,7 @@ namespace alvonor.TableStruct
         public string fieldValues;
         public string condition_field = "";
         public string extand = "";
-        public string postfield = "";
+        public string postfield;
         public string preposition = "";
     }
 }

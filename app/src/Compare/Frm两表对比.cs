@@ -658,7 +658,7 @@ namespace app
         }
         #endregion
 
-        private void CalcStrategy(object sender, EventArgs e)
+        private async void CalcStrategy(object sender, EventArgs e)
         {
             ExcelBigData eTable;
             ETableWho eTableWho;
@@ -708,10 +708,10 @@ namespace app
             {
                 int keyCount = eTable.setPrimaryKey().getPrimaryKeys().Count;
                 var task = MapStrategy();
-                // Wait also blocks the UI thread. MapStrategy catches and reports its own
-                // exceptions, so the message shown here appears only for failures it does not
-                // catch.
-                task.Wait();
+                // Awaited, since MapStrategy continues on the UI thread after its pool work.
+                // MapStrategy catches and reports its own exceptions, so a failure it does not
+                // catch goes to the catch below.
+                await task;
                 if (task.Exception != null)
                 {
                     CompareStrategy(task.Exception.Message, Color.Coral);
