@@ -1,7 +1,7 @@
 namespace ixnotia.Util
 {
     /// <summary>
-    /// Implicit values 0 to 5, so SortByName is the default.
+    /// Implicit values from 0, so SortByName is the default.
     /// </summary>
     public enum FileSortBy
     {
